@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using JaldeMex.SmartTemplate.Api.Online;
 using JaldeMex.SmartTemplate .Robot_SSeries.Editor.View;
 using JaldeMex.SmartTemplate .Robot_SSeries.Editor.Model;
-using ConstantsScaraSeries = RoboticsScaraSeriesTempl_R4_0_0.Editor.Model.ConstantsScaraSeries;
+using ConstantsScaraSeries = JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 
 namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
 {

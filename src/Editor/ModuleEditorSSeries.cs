@@ -779,7 +779,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     Robotdata.RobotName = ActualRobotNode.Name;
                     Robotdata.NodeIsPacDrive3Template = (Robotdata.NodeType != ConstantsScaraSeries.NodeType.NonTemplate);
 
-                    Robotdata.InitRobotData(Robotdata, Robotdefaultdata, initAll: true);
+                    Robotdata.InitRobotData(Robotdata, Robotdefaultdata, initdrives: true);
 
                     InitializeAndUpdateParametersOfAllControls(this);
 
@@ -1064,12 +1064,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 if (uRobOperMode != null)
                 {
                     //Referenzpositions-Variablen laden
-                    if (uRobOperMode.MonitorVariablesState_RefPositionVars == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                    if (uRobOperMode.MonitorVariablesState_RefPositionVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                     {
                         uRobOperMode.Create_RefPositionVariables();
                     }
 
-                    if (uRobOperMode.MonitoringState_RefPositionVars == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                    if (uRobOperMode.MonitoringState_RefPositionVars == ConstantsScaraSeries.StateOfMonitoring.Stopped)
                     {
                         uRobOperMode.SubscribeChangeEvents_RefPositionVars();
 
@@ -1077,12 +1077,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     }
 
                     //3D-Wpf-Variablen laden
-                    if (uRobOperMode.MonitorVariablesState_3D_WpfVariables == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                    if (uRobOperMode.MonitorVariablesState_3D_WpfVariables == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                     {
                         uRobOperMode.Create_3D_WpfVariables();
                     }
 
-                    if (uRobOperMode.MonitoringState_3D_WpfVariables == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                    if (uRobOperMode.MonitoringState_3D_WpfVariables == ConstantsScaraSeries.StateOfMonitoring.Stopped)
                     {
                         uRobOperMode.SubscribeChangeEvents_JoggingWpfVars();
 
@@ -1118,7 +1118,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                         RobotOperationMode_Automatic uRobOmAutomatic = RobotconfigControl1.UcRobotOperationMode.UcOmAutomatic;
                         if (uRobOmAutomatic != null)
                         {
-                            if (uRobOmAutomatic.MonitorVariablesState_AutomaticVars == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                            if (uRobOmAutomatic.MonitorVariablesState_AutomaticVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                             {
                                 uRobOmAutomatic.CreateAll_Automatic_Variables();
                             }
@@ -1127,7 +1127,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                             // offline.
                             uRobOmAutomatic.SubscribeChangeEvent_Automatic_Variables();
 
-                            if (uRobOmAutomatic.MonitoringState_AutomaticVars == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                            if (uRobOmAutomatic.MonitoringState_AutomaticVars == ConstantsScaraSeries.StateOfMonitoring.Stopped)
                             {
                                 uRobOmAutomatic.StartMonitoring_Automatic_Variables();
                             }
@@ -1141,13 +1141,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                         RobotOperationMode_BrakeRelease uRObOmAutomaticSetVarBrakeRelease = RobotconfigControl1.UcRobotOperationMode.UcOmBrakeRelease;
                         if (uRObOmAutomaticSetVarBrakeRelease != null)
                         {
-                            if (uRObOmAutomaticSetVarBrakeRelease.MonitorVariablesState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                            if (uRObOmAutomaticSetVarBrakeRelease.MonitorVariablesState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                             {
                                 uRObOmAutomaticSetVarBrakeRelease.CreateAll_BrakeRelease_Variables();
                             }
                             uRObOmAutomaticSetVarBrakeRelease.SubscribeChangeEvent_BrakeRelease_Variables();
 
-                            if (uRObOmAutomaticSetVarBrakeRelease.MonitoringState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                            if (uRObOmAutomaticSetVarBrakeRelease.MonitoringState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitoring.Stopped)
                             {
                                 uRObOmAutomaticSetVarBrakeRelease.StartMonitoring_BrakeRelease_Variables();
                             }
@@ -1162,13 +1162,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                         RobotOperationMode_Homing uRobOmAutomaticSetVarHoming = RobotconfigControl1.UcRobotOperationMode.UcOmHoming;
                         if (uRobOmAutomaticSetVarHoming != null)
                         {
-                            if (uRobOmAutomaticSetVarHoming.MonitorVariablesState_HomingVars == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                            if (uRobOmAutomaticSetVarHoming.MonitorVariablesState_HomingVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                             {
                                 uRobOmAutomaticSetVarHoming.CreateAll_Homing_Variables();
                             }
                             uRobOmAutomaticSetVarHoming.SubscribeChangeEvent_Homing_Variables();
 
-                            if (uRobOmAutomaticSetVarHoming.MonitoringState_HomingVars == ConstantsScaraSeries.StateOfMonitoring.Inactive)
+                            if (uRobOmAutomaticSetVarHoming.MonitoringState_HomingVars == ConstantsScaraSeries.StateOfMonitoring.Stopped)
                             {
                                 uRobOmAutomaticSetVarHoming.StartMonitoring_Homing_Variables();
                             }

@@ -8,9 +8,9 @@ using JaldeMex.SmartTemplate.Api.Online;
 using System.Linq;
 using System.Globalization;
 using ModuleEditorSSeries = JaldeMex.SmartTemplate.Robot_SSeries.Editor.ModuleEditorSSeries;
-using StateOfMonitoring2 = JaldeMex.SmartTemplate.Robot_SSeries.Editor.ConstantsScaraSeries.StateOfMonitoring;
+using StateOfMonitoring2 = JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries.StateOfMonitoring;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor;
-using static JaldeMex.SmartTemplate.Robot_SSeries.Editor.ConstantsScaraSeries;
+using static JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor

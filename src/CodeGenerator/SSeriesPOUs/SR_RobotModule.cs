@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using JaldeMex.SmartTemplate.Api.Modules;
-using JaldeMex.SmartTemplate.Api.Modules.TreeNodes;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs

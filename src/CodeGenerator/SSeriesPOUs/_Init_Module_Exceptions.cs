@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using JaldeMex.SmartTemplate.Api.Graphics;
 using JaldeMex.SmartTemplate.Api.Modules;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
-using JaldeMex.SmartTemplate.Api.Graphics;
 using JaldeMex.SmartTemplate.Api.Modules;
-using JaldeMex.SmartTemplate.Api.Ld;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs

@@ -4,7 +4,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
     using System.Collections.Generic;
     using System.Linq;
     using System.Text;
-    using JaldeMex.SmartTemplate.Api.Core;
     using JaldeMex.SmartTemplate.Api.Modules;
     using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 

@@ -1,4 +1,3 @@
-using JaldeMex.SmartTemplate.Robot_SSeries.Editor.ViewModel;
 using System;
 using System.Globalization;
 using System.IO;

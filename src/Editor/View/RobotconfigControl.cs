@@ -353,9 +353,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
                         // moves onto the operation mode tab from a different one.
                         if (oldTabPage != tabPageOperationMode && newTabPage == tabPageOperationMode)
                         {
-                            // Variables are created only while their set is Unsubscribed, so
+                            // Variables are created only while their set is Disposed, so
                             // repeated visits reuse the set that already exists.
-                            if (ucRobotOperationMode.MonitorVariablesState_RefPositionVars == ConstantsScaraSeries.StateOfMonitoring.Unsubscribed)
+                            if (ucRobotOperationMode.MonitorVariablesState_RefPositionVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                             {
                                 ucRobotOperationMode.Create_RefPositionVariables();
                             }
@@ -371,7 +371,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
                             }
 
 
-                            if (ucRobotOperationMode.MonitorVariablesState_3D_WpfVariables == ConstantsScaraSeries.StateOfMonitoring.Unsubscribed)
+                            if (ucRobotOperationMode.MonitorVariablesState_3D_WpfVariables == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                             {
                                 ucRobotOperationMode.Create_3D_WpfVariables();
                             }

@@ -5,7 +5,6 @@ using System.Drawing;
 using JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions;
 using System.Diagnostics;
 using System.Windows.Forms;
-using System.Windows.Interop;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;

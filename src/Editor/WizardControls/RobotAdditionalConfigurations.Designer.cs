@@ -30,28 +30,28 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             this.gbxLimitsAxisB = new System.Windows.Forms.GroupBox();
             this.pnlLimitsAxisB = new System.Windows.Forms.Panel();
             this.lblMaxLimitAxisB = new System.Windows.Forms.Label();
-            this.tbxlMaxLimitAxisB = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxlMaxLimitAxisB = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.lblMinLimitAxisB = new System.Windows.Forms.Label();
-            this.tbxlMinLimitAxisB = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxlMinLimitAxisB = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.cbxModifyLimitsAxisB = new System.Windows.Forms.CheckBox();
             this.gbxLimitsAxisA = new System.Windows.Forms.GroupBox();
             this.pnlLimitsAxisA = new System.Windows.Forms.Panel();
             this.lblMaxLimitAxisA = new System.Windows.Forms.Label();
-            this.tbxlMaxLimitAxisA = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxlMaxLimitAxisA = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.lblMinLimitAxisA = new System.Windows.Forms.Label();
-            this.tbxlMinLimitAxisA = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxlMinLimitAxisA = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.cbxModifyLimitsAxisA = new System.Windows.Forms.CheckBox();
             this.gbxAdditionalConfigAuxAx = new System.Windows.Forms.GroupBox();
-            this.tbxPeriodLength = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
-            this.tbxPeriodStart = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxPeriodLength = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
+            this.tbxPeriodStart = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.lblPeriodStart = new System.Windows.Forms.Label();
             this.lblPeriodLength = new System.Windows.Forms.Label();
             this.gbxBrakeReleaseButton = new System.Windows.Forms.GroupBox();
             this.cbxAdditionalCircuit = new System.Windows.Forms.CheckBox();
             this.gbxEmergParam = new System.Windows.Forms.GroupBox();
-            this.tbxEmergStopTimeLimit = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
-            this.tbxEmergRamp = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
-            this.tbxEmergMaxDec = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxEmergStopTimeLimit = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
+            this.tbxEmergRamp = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
+            this.tbxEmergMaxDec = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.lblEmergMaxDec = new System.Windows.Forms.Label();
             this.lblEmergRamp = new System.Windows.Forms.Label();
             this.lblEmergStopTimeLimit = new System.Windows.Forms.Label();
@@ -62,19 +62,19 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             this.cbxBoxDirectionZ = new System.Windows.Forms.CheckBox();
             this.cbxBoxDirectionY = new System.Windows.Forms.CheckBox();
             this.gbxOrientation = new System.Windows.Forms.GroupBox();
-            this.tbxOrientationX = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxOrientationX = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.lblOrientationZ = new System.Windows.Forms.Label();
             this.lblOrientationY = new System.Windows.Forms.Label();
-            this.tbxOrientationY = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxOrientationY = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.lblOrientationX = new System.Windows.Forms.Label();
-            this.tbxOrientationZ = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxOrientationZ = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.gbxOffset = new System.Windows.Forms.GroupBox();
             this.lblOffsetX = new System.Windows.Forms.Label();
             this.lblOffsetY = new System.Windows.Forms.Label();
             this.lblOffsetZ = new System.Windows.Forms.Label();
-            this.tbxOffsetZ = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
-            this.tbxOffsetX = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
-            this.tbxOffsetY = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox();
+            this.tbxOffsetZ = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
+            this.tbxOffsetX = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
+            this.tbxOffsetY = new JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox();
             this.cbxModifyCoordinateSystemActive = new System.Windows.Forms.CheckBox();
             this.gbxAdditionalConfig.SuspendLayout();
             this.gbxSetPositionLimitAxes.SuspendLayout();
@@ -154,7 +154,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxlMaxLimitAxisB
             // 
-            this.tbxlMaxLimitAxisB.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxlMaxLimitAxisB.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxlMaxLimitAxisB.Location = new System.Drawing.Point(107, 14);
             this.tbxlMaxLimitAxisB.Name = "tbxlMaxLimitAxisB";
             this.tbxlMaxLimitAxisB.Size = new System.Drawing.Size(100, 20);
@@ -173,7 +173,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxlMinLimitAxisB
             // 
-            this.tbxlMinLimitAxisB.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxlMinLimitAxisB.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxlMinLimitAxisB.Location = new System.Drawing.Point(107, 50);
             this.tbxlMinLimitAxisB.Name = "tbxlMinLimitAxisB";
             this.tbxlMinLimitAxisB.Size = new System.Drawing.Size(100, 20);
@@ -230,7 +230,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxlMaxLimitAxisA
             // 
-            this.tbxlMaxLimitAxisA.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxlMaxLimitAxisA.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxlMaxLimitAxisA.Location = new System.Drawing.Point(107, 14);
             this.tbxlMaxLimitAxisA.Name = "tbxlMaxLimitAxisA";
             this.tbxlMaxLimitAxisA.Size = new System.Drawing.Size(100, 20);
@@ -249,7 +249,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxlMinLimitAxisA
             // 
-            this.tbxlMinLimitAxisA.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxlMinLimitAxisA.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxlMinLimitAxisA.Location = new System.Drawing.Point(107, 50);
             this.tbxlMinLimitAxisA.Name = "tbxlMinLimitAxisA";
             this.tbxlMinLimitAxisA.Size = new System.Drawing.Size(100, 20);
@@ -287,7 +287,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxPeriodLength
             // 
-            this.tbxPeriodLength.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlus;
+            this.tbxPeriodLength.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlus;
             this.tbxPeriodLength.Location = new System.Drawing.Point(163, 62);
             this.tbxPeriodLength.Name = "tbxPeriodLength";
             this.tbxPeriodLength.Size = new System.Drawing.Size(100, 20);
@@ -297,7 +297,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxPeriodStart
             // 
-            this.tbxPeriodStart.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlus;
+            this.tbxPeriodStart.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlus;
             this.tbxPeriodStart.Location = new System.Drawing.Point(163, 26);
             this.tbxPeriodStart.Name = "tbxPeriodStart";
             this.tbxPeriodStart.Size = new System.Drawing.Size(100, 20);
@@ -364,7 +364,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             this.tbxEmergStopTimeLimit.InputValueDefault = "0";
             this.tbxEmergStopTimeLimit.InputValueMax = "0";
             this.tbxEmergStopTimeLimit.InputValueMin = "0";
-            this.tbxEmergStopTimeLimit.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.IntegerPlus;
+            this.tbxEmergStopTimeLimit.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.IntegerPlus;
             this.tbxEmergStopTimeLimit.Location = new System.Drawing.Point(163, 98);
             this.tbxEmergStopTimeLimit.Name = "tbxEmergStopTimeLimit";
             this.tbxEmergStopTimeLimit.Size = new System.Drawing.Size(100, 20);
@@ -377,7 +377,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             this.tbxEmergRamp.InputValueDefault = "0";
             this.tbxEmergRamp.InputValueMax = "0";
             this.tbxEmergRamp.InputValueMin = "0";
-            this.tbxEmergRamp.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlus;
+            this.tbxEmergRamp.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlus;
             this.tbxEmergRamp.Location = new System.Drawing.Point(163, 62);
             this.tbxEmergRamp.Name = "tbxEmergRamp";
             this.tbxEmergRamp.Size = new System.Drawing.Size(100, 20);
@@ -390,7 +390,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             this.tbxEmergMaxDec.InputValueDefault = "0";
             this.tbxEmergMaxDec.InputValueMax = "0";
             this.tbxEmergMaxDec.InputValueMin = null;
-            this.tbxEmergMaxDec.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlus;
+            this.tbxEmergMaxDec.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlus;
             this.tbxEmergMaxDec.Location = new System.Drawing.Point(163, 26);
             this.tbxEmergMaxDec.Name = "tbxEmergMaxDec";
             this.tbxEmergMaxDec.Size = new System.Drawing.Size(100, 20);
@@ -509,7 +509,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxOrientationX
             // 
-            this.tbxOrientationX.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxOrientationX.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxOrientationX.Location = new System.Drawing.Point(124, 26);
             this.tbxOrientationX.Name = "tbxOrientationX";
             this.tbxOrientationX.Size = new System.Drawing.Size(100, 20);
@@ -539,7 +539,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxOrientationY
             // 
-            this.tbxOrientationY.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxOrientationY.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxOrientationY.Location = new System.Drawing.Point(124, 62);
             this.tbxOrientationY.Name = "tbxOrientationY";
             this.tbxOrientationY.Size = new System.Drawing.Size(100, 20);
@@ -560,7 +560,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxOrientationZ
             // 
-            this.tbxOrientationZ.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxOrientationZ.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxOrientationZ.Location = new System.Drawing.Point(124, 98);
             this.tbxOrientationZ.Name = "tbxOrientationZ";
             this.tbxOrientationZ.Size = new System.Drawing.Size(100, 20);
@@ -612,7 +612,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxOffsetZ
             // 
-            this.tbxOffsetZ.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxOffsetZ.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxOffsetZ.Location = new System.Drawing.Point(124, 98);
             this.tbxOffsetZ.Name = "tbxOffsetZ";
             this.tbxOffsetZ.Size = new System.Drawing.Size(100, 20);
@@ -622,7 +622,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxOffsetX
             // 
-            this.tbxOffsetX.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxOffsetX.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxOffsetX.Location = new System.Drawing.Point(124, 26);
             this.tbxOffsetX.Name = "tbxOffsetX";
             this.tbxOffsetX.Size = new System.Drawing.Size(100, 20);
@@ -632,7 +632,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
             // 
             // tbxOffsetY
             // 
-            this.tbxOffsetY.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.NumericTextBox.InputType.RealPlusMinus;
+            this.tbxOffsetY.InputValueType = JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.NumericTextBox.InputType.RealPlusMinus;
             this.tbxOffsetY.Location = new System.Drawing.Point(124, 62);
             this.tbxOffsetY.Name = "tbxOffsetY";
             this.tbxOffsetY.Size = new System.Drawing.Size(100, 20);

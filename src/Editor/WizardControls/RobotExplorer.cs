@@ -844,7 +844,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     DataType = "ROB.IF_RobotFeedback",
                     Initialization = string.Empty,
                     Comment = "Robot feedback interface",
-                    Scope = JaldeMex.SmartTemplate.Api.Modules.Declaration.VariableScope.VAR
+                    Scope = JaldeMex.SmartTemplate.Api.Modules.Declaration.VariableScope.Local
                 };
                 var vvarName = vvar.Name;
 

@@ -4,17 +4,12 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 
 using JaldeMex.SmartTemplate.Api;
-using JaldeMex.SmartTemplate.Api.Control;
-using JaldeMex.SmartTemplate.Api.Lib.Uni;
 using JaldeMex.SmartTemplate.Api.Online;
-using JaldeMex.SmartTemplate.Api.LibraryInfo;
-using JaldeMex.SmartTemplate.Api.Editor;
-using JaldeMex.SmartTemplate.RobotModule.Kinematic;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 
-using static JaldeMex.SmartTemplate.Robot_SSeries.Editor.ConstantsScaraSeries;
+using static JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 #endregion
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls

@@ -9,7 +9,7 @@ using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D;
 using Vec3DLocal = System.Windows.Media.Media3D.Vector3D;
 
-using static JaldeMex.SmartTemplate.Robot_SSeries.Editor.ConstantsScaraSeries;
+using static JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 
 #endregion
 

@@ -5,18 +5,13 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 
-using JaldeMex.PacDriveSeries;
-using JaldeMex.PacDriveSeries.Data;
 using JaldeMex.SmartTemplate.Api;
-using JaldeMex.SmartTemplate.Api.Control;
 using JaldeMex.SmartTemplate.Api.Online;
-using JaldeMex.SmartTemplate.RobotModule.Kinematic;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 using Vec3DLocal = System.Windows.Media.Media3D.Vector3D;
-using JaldeMex.SmartTemplate.Robot_SSeries.Editor.SRsCustomControls;
-using static JaldeMex.SmartTemplate.Robot_SSeries.Editor.ConstantsScaraSeries;
+using static JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 #endregion
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
@@ -438,14 +433,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     if (UcOmAutomatic != null)
                     {
                         // Create Automatic Variables
-                        if (UcOmAutomatic.MonitorVariablesState_AutomaticVars == StateOfMonitorVariables.NotCreated)
+                        if (UcOmAutomatic.MonitorVariablesState_AutomaticVars == StateOfMonitorVariables.Disposed)
                             UcOmAutomatic.CreateAll_Automatic_Variables();
 
                         // Subscribe ChangeEvent of Automatic Variables
                         UcOmAutomatic.SubscribeChangeEvent_Automatic_Variables();
 
                         // Start Monitoring Automatic Variables
-                        if (UcOmAutomatic.MonitoringState_AutomaticVars == StateOfMonitoring.NotStarted)
+                        if (UcOmAutomatic.MonitoringState_AutomaticVars == StateOfMonitoring.Stopped)
                             UcOmAutomatic.StartMonitoring_Automatic_Variables();
                     }
                 }
@@ -454,14 +449,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     if (UcOmBrakeRelease != null)
                     {
                         // Create BrakeRelease Variables
-                        if (UcOmBrakeRelease.MonitorVariablesState_BrakeReleaseVars == StateOfMonitorVariables.NotCreated)
+                        if (UcOmBrakeRelease.MonitorVariablesState_BrakeReleaseVars == StateOfMonitorVariables.Disposed)
                             UcOmBrakeRelease.CreateAll_BrakeRelease_Variables();
 
                         // Subscribe ChangeEvent of BrakeRelease Variables
                         UcOmBrakeRelease.SubscribeChangeEvent_BrakeRelease_Variables();
 
                         // Start Monitoring BrakeRelease Variables
-                        if (UcOmBrakeRelease.MonitoringState_BrakeReleaseVars == StateOfMonitoring.NotStarted)
+                        if (UcOmBrakeRelease.MonitoringState_BrakeReleaseVars == StateOfMonitoring.Stopped)
                             UcOmBrakeRelease.StartMonitoring_BrakeRelease_Variables();
                     }
                 }
@@ -470,14 +465,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     if (UcOmHoming != null)
                     {
                         // Create Homing Variables
-                        if (UcOmHoming.MonitorVariablesState_HomingVars == StateOfMonitorVariables.NotCreated)
+                        if (UcOmHoming.MonitorVariablesState_HomingVars == StateOfMonitorVariables.Disposed)
                             UcOmHoming.CreateAll_Homing_Variables();
 
                         // Subscribe ChangeEvent of Homing Variables
                         UcOmHoming.SubscribeChangeEvent_Homing_Variables();
 
                         // Start Monitoring Homing Variables
-                        if (UcOmHoming.MonitoringState_HomingVars == StateOfMonitoring.NotStarted)
+                        if (UcOmHoming.MonitoringState_HomingVars == StateOfMonitoring.Stopped)
                             UcOmHoming.StartMonitoring_Homing_Variables();
                     }
                 }

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 {
-    [System.Serializable]
     partial class RobotOperationMode_Manual : UserControl, ISerializable
     {
         /// <summary>
@@ -276,9 +275,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
 
         #region JoggingVariables for Manual Control
-
-        internal ConstantsScaraSeries.StateOfMonitorVariables MonitorVariablesState_JoggingVars { get; set; }
-        internal ConstantsScaraSeries.StateOfMonitoring MonitoringState_JoggingVars { get; set; }
 
         /// <summary>
         /// Creates four online variables for each jog direction (A to D, orientation Z, X, Y, Z and

@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.Serialization;
 
-using JaldeMex.SmartTemplate.Robot_SSeries.Model.UserSetting;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View;
 using JaldeMex.SmartTemplate.Api.Online;
-using JaldeMex.SmartTemplate.Studio.Common.Helper;
-using JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls.View;
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls 
 {

@@ -6,7 +6,6 @@ using JaldeMex.SmartTemplate.Api.Online;
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 {
-	[Serializable()]
 	internal partial class RobotOperationMode_Manual : UserControl, ISerializable
 	{
 		//deregister the MouseDown and MouseUp handlers of all jogging buttons

@@ -1,8 +1,5 @@
 using JaldeMex.SmartTemplate.Api;
-using JaldeMex.SmartTemplate.Api.CyclicStreaming;
-using JaldeMex.SmartTemplate.Api.Diagnostics;
 using JaldeMex.SmartTemplate.Api.Online;
-using JaldeMex.SmartTemplate.Api.TypeDictionary;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
@@ -12,7 +9,6 @@ using System.Windows.Forms;
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 {
-    [Serializable]
     internal partial class RobotOperationMode_Manual : UserControl, ISerializable
 	{
         /// <summary>

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using JaldeMex.SmartTemplate.Api.Online;
-using JaldeMex.SmartTemplate.Api.Software;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View;
 

@@ -7,18 +7,14 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using JaldeMex.SmartTemplate.Api;
-using JaldeMex.SmartTemplate.Api.Editor;
 using JaldeMex.SmartTemplate.Api.Online;
 using System.Windows.Controls;
 
 
 using System.Runtime.Serialization;
 
-using JaldeMex.SmartTemplate.Api.Serialization;
 
 
-using JaldeMex.SmartTemplate.Api.RepositoryAccess;
-using JaldeMex.SmartTemplate.Api.Diagnostics;
 
 using System.Xml.Linq;
 using System.IO.Compression;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using JaldeMex.SmartTemplate.Editor;
 
 namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls {
     internal partial class RobotOperationMode_Manual : System.Windows.Forms.UserControl, ISerializable {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using JaldeMex.SmartTemplate.Api.Exceptions;
 using JaldeMex.SmartTemplate.Api.Online;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 

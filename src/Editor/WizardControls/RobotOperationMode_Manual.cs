@@ -5,7 +5,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
     using System.Drawing;
     using System.Runtime.Serialization;
     using System.Windows.Forms;
-    using ConstantsScaraSeries_Namespace;
     using JaldeMex.SmartTemplate.Api;
     using JaldeMex.SmartTemplate.Api.Online;
     using JaldeMex.SmartTemplate.Robot_SSeries.Editor;
@@ -80,6 +79,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         private int xUseManualVelPath_ChangeSubscribed = 0;
         private int udiManualButtonEnableState_ChangeSubscribed = 0;
         private int xEnableAdvNextCPButtonSmtS_ChangeSubscribed = 0;
+        #region Joging variables
+        /// <remarks>
+        /// Jog command flags for the manual page, one start and one stop per axis (A to D), per
+        /// Cartesian direction (X, Y, Z, OrientZ) and for the path, forward and backward. These
+        /// fields are null until created elsewhere, and null again after
+        /// DisposeOnlineVariables_JoggingVars.
+        /// </remarks>
         /// <summary>The collection of handlers for the Change event of the online variable 'xAxisAForwardFromJogTabStartSmtS'.</summary>
         internal IOnlineVariable<bool> xAxisAForwardFromJogTabStartSmtS;
         /// <summary>The collection of handlers for the Change event of the online variable 'xAxisAForwardFromJogTabStopSmtS'.</summary>
@@ -144,6 +150,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         internal IOnlineVariable<bool> xCartZBackwardFromJogTabStartSmtS;
         /// <summary>The collection of handlers for the Change event of the online variable 'xCartZBackwardFromJogTabStopSmtS'.</summary>
         internal IOnlineVariable<bool> xCartZBackwardFromJogTabStopSmtS;
+        /// <remarks>
+        /// The path pair follows the same forward/backward and start/stop pattern as the axis and
+        /// Cartesian pairs, so any new pair must also be added to Start, Stop and Dispose.
+        /// </remarks>
         /// <summary>The collection of handlers for the Change event of the online variable 'xPathForwardFromJogTabStartSmtS'.</summary>
         internal IOnlineVariable<bool> xPathForwardFromJogTabStartSmtS;
         /// <summary>The collection of handlers for the Change event of the online variable 'xPathForwardFromJogTabStopSmtS'.</summary>
@@ -152,6 +162,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         internal IOnlineVariable<bool> xPathBackwardFromJogTabStartSmtS;
         /// <summary>The collection of handlers for the Change event of the online variable 'xPathBackwardFromJogTabStopSmtS'.</summary>
         internal IOnlineVariable<bool> xPathBackwardFromJogTabStopSmtS;
+        #endregion Joging variables
         /// <summary>The collection of handlers for the Change event of the online variable 'lrFactorJoggingXYZSmtS'.</summary>
         internal IOnlineVariable<double> lrFactorJoggingXYZSmtS;
         /// <summary>The collection of handlers for the Change event of the online variable 'lrFactorJoggingPathSmtS'.</summary>
@@ -160,6 +171,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         internal IOnlineVariable<bool> xUseManualVelCartesian;
         /// <summary>The collection of handlers for the Change event of the online variable 'xUseManualVelPath'.</summary>
         internal IOnlineVariable<bool> xUseManualVelPath;
+        #region software limit variables
+        // Axis (joint) workspace variables
+        /// <remarks>
+        /// Per-axis limit flags use the raxAxisPositive and raxAxisNegative arrays, indexed by
+        /// AxisA to AxisD; they stay null if creation stopped early or threw before reaching them.
+        /// </remarks>
         /// <summary>The collection of handlers for the Change event of the online variable 'xSwLimitANeg'.</summary>
         internal IOnlineData<bool> xSwLimitANeg;
         /// <summary>The collection of handlers for the Change event of the online variable 'xSwLimitAPos'.</summary>
@@ -180,6 +197,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         internal IOnlineData<bool> xSwLimitOrientZNeg;
         /// <summary>The collection of handlers for the Change event of the online variable 'xSwLimitOrientZPos'.</summary>
         internal IOnlineData<bool> xSwLimitOrientZPos;
+        // Cartesian workspace variables
+        /// <remarks>
+        /// Each field is written only by Create_SwLimits_Variables and reads the positive or
+        /// negative software-limit flag for one Cartesian component, indexed in the controller by
+        /// its ROB.ET_RobotComponent name.
+        /// </remarks>
         /// <summary>The collection of handlers for the Change event of the online variable 'xSwLimitXPos'.</summary>
         internal IOnlineData<bool> xSwLimitXPos;
         /// <summary>The collection of handlers for the Change event of the online variable 'xSwLimitXNeg'.</summary>
@@ -192,6 +215,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         internal IOnlineData<bool> xSwLimitZPos;
         /// <summary>The collection of handlers for the Change event of the online variable 'xSwLimitZNeg'.</summary>
         internal IOnlineData<bool> xSwLimitZNeg;
+        #endregion software limit variables
         /// <summary>
         /// These counters start at zero, with one per software limit change event.
         /// </summary>
@@ -426,7 +450,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
               info.AddValue("robotdata1", MyRobotdata, typeof(JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model.RobotDataSSeries));
               // The create and monitoring states travel with the control. After a restore,
               // CreateAll, StartAll, StopAll and DisposeAll act on the saved states rather than on
-              // a fresh NonCreated or Stopped start, so a saved Created skips creation.
+              // a fresh Disposed or Stopped start, so a saved Created skips creation.
               info.AddValue("monitorvariablesstate_statusvars1", MonitorVariablesState_StatusVars, typeof(ConstantsScaraSeries.StateOfMonitorVariables));
               info.AddValue("monitoringState_statusvars1", MonitoringState_StatusVars, typeof(ConstantsScaraSeries.StateOfMonitoring));             
               info.AddValue("monitorvariablesstate_joggingvars1", MonitorVariablesState_JoggingVars, typeof(ConstantsScaraSeries.StateOfMonitorVariables));
@@ -578,24 +602,24 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// </summary>
         internal void CreateAll_Manual_Variables()
         {
-            // Each group is created only while it is NonCreated. Repeated calls therefore do not
+            // Each group is created only while it is Disposed. Repeated calls therefore do not
             // create a group again, and a group in any other state is skipped.
-            if (MonitorVariablesState_StatusVars == ConstantsScaraSeries.StateOfMonitorVariables.NonCreated)
+            if (MonitorVariablesState_StatusVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
             {
                 Create_Manual_Status_Variables();
             }
             
-            if (MonitorVariablesState_JoggingVars == ConstantsScaraSeries.StateOfMonitorVariables.NonCreated)
+            if (MonitorVariablesState_JoggingVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
             {
                 Create_Manual_Jogging_Variables();
             }
 
-            if (MonitorVariablesState_SwLimits == ConstantsScaraSeries.StateOfMonitorVariables.NonCreated)
+            if (MonitorVariablesState_SwLimits == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
             {
                 Create_SwLimits_Variables();
             }
 
-            if (MonitorVariablesState_HwLimits == ConstantsScaraSeries.StateOfMonitorVariables.NonCreated)
+            if (MonitorVariablesState_HwLimits == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
             {
                 Create_HwLimits_Variables();
             }
@@ -688,7 +712,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// </summary>
         internal void DisposeAll_Manual_Variables()
         {
-            // Only groups in Created are released. NonCreated groups are skipped, so calling this
+            // Only groups in Created are released. Disposed groups are skipped, so calling this
             // before CreateAll does nothing for them.
             if (MonitorVariablesState_StatusVars == ConstantsScaraSeries.StateOfMonitorVariables.Created)
             {

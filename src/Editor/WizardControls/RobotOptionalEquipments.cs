@@ -144,7 +144,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         {
             try
             {
-                lvwOptionalEquipments.View = View.Details;
+                lvwOptionalEquipments.View = System.Windows.Forms.View.Details;
                 // Label editing stays off because the item text is the reference number that the
                 // handlers use as a dictionary key.
                 lvwOptionalEquipments.LabelEdit = false;

@@ -149,7 +149,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 			TranslateTransform3D_BallScrew_2_400.OffsetZ = 0.0;
 			string axis3StrokeType = robotOperationMode.MyRobotdata.Axis3StrokeType;
 			int num = 0;
-			string[] strokeTypes = ConstantsScaraSeries.STROKETYPES;
+			string[] strokeTypes = ConstantsScaraSeries.STROKETYPES.ToArray();
 			
 			foreach (string text in strokeTypes)
 			{
@@ -365,7 +365,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 			}
 			string axis3StrokeType = myRobotdata.Axis3StrokeType;
 			int num = 0;
-			string[] strokeTypes = ConstantsScaraSeries.STROKETYPES;
+			string[] strokeTypes = ConstantsScaraSeries.STROKETYPES.ToArray();
 			
 			foreach (string text in strokeTypes)
 			{

@@ -1,4 +1,3 @@
-using JaldeMex.SmartTemplate.Api.Online.MachineOnline;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls;
 using System;
 using System.IO;
