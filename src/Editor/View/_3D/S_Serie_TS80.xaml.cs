@@ -198,7 +198,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 				OrientationZ_Angle.Angle = 0.0;
 				TranslateTransform3D_Orientation.OffsetX = 80.0;
 				TranslateTransform3D_Orientation.OffsetY = 0.0;
-				TranslateTransform3D_TCP.OffsetZ = 0.7;
+				TranslateTransform3D_Orientation.OffsetZ = 0.7;
 				TranslateTransform3D_TCP.OffsetX = 80.0;
 				TranslateTransform3D_TCP.OffsetY = 0.0;
 				TranslateTransform3D_TCP.OffsetZ = 0.0;
