@@ -73,7 +73,7 @@ namespace JaldeMex.SmartTemplate.Api.Host
         public VariableScope Scope { get; set; }
         public VariableFlags Flags { get; set; }
         public string Address { get; set; }
-        public string[] Pragmas { get; set; }
+        public string[] Pragmas { get; set; } = new string[0];
     }
 
     public class Declaration : IDeclaration
