@@ -715,8 +715,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                             PythonCodeGeneration.AddTaskCall(this, Name);
                             PythonCodeGeneration.DeleteImportExportFiles(Name);
 
-                            // The setter also writes the count into Robotdata, so it is kept when
-                            // the module is saved.
+                            // The count lives in Robotdata, so it is kept when the module is
+                            // saved.
                             CounterCallGenerated += 1;
                         }
 
@@ -901,13 +901,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
         }
 
         /// <summary>
-        /// This property is a 'DCL'-property, that is holding the value as long as the project is running
+        /// This property is held in Robotdata, so it is saved and loaded with the module configuration
         /// </summary>
         internal int CounterCallGenerated
         {
             get
             {
-                return _counterCallGenerated;
+                return Robotdata.CounterCallGenerated;
             }
             set
             {
@@ -921,7 +921,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                         this.EditorCallback.GetConfiguration(true);
                     }
 
-                    Robotdata.CounterCallGenerated = _counterCallGenerated = value;
+                    Robotdata.CounterCallGenerated = value;
                 }
                 catch (Exception ex)
                 {
@@ -929,7 +929,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 }
             }
         }
-        private int _counterCallGenerated = 0;
 
         /// <summary>
         /// The first time a Code is written automatically into the program

@@ -350,19 +350,22 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                     
                     // create a RobotVariable with the generated rs name
                     var v = new RobotVariable { Name = newrsname };
-                   
+
+                    string theKey = v.Name;
+                    // Collisions are checked against this section's dictionary and against the
+                    // shared generated-key list, so generated names stay unique across all
+                    // sections.
+                    theKey = MakeUniqueKey(theKey, generatedRsVars, _robotName, currentlyUsedDictKeys);
 
                     // create a declaration string to be put into a string array 
                     string strDeclGeneratedRsVar;
-                    // The declaration line uses newrsname, not the unique key made below, so a
-                    // renamed duplicate still has its line written under the name before it was
-                    // made unique.
+                    // The declaration line uses the unique key, the name the call refers to.
                     if (initialization != string.Empty)
                     {
                         // With an initial value the line reads: three spaces, name, three spaces,
                         // " : ", type, three spaces, ":=", value, ";", then an optional "// "
                         // comment.
-                        strDeclGeneratedRsVar = SPACE1 + newrsname;
+                        strDeclGeneratedRsVar = SPACE1 + theKey;
                         strDeclGeneratedRsVar = strDeclGeneratedRsVar + SPACE2 + COLON + dataType;
                         strDeclGeneratedRsVar = strDeclGeneratedRsVar + SPACE3 + COLONEQUALS + initialization + SEMICOLON;
                         if (item.Value.Comment != string.Empty)
@@ -372,7 +375,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                     }
                     else
                     {
-                        strDeclGeneratedRsVar = SPACE1 + newrsname;
+                        strDeclGeneratedRsVar = SPACE1 + theKey;
                         strDeclGeneratedRsVar = strDeclGeneratedRsVar + SPACE2 + COLON + item.Value.DataType + SEMICOLON;
                         if (item.Value.Comment != string.Empty)
                         {
@@ -386,12 +389,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                     v.DataType       = dataType;
                     v.Initialization = initialization;
                     v.Comment        = comment;
-
-                    string theKey = v.Name;
-                    // Collisions are checked against this section's dictionary and against the
-                    // shared generated-key list, so generated names stay unique across all
-                    // sections.
-                    theKey = MakeUniqueKey(theKey, generatedRsVars, _robotName, currentlyUsedDictKeys);
 
                     // Links the source variable to the final, possibly adjusted, generated key.
                     item.Value.RsName = theKey;
@@ -440,7 +437,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                             DataType = item.DataType, 
                             Initialization = item.Initialization, 
                             Comment = item.Comment, 
-                            Scope = item.Scope
+                            Scope = item.Scope,
+                            Flags = item.Flags, Address = item.Address, Pragmas = item.Pragmas
                         };
                     // cast datatypes now to lowercases: string and wstring ( pdt says uppercase..here parser says lowercase...)
                     var udt = v.DataType.ToUpper();
@@ -472,7 +470,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                         DataType = item.DataType,
                         Initialization = item.Initialization,
                         Comment = item.Comment,
-                        Scope = item.Scope
+                        Scope = item.Scope,
+                        Flags = item.Flags, Address = item.Address, Pragmas = item.Pragmas
                     };
                     var udt = v.DataType.ToUpper(); 
                     if (udt == "STRING" || udt == "WSTRING")
@@ -502,7 +501,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                         DataType = item.DataType,
                         Initialization = item.Initialization,
                         Comment = item.Comment,
-                        Scope = item.Scope
+                        Scope = item.Scope,
+                        Flags = item.Flags, Address = item.Address, Pragmas = item.Pragmas
                     };
                     var udt = v.DataType.ToUpper(); 
                     if (udt == "STRING" || udt == "WSTRING")
@@ -533,7 +533,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                             DataType = item.DataType, 
                             Initialization = item.Initialization, 
                             Comment = item.Comment, 
-                            Scope = item.Scope
+                            Scope = item.Scope,
+                            Flags = item.Flags, Address = item.Address, Pragmas = item.Pragmas
                         };
                     var udt = v.DataType.ToUpper();
                     if (udt == "STRING" || udt == "WSTRING")
@@ -591,9 +592,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                         // With the template flag set, these three template types get the
                         // placeholder name and every other type keeps its full name plus the robot
                         // suffix.
-                        if (dataType == "TPL.ST_StandardModuleInterface" ||
-                            dataType == "TPL.ST_ExceptionList"           ||
-                            dataType == "TPL.ST_LogDataList")
+                        if (dataType == "TPL.ST_STANDARDMODULEINTERFACE" ||
+                            dataType == "TPL.ST_EXCEPTIONLIST"           ||
+                            dataType == "TPL.ST_LOGDATALIST")
                         {
                             newname = "???"; // this name shall be dropped from output list
                         }

@@ -169,16 +169,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                         bool iecTypeElement = false;
                         foreach (var iecDataType in _iecDataTypes)
                         {
-                            // Contains, not equality, so the first list entry found inside the
-                            // name wins; "DINT" matches "INT"? No: "DINT" contains "INT", but
-                            // "DINT" is never reached first only if "INT" precedes it, which it
-                            // does, so "DINT" yields an element named "DINT" anyway since
-                            // vDeclDataType itself is used as the element name.
-                            if (vDeclDataType.Contains(iecDataType))
+                            // Only an exact IEC type name is written as its own element; a
+                            // name like "POINT" that merely contains "INT" is a derived type.
+                            if (vDeclDataType == iecDataType)
                             {
-                                // The list order matters only for the match, not for the element
-                                // written, because the element is always named after the full
-                                // declared type.
                                 if (initColonIndex > 0)
                                 {
                                     localVar = new XElement("variable",
@@ -198,7 +192,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                                 break;
                             }
                         }
-                        // Letter-only names that contain no IEC type name are written as a derived
+                        // Letter-only names that are no IEC type name are written as a derived
                         // type reference, e.g. a struct or enum name.
                         if (!iecTypeElement)
                         {
