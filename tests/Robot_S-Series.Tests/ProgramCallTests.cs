@@ -1,0 +1,127 @@
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml.Linq;
+using JaldeMex.SmartTemplate.Api.Modules.Declaration;
+using JaldeMex.SmartTemplate.Robot_SSeries.Editor;
+using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
+using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python;
+using JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions;
+using Xunit;
+
+namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
+{
+    public class ProgramCallTests
+    {
+        class Decl : IDeclaration { public IVariable[] Variables { get; set; } }
+
+        static RobotVariable Var(string name, string type, VariableScope scope) =>
+            new RobotVariable { Name = name, DataType = type, Scope = scope, Initialization = "", Comment = "" };
+
+        static SrRobotProgramVariables ProgramVariables(string robot, bool template = false) =>
+            new SrRobotProgramVariables(robot, template, new Decl { Variables = new[] { Var("i_rSpeed", "REAL", VariableScope.Input),
+                Var("iq_nPos", "INT", VariableScope.InOut), Var("q_xDone", "BOOL", VariableScope.Output) } });
+
+        static string[] CallOf(SrRobotProgramVariables vars, string robot) => new SrRobotProgramSTbody(robot, false, vars).GetProgramCallAsStringArray();
+
+        static string Import(string robot) => Path.Combine(IdentifyMyPublicObjects.GetMyPublicPythonFolderPath(), "Import_SR_Call_" + robot + ".xml");
+
+        static XNamespace Tc6 = "http://www.plcopen.org/xml/tc6_0200";
+
+        [Fact]
+        public void J6_SavedXmlReadBackGivesTheSameRobotData()
+        {
+            var data = new RobotDataSSeries(true) { RobotName = "R1", NodeType = "NonTemplate", GenerateCall = true, CounterCallGenerated = 2 };
+            var doc = RobotDataSSeries.CreateXmlDocument(data);
+            var back = (RobotDataSSeries)RobotDataSSeries.CreateRobotObject(doc.InnerXml, new RobotDataSSeries());
+            Assert.Equal(2, back.CounterCallGenerated);
+            Assert.Equal(doc.OuterXml, RobotDataSSeries.CreateXmlDocument(back).OuterXml);
+        }
+
+        [Fact]
+        public void J7_CallPassesInputsInOutsAndOutputsToDeclaredVariables()
+        {
+            var vars = ProgramVariables("R1");
+            string[] decl = vars.GetAllDeclVariablesAsStringsArray(), call = CallOf(vars, "R1");
+            Assert.Equal("SR_R1(", call[0]);
+            Assert.Contains(call, l => l.Trim().StartsWith("iq_nPos") && l.EndsWith(":= nPos_R1,"));
+            Assert.EndsWith("q_xDone           => xDone_R1);", call.Last());
+            var declared = decl.Select(l => l.Split(':')[0].Trim()).ToList();
+            Assert.Contains("nPos_R1", declared);
+            foreach (var line in call.Skip(1))
+                Assert.Contains(line.Split(' ').Last().TrimEnd(',', ')', ';'), declared);
+        }
+
+        [Fact]
+        public void J7_ImportFileIsMergedFromTheDummyTemplate()
+        {
+            var vars = ProgramVariables("R2");
+            PythonCodeGeneration.CreateImportXmlFile(vars.GetAllDeclVariablesAsStringsArray(), CallOf(vars, "R2"), "R2");
+            var pou = XDocument.Load(Import("R2")).Descendants(Tc6 + "pou").Single();
+            PythonCodeGeneration.DeleteImportExportFiles("R2");
+            Assert.Equal("SR_Call_R2", pou.Attribute("name").Value);
+            Assert.NotNull(pou.Descendants(Tc6 + "variable").Single(v => v.Attribute("name").Value == "nPos_R2").Element(Tc6 + "type").Element(Tc6 + "INT"));
+            Assert.Contains("SR_R2(", pou.Element(Tc6 + "body").Value);
+        }
+
+        [Fact]
+        public void J7_UserCodeAroundTheGeneratedBlockOfTheExportIsKept()
+        {
+            var vars = ProgramVariables("R3");
+            string[] decl = vars.GetAllDeclVariablesAsStringsArray(), call = CallOf(vars, "R3");
+            PythonCodeGeneration.CreateImportXmlFile(decl, call, "R3");
+            var export = XDocument.Load(Import("R3"));
+            var st = export.Descendants(Tc6 + "ST").Single().Elements().Single();
+            st.Value = "UserBefore := 1;\n" + st.Value + "UserAfter := 2;\n";
+            export.Save(Path.Combine(IdentifyMyPublicObjects.GetMyPublicPythonFolderPath(), "Export_SR_Call_R3.xml"));
+            PythonCodeGeneration.CreateImportXmlFile(decl, call, "R3");
+            string body = XDocument.Load(Import("R3")).Descendants(Tc6 + "ST").Single().Value;
+            PythonCodeGeneration.DeleteImportExportFiles("R3");
+            Assert.Matches(@"^UserBefore := 1;\n// Start of system generated code[^$]*SR_R3\([^$]*// End of system generated code.*\nUserAfter := 2;", body);
+        }
+
+        [Fact]
+        public void StoredUserVariableKeepsFlagsAddressAndPragmasForTheChangeCheck()
+        {
+            var v = Var("x", "INT", VariableScope.Input);
+            v.Flags = VariableFlags.Retain; v.Address = "%MW1"; v.Pragmas = new[] { "p" };
+            var stored = new SrRobotProgramVariables("R1", false, new Decl { Variables = new[] { v } }).UserDefinedLsInputs.Values.Single();
+            Assert.Equal(new object[] { v.Flags, v.Address, v.Pragmas }, new object[] { stored.Flags, stored.Address, stored.Pragmas });
+        }
+
+        [Fact]
+        public void TemplateTypeVariableOfATemplateNodeGetsThePlaceholder()
+        {
+            var vars = new SrRobotProgramVariables("R1", true, new Decl { Variables = new[] { Var("iq_stExc", "TPL.ST_ExceptionList", VariableScope.InOut) } });
+            Assert.EndsWith("???,", new SrRobotProgramSTbody("R1", true, vars).UserDefinedCallLinesInOuts.Values.Single());
+        }
+
+        [Fact]
+        public void DeclarationLineDeclaresTheUniqueNameTheCallUses()
+        {
+            var vars = new SrRobotProgramVariables("R1", true, null);
+            Assert.Equal(vars.DeclaredLsInOuts.Values.Select(v => v.RsName), vars.GeneratedStringArrayInOuts.Select(l => l.Trim().Split(' ')[0]));
+        }
+
+        [Fact]
+        public void DerivedTypeContainingAnIecNameIsWrittenAsDerived()
+        {
+            var variable = XmlMerge.CreateXeFromDeclLocalvars(new[] { "p : POINT;" }).Element("variable");
+            Assert.Equal("POINT", variable.Element("type").Element("derived").Attribute("name").Value);
+        }
+
+        [Fact]
+        public void FunctionBlockNameIsParsedWithoutKeyword()
+        {
+            Assert.Equal("FB_Axis", new ParseDeclarationString("FUNCTION_BLOCK FB_Axis\nVAR_INPUT\n x : INT;\nEND_VAR\n").ObjectName);
+        }
+
+        [Fact]
+        public void CallCounterIsReadFromTheLoadedRobotData()
+        {
+            var editor = (ModuleEditorSSeries)FormatterServices.GetUninitializedObject(typeof(ModuleEditorSSeries));
+            editor.Robotdata = new RobotDataSSeries { CounterCallGenerated = 2 };
+            Assert.Equal(2, editor.CounterCallGenerated);
+        }
+    }
+}
