@@ -41,6 +41,8 @@ namespace JaldeMex.SmartTemplate.Api.Host
                 wrapper.RaiseChanged();
         }
 
+        public bool HasValue(string expression) => _values.ContainsKey(expression);
+
         public T GetValue<T>(string expression)
         {
             object value;
@@ -76,7 +78,8 @@ namespace JaldeMex.SmartTemplate.Api.Host
 
         public string Expression { get; }
         public T Value => Service.GetValue<T>(Expression);
-        public OnlineDataState State => _started ? OnlineDataState.Good : OnlineDataState.Stopped;
+        /// <summary>Good once started and the controller has the value.</summary>
+        public OnlineDataState State => !_started ? OnlineDataState.Stopped : Service.HasValue(Expression) ? OnlineDataState.Good : OnlineDataState.Bad;
         public event EventHandler<OnlineDataEventArgs<T>> Changed;
 
         public void Start()
@@ -97,7 +100,7 @@ namespace JaldeMex.SmartTemplate.Api.Host
 
         private void RaiseChanged()
         {
-            if (_started) Changed?.Invoke(this, new OnlineDataEventArgs<T>(Value));
+            if (_started && Service.HasValue(Expression)) Changed?.Invoke(this, new OnlineDataEventArgs<T>(Value));
         }
     }
 
