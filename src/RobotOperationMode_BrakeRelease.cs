@@ -183,9 +183,9 @@ namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
 
                 //online variables which is read and write
                 xReleaseBrakeCSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xReleaseBrakeCSmtS");
-                xReleaseBrakeDSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xReleaseBrakeCSmtS");
+                xReleaseBrakeDSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xReleaseBrakeDSmtS");
                 xEngageBrakeCSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xEngageBrakeCSmtS");
-                xEngageBrakeDSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xEngageBrakeCSmtS");
+                xEngageBrakeDSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xEngageBrakeDSmtS");
 
                 MonitorVariablesState_BrakeReleaseVars = ConstantsScaraSeries.StateOfMonitorVariables.Created;
             }

@@ -91,10 +91,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 udiManualButtonEnableStateSmtS = _dataService.CreateOnlineDataWrapper<uint>("SR_" + robotName + ".udiManualButtonEnableStateSmtS");
 
                 xEnableManualModeSmtS = _dataService.CreateOnlineVariable<bool>("SR_" + robotName + ".xEnableManualModeSmtS");
-                lrFactorJoggingXYZSmtS = _dataService.CreateOnlineVariable<double>("SR_" + robotName + ".lrFactorJoggingXYZSmtS;");
-                lrFactorJoggingPathSmtS = _dataService.CreateOnlineVariable<double>("SR_" + robotName + ".lrFactorJoggingPathSmtS;");
-                xUseManualVelCartesian = _dataService.CreateOnlineVariable<bool>("SR_" + robotName + ".xUseManualVelFactorCartesianSmtS;");
-                xUseManualVelPath = _dataService.CreateOnlineVariable<bool>("SR_" + robotName + ".xUseManualVelFactorPathSmtS;");
+                lrFactorJoggingXYZSmtS = _dataService.CreateOnlineVariable<double>("SR_" + robotName + ".lrFactorJoggingXYZSmtS");
+                lrFactorJoggingPathSmtS = _dataService.CreateOnlineVariable<double>("SR_" + robotName + ".lrFactorJoggingPathSmtS");
+                xUseManualVelCartesian = _dataService.CreateOnlineVariable<bool>("SR_" + robotName + ".xUseManualVelFactorCartesianSmtS");
+                xUseManualVelPath = _dataService.CreateOnlineVariable<bool>("SR_" + robotName + ".xUseManualVelFactorPathSmtS");
                 xStartManual = _dataService.CreateOnlineVariable<bool>("SR_" + robotName + ".xStartManual");
                 xCallAdvanceToNextCPSmtS = _dataService.CreateOnlineVariable<bool>("SR_" + robotName + ".xCallAdvanceToNextCPSmtS");
                 xEnableAdvNextCPButtonSmtS = _dataService.CreateOnlineDataWrapper<bool>("SR_" + robotName + ".xEnableAdvNextCPButtonSmtS");  

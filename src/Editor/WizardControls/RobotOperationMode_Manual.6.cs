@@ -180,8 +180,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         }
 
         /// <summary>
-        /// Resets the jog command pairs for Z orientation. The start bits come from the OrientZ
-        /// variables, while the stop bits written are the ones assigned below.
+        /// Resets the jog command pairs for Z orientation.
         /// </summary>
         private void ResetJoggingBitsOrientZ()
         {
@@ -200,7 +199,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             if (xOrientZForwardFromJogTabStartSmtS != null && xOrientZForwardFromJogTabStopSmtS != null)
             {
                 IOnlineVariable<bool> jogForward = xOrientZForwardFromJogTabStartSmtS;
-                IOnlineVariable<bool> jogForwardStop = xAxisCForwardFromJogTabStopSmtS;
+                IOnlineVariable<bool> jogForwardStop = xOrientZForwardFromJogTabStopSmtS;
                 if (jogForward.State == OnlineVariableState.Synchronized && jogForwardStop.State == OnlineVariableState.Synchronized)
                 {
                     jogForward.PreparedValue = false;
@@ -214,10 +213,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
             #region Jog backward resetting
 
-            if (xOrientZBackwardFromJogTabStartSmtS != null && xOrientZForwardFromJogTabStopSmtS != null)
+            if (xOrientZBackwardFromJogTabStartSmtS != null && xOrientZBackwardFromJogTabStopSmtS != null)
             {
                 IOnlineVariable<bool> jogBackward = xOrientZBackwardFromJogTabStartSmtS;
-                IOnlineVariable<bool> jogBackwardstop = xAxisCBackwardFromJogTabStopSmtS;
+                IOnlineVariable<bool> jogBackwardstop = xOrientZBackwardFromJogTabStopSmtS;
                 if (jogBackward.State == OnlineVariableState.Synchronized && jogBackwardstop.State == OnlineVariableState.Synchronized)
                 {
                     jogBackward.PreparedValue = false;
@@ -455,7 +454,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             ResetJoggingBitsA();
             ResetJoggingBitsB();
             ResetJoggingBitsC();
-            ResetJoggingBitsOrientZ();
+            ResetJoggingBitsD();
             ResetJoggingBitsPath();
         }
         #endregion        
