@@ -375,6 +375,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         // handler is detached.
                         UcOmManual.StopAll_Manual_Variables();
                         UcOmManual.UnSubscribeAll_Manual_Variables();
+                        UcOmManual.Unsubscribe_MouseDown_MouseUp_Events_OfJoggingButtons();
                     }
                 }
                 else if (_oldTabPage == this.tabPageAutomatic && _newTabPage != this.tabPageAutomatic)
@@ -424,6 +425,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         UcOmManual.CreateAll_Manual_Variables();
                         UcOmManual.SubscribeAll_Manual_Variables();
                         UcOmManual.StartAll_Manual_Variables();
+                        UcOmManual.Subscribe_MouseDown_MouseUp_Events_OfJoggingButtons();
                     }
                 }
                 else if (_oldTabPage != this.tabPageAutomatic && _newTabPage == this.tabPageAutomatic)
