@@ -33,7 +33,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             editor.OnlineActiveAndCodeIsDownloaded = true;
         }
 
-        private static void Click(Control tab, string button) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tab.Controls.Find(button, true)[0], new object[] { EventArgs.Empty });
+        private static void Raise(Control tab, string button, string on, EventArgs e) => typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tab.Controls.Find(button, true)[0], new object[] { e });
+
+        private static void Click(Control tab, string button) => Raise(tab, button, "OnClick", EventArgs.Empty);
 
         [Fact]
         public void ProgramCallCountsAsDownloadedOnlyWhenTheHostKnowsIt()
@@ -60,6 +62,15 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             manual.numtbxVelOverrideCart.Text = "40";
             manual.lrFactorJoggingXYZChanged(manual, EventArgs.Empty);
             Assert.Equal(40.0, svc.GetValue<double>("SR_R1.lrFactorJoggingXYZSmtS"));
+        }
+
+        [Fact]
+        public void PressingAJogButtonStartsTheJog()
+        {
+            var manual = ManualOnline();
+            manual.Subscribe_MouseDown_MouseUp_Events_OfJoggingButtons();
+            Raise(manual, "btnJogDplus", "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.True(svc.GetValue<bool>("SR_R1.xAxisDForwardFromJogTabStartSmtS"));
         }
 
         [Fact]
