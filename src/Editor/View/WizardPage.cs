@@ -108,7 +108,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
 
             if (lblAxis3Stroketype.Text == string.Empty)
             {
-                message = "No drive type refered!";
+                message = "No stroke type refered!";
                 failedControl = lblAxis3Stroketype;
                 return false;
             }
@@ -171,7 +171,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
             cbxFilterRobots.Text = Enum.GetName(typeof(ConstantsScaraSeries.CbxRobotFilters), ConstantsScaraSeries.CbxRobotFilters.All);
             cbxFilterMotors.Text = Enum.GetName(typeof(ConstantsScaraSeries.CbxMotorFilters), ConstantsScaraSeries.CbxMotorFilters.All);
             cbxFilterMountType.Text = Enum.GetName(typeof(ConstantsScaraSeries.CbxMountTypeFilters), ConstantsScaraSeries.CbxMountTypeFilters.All);
-            cbxFilterStrokeType.Text = Enum.GetName(typeof(ConstantsScaraSeries.CbxStrokeTypeFilters), ConstantsScaraSeries.CbxStrokeTypeFilters.Index_All);
+            cbxFilterStrokeType.Text = ConstantsScaraSeries.CbxStrokeTypeFilters.Index_All.Description();
         }
 
         #endregion
@@ -370,7 +370,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
             }
             else
             {
-                txtChooseRobotbyKey.Text = txtChooseRobotbyKey.Text + pressedKey;
+                txtChooseRobotbyKey.Text = pressedKeyContent;
             }
             
 
