@@ -29,6 +29,12 @@ namespace HostExample
             Application.EnableVisualStyles();
 
             var pluginPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "JaldeMex", "Robot_S-Series", "2.2.0.0", "Robot_S-Series_V2.2.0.0.st-plugin.dll");
+            // As a host does, a plug-in's own dependencies are resolved from its folder.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                var path = Path.Combine(Path.GetDirectoryName(pluginPath), new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(path) ? Assembly.LoadFrom(path) : null;
+            };
             var plugin = Assembly.LoadFrom(pluginPath);
             Console.WriteLine("Plug-in loaded: " + plugin.FullName);
 
