@@ -329,8 +329,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
 
             code.AppendLine(string.Empty);
 
-            // 				stInitRobotExceptionSmtS.sMsg := PDL.FC_MultiConcat( i_sString1 := 'PDL.FC_SaveAxisPosition - ', 
-            code.AppendLine(@"				stInitRobotExceptionSmtS.sMsg := PDL.FC_MultiConcat(	i_sString1 := 'PDL.FC_SaveAxisPosition - ', ");
+            // 				stSaveAxisPositionExceptionSmtS.sMsg := PDL.FC_MultiConcat( i_sString1 := 'PDL.FC_SaveAxisPosition - ', 
+            code.AppendLine(@"				stSaveAxisPositionExceptionSmtS.sMsg := PDL.FC_MultiConcat(	i_sString1 := 'PDL.FC_SaveAxisPosition - ', ");
             //										i_sString2 := GD.FC_EtDiagToString(i_etDiag := etDiag), 
             code.AppendLine(@"																	i_sString2 := GD.FC_EtDiagToString(i_etDiag := etDiag), ");
             //										i_sString3 := ' - ', 
@@ -356,8 +356,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
             // END_IF
             code.AppendLine(@"END_IF");
 
-            // The exception is raised through stSaveAxisPositionExceptionSmtS, while the message
-            // text above goes into stInitRobotExceptionSmtS.
+            // The exception is raised through stSaveAxisPositionExceptionSmtS, which also carries
+            // the message text above.
             code.AppendLine(string.Empty);
 
             // Set exception if any exception occurred

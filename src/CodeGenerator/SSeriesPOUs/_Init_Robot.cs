@@ -2,6 +2,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Text;
     using JaldeMex.SmartTemplate.Api.Modules;
@@ -356,9 +357,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                 var maxLimitA = robotData.SetPositionLimitAxis.AxisA.MaxLimit.ActualValue;
                 // Limits are written with exactly three decimals, e.g. 12.5 becomes "12.500" and
                 // -90 becomes "-90.000".
-                var aMaxLimit = string.Format("{0:0.000}", maxLimitA);
+                var aMaxLimit = string.Format(CultureInfo.InvariantCulture, "{0:0.000}", maxLimitA);
                 var minLimitA = robotData.SetPositionLimitAxis.AxisA.MinLimit.ActualValue;
-                var aMinLimit = string.Format("{0:0.000}", minLimitA);
+                var aMinLimit = string.Format(CultureInfo.InvariantCulture, "{0:0.000}", minLimitA);
 
                 code.AppendLine(string.Empty);
                 code.AppendLine("   // Set Position Limits AxisA");
@@ -366,7 +367,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                 code.AppendLine("                                            i_lrMinValue  := " + aMinLimit + ",");
                 code.AppendLine("                                            i_lrMaxValue  := " + aMaxLimit + ",");
                 code.AppendLine("                                            q_etDiag      => etDiag,");
-                code.AppendLine("                                            q_etDiagExt   => etDiagExtRM,");
+                code.AppendLine("                                            q_etDiagExt   => etDiagExtSER,");
                 code.AppendLine("                                            q_sMsg        => sMsg);");
             }
 
@@ -374,9 +375,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
             if (robotData.SetPositionLimitAxis.AxisB.Modify)
             {
                 var maxLimitB = robotData.SetPositionLimitAxis.AxisB.MaxLimit.ActualValue;
-                var bMaxLimit = string.Format("{0:0.000}", maxLimitB);
+                var bMaxLimit = string.Format(CultureInfo.InvariantCulture, "{0:0.000}", maxLimitB);
                 var minLimitB = robotData.SetPositionLimitAxis.AxisB.MinLimit.ActualValue;
-                var bMinLimit = string.Format("{0:0.000}", minLimitB);
+                var bMinLimit = string.Format(CultureInfo.InvariantCulture, "{0:0.000}", minLimitB);
 
                 code.AppendLine(string.Empty);
                 code.AppendLine("   // Set Position Limits AxisA");
@@ -384,7 +385,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                 code.AppendLine("                                           i_lrMinValue  := " + bMinLimit + ",");
                 code.AppendLine("                                           i_lrMaxValue  := " + bMaxLimit + ",");
                 code.AppendLine("                                           q_etDiag      => etDiag,");
-                code.AppendLine("                                           q_etDiagExt   => etDiagExtRM,");
+                code.AppendLine("                                           q_etDiagExt   => etDiagExtSER,");
                 code.AppendLine("                                           q_sMsg        => sMsg);");
             }
 

@@ -999,16 +999,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
         public string DoubleToDoubleString(double value)
         {
             int intvalue = (int)value;   //Conversion: Round-up is not intended
-            double restValue = 0.0;
-
-            // Skips the modulo when the integer part is zero, which would otherwise divide by zero
-            // and produce NaN. Values between -1 and 1 keep restValue 0 and therefore go through
-            // the "0.0" format, for example 0.4 gives "0.4".
-            if (intvalue != 0)
-            {
-                restValue = value % intvalue;
-            }
-            // The tolerance treats tiny remainders as zero, so 4.0 computed as 4 % 4 = 0 takes the
+            // The fraction after the integer part; values between -1 and 1 keep all their
+            // decimals, for example 0.25 gives "0.25".
+            double restValue = value - intvalue;
+            // The tolerance treats tiny remainders as zero, so 4.0 computed as 4 - 4 = 0 takes the
             // one-decimal branch.
             if (Math.Abs(restValue) <= 0.000000000000001)
             {
