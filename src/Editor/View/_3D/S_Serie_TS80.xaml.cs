@@ -122,6 +122,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 			UcRobotOperationMode._TCP_ValueChanged += TCP_ValueChanged;
 			UcRobotOperationMode._OrientationChanged += Orientation_ValueChanged;
 			UcRobotOperationMode._ArmConfigurationChanged += ArmConfiguration_Changed;
+			UcRobotOperationMode.ToolconnectorConfigured += ToolconnectorConfig_Changed;
 			PositionY = RobotPerspectiveCamera.Position.Y;
 			ResetViewX = RobotPerspectiveCamera.Position.X;
 			ResetViewY = RobotPerspectiveCamera.Position.Y;
