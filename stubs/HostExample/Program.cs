@@ -108,9 +108,10 @@ namespace HostExample
 
         private static bool ShowWizard(Control page)
         {
-            using (var form = new Form { Text = "New module", AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
+            using (var form = new Form { Text = "New module" })
             {
                 var ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
+                form.ClientSize = new System.Drawing.Size(page.Width, page.Height + ok.Height);
                 page.Dock = DockStyle.Fill;
                 form.Controls.Add(page);
                 form.Controls.Add(ok);
