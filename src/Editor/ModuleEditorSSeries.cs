@@ -859,6 +859,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 {
                     // Update the complete view and all contained controls
 
+                    controlContainer.UcRobotBasicConfigurations.Robotdata = robotData;
                     controlContainer.UcRobotBasicConfigurations.InitViewBasicConfigurations();
                     if (robotData.RobotVrkNo != null)
                     {
@@ -869,12 +870,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 if (controlContainer.UcRobotAdditionalConfigurations != null)
                 {
                     // Update the complete view and all contained controls
+                    controlContainer.UcRobotAdditionalConfigurations.Robotdata = robotData;
                     controlContainer.UcRobotAdditionalConfigurations.InitAdditionalConfigurationsParms();
                 }
 
                 if (controlContainer.UcRobotManualParameters != null)
                 {
                     // Update the complete view and all contained controls
+                    controlContainer.UcRobotManualParameters.Robotdata = robotData;
                     controlContainer.UcRobotManualParameters.InitManualParms();
 
                 }

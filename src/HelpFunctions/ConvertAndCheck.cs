@@ -28,10 +28,16 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
         /// <returns> The value converted string which has a floating point even is 10, 10.0</returns>
         internal static string DoubleToDoubleString(double value)
         {
-            // The whole-number check uses the residue after the truncated part: 10.0 gives "10.0",
-            // while 10.5 keeps "10.5" and 0.25 keeps "0.25".
+            // The whole-number check uses value % integer, the remainder after dividing by the
+            // truncated part: 10.0 % 10 = 0 gives "10.0", while 10.5 % 10 = 0.5 keeps "10.5".
             int integer = (int)value;
-            double residue = value - integer;
+            double residue = 0;
+            // For |value| < 1 the integer part is 0, the residue stays 0 and the "0.0" format
+            // applies, so 0.25 is written as "0.3" after rounding to one decimal.
+            if (integer != 0)
+            {
+                residue = value % integer;
+            }
 
             string returndata;
             if (Math.Abs(residue) <= 1e-15)

@@ -342,8 +342,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
         private string SplitNameString(string namestring)
         {
             string result = namestring;
-            // "FUNCTION_BLOCK" is removed before "FUNCTION". PROTECTED and FINAL are not removed.
-            result = result.Replace("METHOD", "").Replace("FUNCTION_BLOCK", "").Replace("FUNCTION", "").Replace("PUBLIC", "").Replace("PRIVATE", "").Replace("INTERNAL", "").Replace("EXTERNAL", "").Replace(" ", "").Replace("\t", "").Replace("\n", "").Replace("\r", "");
+            // "FUNCTION" is removed before "FUNCTION_BLOCK", so for a function block the leftover
+            // "_BLOCK" is glued to the name. PROTECTED and FINAL are not removed.
+            result = result.Replace("METHOD", "").Replace("FUNCTION", "").Replace("FUNCTION_BLOCK", "").Replace("PUBLIC", "").Replace("PRIVATE", "").Replace("INTERNAL", "").Replace("EXTERNAL", "").Replace(" ", "").Replace("\t", "").Replace("\n", "").Replace("\r", "");
             return result;
         }
 

@@ -75,12 +75,41 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
+        public void J5_J6_ValuesTypedAfterASecondReloadAreSaved()
+        {
+            var module = new Api.Host.Module("Robot1");
+            var editor = (ModuleEditorSSeries)FormatterServices.GetUninitializedObject(typeof(ModuleEditorSSeries));
+            Call(editor, "CreateModuleData");
+            // Initialize reads the operation-mode control (WPF): what it sets for Reload is set here.
+            editor.ActualRobotNode = module;
+            editor.EditorCallback = new ServiceProvider { Module = module };
+            editor.SrProgramVariables = new SrRobotProgramVariables("Robot1", false, module.GetDeclaration());
+            var rcc = (RobotconfigControl)FormatterServices.GetUninitializedObject(typeof(RobotconfigControl));
+            typeof(RobotconfigControl).GetField("Moduleeditor", Any).SetValue(rcc, editor);
+            editor.RobotconfigControl1 = rcc;
+            rcc.UcRobotAdditionalConfigurations = new RobotAdditionalConfigurations { Robotconfigcontrol = rcc, Robotdata = editor.Robotdata };
+            rcc.UcRobotManualParameters = new RobotManualParameters { Robotconfigcontrol = rcc, Robotdata = editor.Robotdata };
+            editor.Reload();
+            rcc.UcRobotAdditionalConfigurations.CreateControl();
+            rcc.UcRobotManualParameters.CreateControl();
+            module.ConfigurationData = editor.Save();
+            editor.Reload();
+            Field<TextBox>(rcc.UcRobotAdditionalConfigurations, "tbxOffsetY").Text = "44";
+            Field<TextBox>(rcc.UcRobotManualParameters, "tbxPathMaxVelocity").Text = "250.5";
+            var saved = (RobotDataSSeries)RobotDataSSeries.CreateRobotObject(editor.Save().InnerXml, new RobotDataSSeries());
+            Assert.Equal(44, saved.CoordinateSystemParms.OffsetY.ActualValue);
+            Assert.Equal(250.5, saved.ManualParms.Path.MaxVelocity.ActualValue);
+        }
+
+        [Fact]
         public void J8_ManualParameterTypedIsStoredAndMarksTheConfigurationToModify()
         {
             var data = new RobotDataSSeries { ManualParms = new RobotDataSSeries.ManualParameterSet() };
+            data.ManualParms.Path.MaxVelocity.ActualValue = 0.25;
             var rcc = ConfigControl(data);
             var page = new RobotManualParameters { Robotconfigcontrol = rcc };
             page.CreateControl();
+            Assert.Equal("0.25", Field<TextBox>(page, "tbxPathMaxVelocity").Text);
             Field<TextBox>(page, "tbxPathMaxVelocity").Text = "250.5";
             Assert.Equal(250.5, data.ManualParms.Path.MaxVelocity.ActualValue);
             Assert.True(rcc.Moduleeditor.ConfigurationData.IsToModify);

@@ -1830,17 +1830,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         {
             // The cast truncates toward zero, so 12.75 gives 12 and -3.5 gives -3.
             int valueint = (int)value;
-            double rest = 0;
-            // When the integer part is zero the remainder is left at 0. Otherwise this would be a
-            // modulo by zero, which for doubles yields NaN.
-            if (valueint != 0)
-            {
-                // This is the fractional part, with the sign of the value: 12.75 % 12 = 0.75 and
-                // -3.5 % -3 = -0.5.
-                rest = value % valueint;
-            }
+            // This is the fractional part, with the sign of the value: 12.75 gives 0.75, -3.5
+            // gives -0.5 and 0.25 keeps 0.25.
+            double rest = value - valueint;
             // Remainders up to 1e-15 count as whole, so floating noise still gets the "N.0" form.
-            // For example, 3.0000000000000004 % 3 is about 4.4e-16, so it is shown as "3.0".
+            // For example, 3.0000000000000004 - 3 is about 4.4e-16, so it is shown as "3.0".
             if (!(Math.Abs(rest) <= 0.000000000000001))
             {
                 return value.ToString(CultureInfo.InvariantCulture);
