@@ -69,7 +69,7 @@ namespace HostExample
                 var editor = (IModelessModuleEditor)Create(plugin, "Editor.ModuleEditorSSeries");
                 editor.Initialize(module, services);
                 editor.Reload();
-                ShowEditor(editor, online);
+                ShowEditor(editor, online, module.Name);
                 module.ConfigurationData = editor.Save();
                 Console.WriteLine("Configuration saved: " + module.ConfigurationData?.DocumentElement?.Name);
             }
@@ -141,7 +141,7 @@ namespace HostExample
             }
         }
 
-        private static void ShowEditor(IModelessModuleEditor editor, OnlineService online)
+        private static void ShowEditor(IModelessModuleEditor editor, OnlineService online, string moduleName)
         {
             var onlineMode = editor as IHasOnlineMode;
             using (var form = new Form { Text = editor.Title, Width = 1000, Height = 760 })
@@ -151,7 +151,7 @@ namespace HostExample
                 {
                     var goOnline = onlineMode.OnlineState == OnlineState.Offline;
                     // The download of the application is not rebuilt: going online counts the robot's block as downloaded.
-                    if (goOnline) online.DownloadedPrefixes.Add("SR_Robot1.");
+                    if (goOnline) online.DownloadedPrefixes.Add("SR_" + moduleName + ".");
                     onlineMode.OnlineState = goOnline ? OnlineState.Online : OnlineState.Offline;
                     toggle.Text = goOnline ? "Offline" : "Online";
                 };

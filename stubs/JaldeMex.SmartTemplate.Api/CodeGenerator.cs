@@ -3,9 +3,9 @@ using JaldeMex.SmartTemplate.Api.Modules;
 
 namespace JaldeMex.SmartTemplate.Api.CodeGenerator.OutputModel
 {
-    public enum AccessSpecifier { Public, Private, Protected, Internal }
+    public enum AccessSpecifier { Public }
 
-    public enum PouType { FB, Function, PROGRAM, METHOD, PROPERTY, ActionBlock }
+    public enum PouType { FB, Function, ActionBlock }
 
     public enum PropertyAccessors { None, Get, Set }
 
@@ -35,9 +35,6 @@ namespace JaldeMex.SmartTemplate.Api.CodeGenerator.OutputModel
     public interface IProperty
     {
         string Name { get; }
-        string ReturnType { get; }
-        PropertyAccessors Accessors { get; }
-        AccessSpecifier AccessSpecifier { get; }
         IImplementation Get { get; }
         IImplementation Set { get; }
     }
@@ -45,7 +42,6 @@ namespace JaldeMex.SmartTemplate.Api.CodeGenerator.OutputModel
     public interface IPou : IImplementation
     {
         string Name { get; }
-        PouType PouType { get; }
         void AddMethod(IMethod method);
         void AddProperty(IProperty property);
     }

@@ -6,7 +6,7 @@ namespace JaldeMex.SmartTemplate.Api.Modules.Declaration
     public enum VariableScope { Local, Input, Output, InOut }
 
     [Flags]
-    public enum VariableFlags { None = 0, Constant = 1, Retain = 2, Persistent = 4 }
+    public enum VariableFlags { None = 0, Retain = 2 }
 
     public interface IDeclaration
     {

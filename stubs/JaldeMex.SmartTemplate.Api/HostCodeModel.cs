@@ -31,9 +31,6 @@ namespace JaldeMex.SmartTemplate.Api.Host
     public class Property : IProperty
     {
         public string Name { get; set; }
-        public string ReturnType { get; set; }
-        public PropertyAccessors Accessors { get; set; }
-        public AccessSpecifier AccessSpecifier { get; set; }
         public IImplementation Get { get; } = new Implementation();
         public IImplementation Set { get; } = new Implementation();
     }
@@ -41,7 +38,6 @@ namespace JaldeMex.SmartTemplate.Api.Host
     public class Pou : Implementation, IPou
     {
         public string Name { get; set; }
-        public PouType PouType { get; set; }
         public List<IMethod> Methods { get; } = new List<IMethod>();
         public List<IProperty> Properties { get; } = new List<IProperty>();
         public void AddMethod(IMethod method) => Methods.Add(method);
@@ -60,13 +56,10 @@ namespace JaldeMex.SmartTemplate.Api.Host
     {
         public ICodeModel CreateCodeModel() => new CodeModel();
         public IDataType CreateDataType(string name) => new DataType { Name = name };
-        public IPou CreatePou(string name, PouType pouType) => new Pou { Name = name, PouType = pouType };
+        public IPou CreatePou(string name, PouType pouType) => new Pou { Name = name };
         public IMethod CreateMethod(string name) => new Method { Name = name };
 
-        public IProperty CreateProperty(string name, string returnType, PropertyAccessors accessors, AccessSpecifier accessSpecifier)
-        {
-            return new Property { Name = name, ReturnType = returnType, Accessors = accessors, AccessSpecifier = accessSpecifier };
-        }
+        public IProperty CreateProperty(string name, string returnType, PropertyAccessors accessors, AccessSpecifier accessSpecifier) => new Property { Name = name };
 
         public ISTSnippet ParseSTSnippet(string text, bool isExpression) => new STSnippet { Text = text };
     }

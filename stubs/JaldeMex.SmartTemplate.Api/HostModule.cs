@@ -54,7 +54,6 @@ namespace JaldeMex.SmartTemplate.Api.Host
     public class CreationParameters : ICreationParameters
     {
         public string DeviceConfiguration { get; set; }
-        public string TaskConfiguration { get; set; }
         public IReadOnlyDictionary<string, string> GenericParameters { get; set; }
     }
 
@@ -62,18 +61,6 @@ namespace JaldeMex.SmartTemplate.Api.Host
     {
         public string Name { get; set; }
         public SubObjectKind Kind { get; set; }
-    }
-
-    public class Variable : IVariable
-    {
-        public string Name { get; set; }
-        public string DataType { get; set; }
-        public string Initialization { get; set; }
-        public string Comment { get; set; }
-        public VariableScope Scope { get; set; }
-        public VariableFlags Flags { get; set; }
-        public string Address { get; set; }
-        public string[] Pragmas { get; set; } = new string[0];
     }
 
     public class Declaration : IDeclaration

@@ -79,7 +79,7 @@ namespace JaldeMex.SmartTemplate.Api.Host
         public string Expression { get; }
         public T Value => Service.GetValue<T>(Expression);
         /// <summary>Good once started and the controller has the value.</summary>
-        public OnlineDataState State => !_started ? OnlineDataState.Stopped : Service.HasValue(Expression) ? OnlineDataState.Good : OnlineDataState.Bad;
+        public OnlineDataState State => _started && Service.HasValue(Expression) ? OnlineDataState.Good : OnlineDataState.Bad;
         public event EventHandler<OnlineDataEventArgs<T>> Changed;
 
         public void Start()

@@ -12,7 +12,6 @@ namespace JaldeMex.SmartTemplate.Api.Modules
     public interface ICreationParameters
     {
         string DeviceConfiguration { get; set; }
-        string TaskConfiguration { get; set; }
         IReadOnlyDictionary<string, string> GenericParameters { get; set; }
     }
 

@@ -7,9 +7,9 @@ namespace JaldeMex.SmartTemplate.Api.Online
 {
     public enum OnlineState { Offline = 0, Online = 1, Connected = Online, Started = Online, WritingAsync = 2 }
 
-    public enum OnlineDataState { Good = 0, Ok = Good, Valid = Good, UpToDate = Good, Success = Good, GoodValue = Good, Bad = 1, Stopped = 2 }
+    public enum OnlineDataState { Good = 0, Ok = Good, Valid = Good, UpToDate = Good, Success = Good, GoodValue = Good, Bad = 1 }
 
-    public enum OnlineVariableState { Synchronized = 0, None = Synchronized, Read = Synchronized, Prepared = 1, Stopped = 2 }
+    public enum OnlineVariableState { Synchronized = 0, None = Synchronized, Read = Synchronized, Prepared = 1 }
 
     public class OnlineDataEventArgs<T> : EventArgs
     {

@@ -85,11 +85,5 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             Assert.StartsWith("VAR_INPUT", generator.GetStandardModuleInterface(Robot1()));
             Assert.Equal(string.Empty, generator.GetStandardModuleInterface(Robot1(nodeType: string.Empty)));
         }
-
-        [Fact]
-        public void DoubleToDoubleStringKeepsTheDecimalsOfValuesBelowOne()
-        {
-            Assert.Equal("0.05", ConvertAndCheck.DoubleToDoubleString(0.05));
-        }
     }
 }

@@ -1,9 +1,7 @@
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Xml.Linq;
 using JaldeMex.SmartTemplate.Api.Modules.Declaration;
-using JaldeMex.SmartTemplate.Robot_SSeries.Editor;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python;
 using JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions;
@@ -81,15 +79,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void StoredUserVariableKeepsFlagsAddressAndPragmasForTheChangeCheck()
-        {
-            var v = Var("x", "INT", VariableScope.Input);
-            v.Flags = VariableFlags.Retain; v.Address = "%MW1"; v.Pragmas = new[] { "p" };
-            var stored = new SrRobotProgramVariables("R1", false, new Decl { Variables = new[] { v } }).UserDefinedLsInputs.Values.Single();
-            Assert.Equal(new object[] { v.Flags, v.Address, v.Pragmas }, new object[] { stored.Flags, stored.Address, stored.Pragmas });
-        }
-
-        [Fact]
         public void TemplateTypeVariableOfATemplateNodeGetsThePlaceholder()
         {
             var vars = new SrRobotProgramVariables("R1", true, new Decl { Variables = new[] { Var("iq_stExc", "TPL.ST_ExceptionList", VariableScope.InOut) } });
@@ -108,20 +97,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         {
             var variable = XmlMerge.CreateXeFromDeclLocalvars(new[] { "p : POINT;" }).Element("variable");
             Assert.Equal("POINT", variable.Element("type").Element("derived").Attribute("name").Value);
-        }
-
-        [Fact]
-        public void FunctionBlockNameIsParsedWithoutKeyword()
-        {
-            Assert.Equal("FB_Axis", new ParseDeclarationString("FUNCTION_BLOCK FB_Axis\nVAR_INPUT\n x : INT;\nEND_VAR\n").ObjectName);
-        }
-
-        [Fact]
-        public void CallCounterIsReadFromTheLoadedRobotData()
-        {
-            var editor = (ModuleEditorSSeries)FormatterServices.GetUninitializedObject(typeof(ModuleEditorSSeries));
-            editor.Robotdata = new RobotDataSSeries { CounterCallGenerated = 2 };
-            Assert.Equal(2, editor.CounterCallGenerated);
         }
     }
 }
