@@ -78,14 +78,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         public void J5_J6_ValuesTypedAfterASecondReloadAreSaved()
         {
             var module = new Api.Host.Module("Robot1");
-            var editor = (ModuleEditorSSeries)FormatterServices.GetUninitializedObject(typeof(ModuleEditorSSeries));
+            var rcc = ConfigControl(new RobotDataSSeries { RobotName = "Robot1" });
+            var editor = rcc.Moduleeditor;
             Call(editor, "CreateModuleData");
             // Initialize reads the operation-mode control (WPF): what it sets for Reload is set here.
             editor.ActualRobotNode = module;
-            editor.EditorCallback = new ServiceProvider { Module = module };
-            editor.SrProgramVariables = new SrRobotProgramVariables("Robot1", false, module.GetDeclaration());
-            var rcc = (RobotconfigControl)FormatterServices.GetUninitializedObject(typeof(RobotconfigControl));
-            typeof(RobotconfigControl).GetField("Moduleeditor", Any).SetValue(rcc, editor);
+            ((ServiceProvider)editor.EditorCallback).Module = module;
             editor.RobotconfigControl1 = rcc;
             rcc.UcRobotAdditionalConfigurations = new RobotAdditionalConfigurations { Robotconfigcontrol = rcc, Robotdata = editor.Robotdata };
             rcc.UcRobotManualParameters = new RobotManualParameters { Robotconfigcontrol = rcc, Robotdata = editor.Robotdata };
