@@ -660,9 +660,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
             #endregion
 
             // Everything from the main block through the properties shares this outer try. An
-            // exception while building the main block skips all methods and properties. The
-            // diagnosis data type, the diagnosis function added before this point, and the
-            // monitoring block below are still produced.
+            // exception while building the main block skips all methods and properties, and
+            // that exception is passed on to the caller, so no code model is returned.
             try
             {
                 #region Identify the right POU body and interface implementation
@@ -977,6 +976,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
             catch( Exception tmpEx )
             {
                 var tmpText = tmpEx.Message;
+                throw;
             }
 
 
@@ -985,8 +985,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
             // Add monitoring diagnosis function block
             if( module.SubObjects.Any( subObj => subObj.Kind == SubObjectKind.Diagnosis ) )
             {
-                // This block has its own try, so it is still attempted when the main block
-                // generation failed above.
+                // This block has its own try, so a failure here drops only the monitoring
+                // block.
                 try
                 {
                     var nameMonitoring      = "FB_Monitoring_" + module.Name;
