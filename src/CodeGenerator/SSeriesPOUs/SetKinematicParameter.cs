@@ -107,7 +107,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs {
 		#region Interface
 
 		/// <summary>
-		/// No METHOD header is written here, unlike GetPositionLimitAxis.Interface.
+		/// Writes the METHOD header, like GetPositionLimitAxis.Interface.
 		/// </summary>
 		internal static string Interface(IModule module, IModuleDataSSeries robotData) {
 			if (module == null) {
@@ -120,6 +120,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs {
 			}
 
 			var sb = new StringBuilder();
+			sb.AppendLine("METHOD PUBLIC " + IecPouClassName);
 			sb.AppendLine("// Generated with");
 			sb.AppendLine(string.Format("// - Title  : {0}", module.ModuleIdentification.Title));
 			sb.AppendLine(string.Format("// - Vendor : {0}", module.ModuleIdentification.Vendor));
