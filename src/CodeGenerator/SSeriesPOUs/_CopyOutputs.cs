@@ -133,6 +133,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
             sb.AppendLine("IF (iq_stExceptionList.udiNumberOfActiveExceptions > 0) AND q_xActive THEN");
             sb.AppendLine("// There are Exceptions in the ExceptionList write outputs");
             sb.AppendLine(string.Empty);
+            sb.AppendLine("\tq_xException\t\t:= FALSE;");
+            sb.AppendLine("\tq_xWarning\t\t:= FALSE;");
+            sb.AppendLine(string.Empty);
             // An entry counts as a warning only if none of its reactions, from 1 to
             // Gc_udiMaxNumberOfReactions, is set; any set reaction makes it an exception.
             sb.AppendLine(" \tFOR udiException := 1 TO iq_stExceptionList.udiNumberOfActiveExceptions DO");
