@@ -17,9 +17,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
         #region Default parameters values for init process +++++++++++++++++++++++++++++++++++
 
         /// <summary>
-        /// Static defaults shared by every instance of this class. The constructors assign this
-        /// object by reference, so changing a value on one robot's ManualParms also changes it for
-        /// all other robots that still hold it. This includes robots created later.
+        /// Static defaults for every instance of this class. The constructors assign a copy of
+        /// this object, so each robot's ManualParms can be changed independently.
         /// </summary>
         public static readonly ManualParameterSet INIT_ROBOTDATA_MANUALPARAMETERSET = new ManualParameterSet()
         {
@@ -211,7 +210,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
             CartesianAllChecked = true;
             AdditionalCircuit = false;
             RobotDrives = new RobotDataSSeries.Drives();
-            // Each of these helpers assigns a shared static default object, not a fresh copy.
+            // Each of these helpers assigns a fresh copy of a static default object.
             ManualParameters();
             AdditionalConfiguration();
             KinematicParameters();
@@ -242,26 +241,37 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
         /// </summary>
         private void ManualParameters()
         {
-            // Assigns by reference, so this instance shares the static manual parameter set.
-            ManualParms = INIT_ROBOTDATA_MANUALPARAMETERSET;
+            // Assigns a copy, so this instance owns its manual parameter set.
+            ManualParms = CloneDefault(INIT_ROBOTDATA_MANUALPARAMETERSET);
         }
 
         private void AdditionalConfiguration()
         {
-            // All three blocks are shared static instances. See INIT_ROBOTDATA_MANUALPARAMETERSET.
-            SetPositionLimitAxis = INIT_ROBOTDATA_SETPOSITIONSLIMITAXIS;
-            EmergencyParms= INIT_ROBOTDATA_EMERGENCYPARAMETERS;
-            CoordinateSystemParms = INIT_ROBOTDATA_MODIFYCOORDINATESYSTEM;
+            // All three blocks are copies of the static instances. See INIT_ROBOTDATA_MANUALPARAMETERSET.
+            SetPositionLimitAxis = CloneDefault(INIT_ROBOTDATA_SETPOSITIONSLIMITAXIS);
+            EmergencyParms= CloneDefault(INIT_ROBOTDATA_EMERGENCYPARAMETERS);
+            CoordinateSystemParms = CloneDefault(INIT_ROBOTDATA_MODIFYCOORDINATESYSTEM);
         }
 
         private void KinematicParameters()
         {
-            KinematicParms = INIT_ROBOTDATA_KINEMATICPARAMETERS;
+            KinematicParms = CloneDefault(INIT_ROBOTDATA_KINEMATICPARAMETERS);
         }
 
         private void OptionalEquipments()
         {
-            UsedOptionalEquipments = INIT_ROBOTDATA_OPTIONALEQUIPMENTS;
+            UsedOptionalEquipments = CloneDefault(INIT_ROBOTDATA_OPTIONALEQUIPMENTS);
+        }
+
+        private static T CloneDefault<T>(T source)
+        {
+            XmlSerializer xmlser = new XmlSerializer(typeof(T));
+            using (MemoryStream memStream = new MemoryStream())
+            {
+                xmlser.Serialize(memStream, source);
+                memStream.Position = 0;
+                return (T)xmlser.Deserialize(memStream);
+            }
         }
         #endregion ++++++++++++++++++++++++++++++++------------------------
 
@@ -905,7 +915,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
             // These assignments copy references, not values, so robdata and robdefaultdata share
             // the same parameter objects afterwards. Editing a value through either one changes it
             // for both. When robdefaultdata was built by a constructor of this class, the shared
-            // objects are the static INIT_ROBOTDATA_* instances.
+            // objects are that instance's own copies of the INIT_ROBOTDATA_* defaults.
             robdata.ManualParms = robdefaultdata.ManualParms;
             robdata.CoordinateSystemParms = robdefaultdata.CoordinateSystemParms;
             robdata.EmergencyParms = robdefaultdata.EmergencyParms;
