@@ -149,8 +149,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
             int maxLenComment = 0;
 
             string[] commentPattern = new[] { "//" };
-            // "   x : INT := 5;" splits into "x", "INT" and "5". Only lines that split into
-            // exactly three parts keep an initial value.
+            // "   x : INT := 5;" splits into "x", "INT" and "5". Lines that split into more than
+            // three parts take their type and initial value from the text after the colon.
             string[] partBoundaries = new[] { " ", ":", "=", ";", "\t" };
 
             // first collect maximum indices for formatting!
@@ -228,11 +228,19 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                 int tabIdx1 = varIndex + TypeIndex + 1;
                 outString = outString.PadRight(tabIdx1, ' ');
 
-                outString = outString + " : " + nameTypeInit[1];
-                int tabIdx2 = tabIdx1 + InitIndex;
-                if (nameTypeInit.Count() == 3)
+                string typeString = nameTypeInit[1];
+                string initString = nameTypeInit.Count() == 3 ? nameTypeInit[2] : string.Empty;
+                if (nameTypeInit.Count() > 3)
                 {
-                    outString = outString + " := " + nameTypeInit[2] + ";";
+                    string[] typeAndInit = beforeCommentString.Substring(beforeCommentString.IndexOf(':') + 1).Trim().TrimEnd(';').Split(new[] { ":=" }, 2, StringSplitOptions.None);
+                    typeString = typeAndInit[0].Trim();
+                    initString = typeAndInit.Length == 2 ? typeAndInit[1].Trim() : string.Empty;
+                }
+                outString = outString + " : " + typeString;
+                int tabIdx2 = tabIdx1 + InitIndex;
+                if (initString != string.Empty)
+                {
+                    outString = outString + " := " + initString + ";";
                 }
                 else
                 {
@@ -367,11 +375,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                 if (callLine.Contains(outputSign))
                 {
                     // Indent 3 and a longest name of 8 give "   Speed    := rSpeed,".
-                    outString = outString + outputSign + spaceSign + nameInit[1];
+                    outString = outString + outputSign + spaceSign + string.Join(spaceSign, nameInit.Skip(1));
                 }
                 else
                 {
-                    outString = outString + precSign + spaceSign + nameInit[1];
+                    outString = outString + precSign + spaceSign + string.Join(spaceSign, nameInit.Skip(1));
                 }
 
                 int tabIdx2 = tabIdx1 + InitIndex;
