@@ -90,7 +90,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
         {
             if (lsVars == null) { return; } 
             if (programCallLines == null) { return; }
-            if (lsVars.Count == 0) { return; }
+            if (lsVars.Count == 0) { programCallLines.Clear(); return; }
             
             try
             {
@@ -208,7 +208,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                 // last step: last string line ends with ');'
                 string callStr = lsCallStrings.Last();
                 // Turns the trailing comma of the last variable line into the closing ");".
-                string lastStr = callStr.Replace(COMMA, ");");
+                string lastStr = callStr.EndsWith(COMMA) ? callStr.Substring(0, callStr.Length - COMMA.Length) + ");" : callStr;
 
                 // With no variable lines there is no index 1, so the catch returns only the header
                 // and GeneratedSTbody keeps its previous value.
