@@ -472,8 +472,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 RobotconfigControl1.CreationParametersNodeType = nodeType;
 
                 string robotVrkNoAsString = string.Empty;
-                // Unlike the calls around it, this one has no null check on par.
-                par.TryGetValue("VrkNo", out robotVrkNoAsString);
+                // Like the calls around it, this one checks par for null first.
+                if (par != null)
+                    par.TryGetValue("VrkNo", out robotVrkNoAsString);
                 RobotconfigControl1.CreationParametersRobotVrkNo = robotVrkNoAsString;
 
                 // One variable is reused for several keys. If a key is missing, TryGetValue sets
