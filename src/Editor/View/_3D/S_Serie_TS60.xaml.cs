@@ -347,7 +347,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
                     tcHeight = ToolConnector.Content.Bounds.SizeZ;
 
                     // fallback in case the ToolConnectorSize is ZERO it could mean nothing has been found
-                    if (Math.Abs(Convert.ToInt16(tcHeight)) < 1E-15)
+                    if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(tcHeight) < 1E-15)
                         tcHeight = 8.495;
                 }
             }
@@ -531,9 +531,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
             int strokeLength = 0;
             foreach (var item in ConstantsScaraSeries.STROKETYPES)
             {
-                // The stroke length is found the same way as in the constructor. Here, however, a
-                // null stroke type is not matched early.
-                if (strokeType.Contains(item))
+                // The stroke length is found the same way as in the constructor. A null stroke
+                // type matches the first entry.
+                if (strokeType == null || strokeType.Contains(item))
                 {
                     Int32.TryParse(item, out strokeLength);
                     break;
