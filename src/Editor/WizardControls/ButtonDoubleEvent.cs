@@ -56,7 +56,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         public int TimeBlockDoubleEvent
         {
             get { return _iTimeBlockDoubleEvent; }
-            set { _iTimeBlockDoubleEvent = value; }
+            set { _iTimeBlockDoubleEvent = value; timer.Interval = value; }
         }
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
