@@ -220,7 +220,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         {
             InitializeComponent();
 
-            if (_inputValueDefault != null && _inputValueDefault == string.Empty)
+            if (string.IsNullOrEmpty(_inputValueDefault))
             {
                 switch (_inputType)
                 {
@@ -239,12 +239,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 }
             }
 
-            if (_inputValueMax != null && _inputValueMax == string.Empty)
+            if (string.IsNullOrEmpty(_inputValueMax))
             {
                 _inputValueMax = _inputValueDefault;
             }
 
-            if (_inputValueMin != null && _inputValueMin == string.Empty)
+            if (string.IsNullOrEmpty(_inputValueMin))
             {
                 _inputValueMin = _inputValueDefault;
             }
@@ -393,6 +393,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
         protected override void OnValidating(CancelEventArgs cancelEventArgs)
         {
+            base.OnValidating(cancelEventArgs);
             // Empty default and limits are filled in before use. The default becomes "0.0", and
             // each empty limit takes the default.
             if (_inputValueDefault != null && _inputValueDefault == string.Empty)
@@ -426,12 +427,18 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             {
                 return;
             }
-            if (Text != null && (_inputValueMax != null && _inputValueMin != null))
+            double value;
+            if (!double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
             {
-                // The limits are compared as truncated integers. Min "1.2" and max "1.8" both give
-                // 1, so no clamping happens, while min 0 and max 10 do clamp.
-                Int32 max = (Int32)Convert.ToDouble(_inputValueMax, CultureInfo.InvariantCulture);
-                Int32 min = (Int32)Convert.ToDouble(_inputValueMin, CultureInfo.InvariantCulture);
+                Text = _inputValueDefault;
+            }
+            if (Text != null && (_inputValueMax != null && _inputValueMin != null)
+                && double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
+            {
+                // The limits are compared as numbers, so clamping happens whenever they differ,
+                // as with min 0 and max 10.
+                double max = Convert.ToDouble(_inputValueMax, CultureInfo.InvariantCulture);
+                double min = Convert.ToDouble(_inputValueMin, CultureInfo.InvariantCulture);
                 if (max != min)
                 {
                     // Max is applied before min, so when min is above max the result is min. With
