@@ -634,6 +634,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         private void cbxModifyCoordinateSystemActive_CheckedChanged(object sender, EventArgs e)
         {
             pnlModifyCoordinateSystem.Enabled = cbxModifyCoordinateSystemActive.Checked;
+            if (this.Robotdata == null)
+                return;
 
             bool oldvalue = this.Robotdata.ModifyCoordinateSystemChecked;
             this.Robotdata.ModifyCoordinateSystemChecked = UpdateBoolParm(oldvalue, ModifyCoordinateSystemActive);
