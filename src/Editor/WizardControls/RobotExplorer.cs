@@ -1005,8 +1005,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     var xpp = new XElement(
                         "node",
                         new XAttribute("text", pp.Value.Name),
-                        new XAttribute("texttype", "input"),
-                        new XAttribute("imageindex", "5"),
+                        new XAttribute("texttype", "inoutput"),
+                        new XAttribute("imageindex", "7"),
                         new XAttribute("iectype", pp.Value.DataType),
                         new XAttribute("initial", vvarInital),
                         new XAttribute("comment", vvarComment),
@@ -1098,8 +1098,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     var xpp = new XElement(
                         "node",
                         new XAttribute("text", pp.Value.Name),
-                        new XAttribute("texttype", "input"),
-                        new XAttribute("imageindex", "5"),
+                        new XAttribute("texttype", "output"),
+                        new XAttribute("imageindex", "6"),
                         new XAttribute("iectype", pp.Value.DataType),
                         new XAttribute("initial", vvarInital),
                         new XAttribute("comment", vvarComment),
