@@ -185,6 +185,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
     /// <param name="context">serialization context</param>
     public RobotOperationMode_Automatic(SerializationInfo info, StreamingContext context)
     {
+      this.InitializeComponent();
       // Reads back exactly the five keys written in GetObjectData, with the same types. Each cast
       // must match the type passed to AddValue there.
       this.MyRobotconfigControl =
@@ -1178,7 +1179,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       // The op-mode boxes are driven by etStateRm, not by etActiveOpModeRm. The raw value is
       // passed with its prefix still attached, and the Contains checks in DisplayStatusOfOpMode
       // match inside it either way.
-      if (this.etStateRm != null)
+      if (this.etStateRm != null && this.etStateRm.Value != null)
       {
         this.DisplayStatusOfOpMode((string)this.etStateRm.Value);
       }
@@ -1547,7 +1548,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       // BrakeRelease 133..215 and Homing 221..269. Moving a box in the designer means moving its
       // line here.
       base.OnPaint(e);
-      using (Graphics graph = e.Graphics)
+      Graphics graph = e.Graphics;
       {
         Pen pen = new Pen(Color.Black, 2);
         Point startPoint = new Point(35, 48);
