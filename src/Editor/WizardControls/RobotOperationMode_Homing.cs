@@ -155,7 +155,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// <summary>
         /// Restores the references and the monitoring states by the keys written in GetObjectData.
         /// </summary>
-        public RobotOperationMode_Homing(SerializationInfo info, StreamingContext context)
+        public RobotOperationMode_Homing(SerializationInfo info, StreamingContext context) : this()
         {
             MyRobotconfigControl = (RobotconfigControl)info.GetValue("robotconfigrontrol1", typeof(RobotconfigControl));
             MyModuleEditor = (ModuleEditorSSeries)info.GetValue("moduleeditor1", typeof(ModuleEditorSSeries));
@@ -555,6 +555,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// </summary>
         internal void DisposeOnline_Homing_Variables()
         {
+            this.UnsubscribeChangeEvent_Homing_Variables();
             if (this.etStateRm != null)
             {
                 this.etStateRm.Dispose();
