@@ -695,7 +695,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // Call MyBase.OnPaint to raise the Paint event.
             base.OnPaint(e);
 
-            using (Graphics canvas = e.Graphics)
+            Graphics canvas = e.Graphics;
             {
                 Pen p = new Pen(System.Drawing.Color.Black, 2);
                 // A horizontal bar at y 48 runs from x 35 to 240. A stub at x 130 rises to y 40,
