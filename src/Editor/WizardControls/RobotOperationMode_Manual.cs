@@ -463,10 +463,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
         /// <summary>function to deserialize</summary>
         public RobotOperationMode_Manual(SerializationInfo info, StreamingContext context)
+            : this()
         {
-              // This constructor does not chain to the parameterless one, so InitializeComponent
-              // is not run here and the designer controls are not built by it. Only the three
-              // references and the eight monitoring states are restored.
+              // This constructor chains to the parameterless one, so InitializeComponent builds
+              // the designer controls first. Then the three references and the eight monitoring
+              // states are restored.
               MyRobotconfigControl = (RobotconfigControl)info.GetValue("robotconfigrontrol1", typeof(RobotconfigControl));
               MyModuleEditor = (ModuleEditorSSeries)info.GetValue("moduleeditor1", typeof(ModuleEditorSSeries));
               MyRobotdata = (JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model.RobotDataSSeries)info.GetValue("robotdata1", typeof(JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model.RobotDataSSeries));
