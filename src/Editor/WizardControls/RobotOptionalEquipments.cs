@@ -572,7 +572,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // The field owns the bitmap the picture box shows, so the previous one is disposed
             // before it is replaced.
             if (_optionalequipmentImage != null)
+            {
+                picOptionalEquipment.Image = null;
                 _optionalequipmentImage.Dispose();
+                _optionalequipmentImage = null;
+            }
 
             try
             {
