@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -31,6 +32,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         private GroupBox gbxTestImport;
         private Button btnCreateObject;
         private Button btnCreateXmlFile;
+
+        // xml files handed to the shell viewer; they are deleted when this control is disposed
+        private readonly List<string> _shownxmlfiles = new List<string>();
 
         internal RobotconfigControl Robotconfigcontrol { get { return _robotconfigcontrol; } set { _robotconfigcontrol = value; } }
         internal TabPage CurrentTabPage { get { return _currenttabpage; } set { _currenttabpage = value; } }
@@ -120,7 +124,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 // overwrites the first.
                 string filename = now1.ToString("yyyy-MM-dd_HHmmss") + "_Current_Robotdata.xml";
                 string spath = Path.Combine(myFolderPath, filename);
-                // Any exception from here on, including one from the waits, is swallowed below. If
+                // Any exception from here on is swallowed below. If
                 // that happens, the saved file stays in the folder.
                 try
                 {
@@ -134,18 +138,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                             FileName = "explorer.exe",
                             Arguments = spath
                         });
-                        // The UI thread blocks here until the viewer process exits, so the panel
-                        // stays unresponsive while the file is open. The file is deleted only
-                        // after that.
-                        p1.WaitForInputIdle();
-                        p1.WaitForExit();
+                        // The launcher may hand off to another process and exit at once, so the
+                        // file is kept until this control is disposed and then deleted.
+                        if (p1 != null) p1.Dispose();
+                        _shownxmlfiles.Add(spath);
                         MessageBox.Show("Applcation continuing...");
-                        // The delete happens only if the file still exists after the viewer has
-                        // closed.
-                        if (System.IO.File.Exists(spath))
-                        {
-                            System.IO.File.Delete(spath);
-                        }
                     }
                 }
 
@@ -159,6 +156,15 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                foreach (string f in _shownxmlfiles)
+                {
+                    try { if (System.IO.File.Exists(f)) System.IO.File.Delete(f); }
+                    catch (Exception) { }
+                }
+                _shownxmlfiles.Clear();
             }
             base.Dispose(disposing);
         }
