@@ -31,9 +31,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
             // The whole-number check uses value % integer, the remainder after dividing by the
             // truncated part: 10.0 % 10 = 0 gives "10.0", while 10.5 % 10 = 0.5 keeps "10.5".
             int integer = (int)value;
-            double residue = 0;
-            // For |value| < 1 the integer part is 0, the residue stays 0 and the "0.0" format
-            // applies, so 0.25 is written as "0.3" after rounding to one decimal.
+            double residue = value - integer;
+            // For |value| < 1 the integer part is 0 and the residue keeps the whole fraction,
+            // so 0.25 is written as "0.25" while 0 is written as "0.0".
             if (integer != 0)
             {
                 residue = value % integer;
