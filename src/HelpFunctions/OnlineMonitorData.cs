@@ -114,9 +114,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
                                 }
                                 else if (k == 2)
                                 {
-                                    // Only a boxed value of this exact enum type is accepted. A
-                                    // raw int or uint from the controller becomes None (0).
-                                    var convention = (singleDataObjectArray[k] is ET_OrientationConvention) ? (ET_OrientationConvention)singleDataObjectArray[k] : ET_OrientationConvention.None;
+                                    // A boxed value of this enum type, or a raw int or uint from the
+                                    // controller, is accepted. Any other type becomes None (0).
+                                    var convention = (singleDataObjectArray[k] is ET_OrientationConvention) ? (ET_OrientationConvention)singleDataObjectArray[k]
+                                        : (singleDataObjectArray[k] is int) ? (ET_OrientationConvention)(int)singleDataObjectArray[k]
+                                        : (singleDataObjectArray[k] is uint) ? (ET_OrientationConvention)(uint)singleDataObjectArray[k]
+                                        : ET_OrientationConvention.None;
                                     stCartesianPose.orientationConvention = (uint)convention;
                                 }
                             }
