@@ -135,13 +135,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
             string[] tokenList = declLine.Split(new char[] { ' ', '\t' });
 
             string objectName = string.Empty;
-            // The last token that is not a keyword becomes the name. A trailing ": TYPE" on the
-            // line would therefore win over the real name.
+            // The first non-empty token that is not a keyword becomes the name; any ":TYPE" glued
+            // to it is dropped.
             foreach (string tok in tokenList)
             {
-                if (tok != "METHOD" && tok != "FUNCTION" && tok != "FUNCTION_BLOCK" && tok != "PUBLIC" && tok != "PRIVATE" && tok != "PROTECTED" && tok != "INTERNAL" && tok != "FINAL")
+                if (tok.Length > 0 && tok != "METHOD" && tok != "FUNCTION" && tok != "FUNCTION_BLOCK" && tok != "PUBLIC" && tok != "PRIVATE" && tok != "PROTECTED" && tok != "INTERNAL" && tok != "FINAL")
                 {
-                    objectName = tok;
+                    objectName = tok.Split(':')[0];
+                    break;
                 }
             }
 
@@ -219,12 +220,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
                     string line;
                     while ((line = reader.ReadLine()) != null)
                     {
-                        listOfStrings.Add(line);
+                        if (!string.IsNullOrWhiteSpace(line) && !line.Contains("{") && ((!line.Contains("/")) || (line.Contains(":"))))
+                        {
+                            listOfStrings.Add(line);
+                        }
                     }
                     fileStream.Close();
                 }
-                // The file path keeps comment and blank lines, unlike DoParseString. Such lines
-                // inside a VAR block become entries with empty or odd names.
+                // Comment and blank lines are dropped here, as in DoParseString.
                 DoInnerParse(listOfStrings);
             }
             catch (Exception ex)
@@ -311,9 +314,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
                         continue;
                     }
                 }
-                // Also matches VAR_TEMP, VAR_STAT and any line containing "VAR", even inside
-                // another block. Such lines are collected as locals.
-                if (query.Contains("VAR"))
+                // Also matches VAR_TEMP, VAR_STAT and any line containing "VAR" other than END_VAR,
+                // even inside another block. Such lines are collected as locals.
+                if (query.Contains("VAR") && !query.Contains("END_VAR"))
                 {
                     LocalVarFlag = true;
                     continue;
@@ -342,9 +345,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
         private string SplitNameString(string namestring)
         {
             string result = namestring;
-            // "FUNCTION" is removed before "FUNCTION_BLOCK", so for a function block the leftover
-            // "_BLOCK" is glued to the name. PROTECTED and FINAL are not removed.
-            result = result.Replace("METHOD", "").Replace("FUNCTION", "").Replace("FUNCTION_BLOCK", "").Replace("PUBLIC", "").Replace("PRIVATE", "").Replace("INTERNAL", "").Replace("EXTERNAL", "").Replace(" ", "").Replace("\t", "").Replace("\n", "").Replace("\r", "");
+            // "FUNCTION_BLOCK" is removed before "FUNCTION", and any ":TYPE" after the name is
+            // dropped. PROTECTED and FINAL are not removed.
+            result = result.Replace("METHOD", "").Replace("FUNCTION_BLOCK", "").Replace("FUNCTION", "").Replace("PUBLIC", "").Replace("PRIVATE", "").Replace("INTERNAL", "").Replace("EXTERNAL", "").Replace(" ", "").Replace("\t", "").Replace("\n", "").Replace("\r", "").Split(':')[0];
             return result;
         }
 
