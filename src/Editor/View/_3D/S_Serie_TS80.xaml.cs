@@ -211,7 +211,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 			if (ToolConnector != null && hasToolConnector)
 			{
 				toolConnectorSizeZ = ToolConnector.Content.Bounds.SizeZ;
-				if (Math.Abs(Convert.ToInt16(toolConnectorSizeZ)) < 1E-15)
+				if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(toolConnectorSizeZ) < 1E-15)
 				{
 					toolConnectorSizeZ = 8.495;
 				}

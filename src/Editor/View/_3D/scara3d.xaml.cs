@@ -314,10 +314,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
             double zOffset = 0;
             if (ToolConnector != null && connected)
             {
-                // The connector height is taken from its mesh bounds. A size that rounds to 0 in
-                // Convert.ToInt16, meaning below 0.5, falls back to the fixed 8.495.
+                // The connector height is taken from its mesh bounds. Empty bounds or a size of
+                // 0 fall back to the fixed 8.495.
                 zOffset = ToolConnector.Content.Bounds.SizeZ;
-                if (Math.Abs(Convert.ToInt16(zOffset)) < 1e-15)
+                if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(zOffset) < 1e-15)
                 {
                     zOffset = 8.495; //eigentlicher Wert
                 }
