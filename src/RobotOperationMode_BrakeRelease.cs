@@ -978,7 +978,7 @@ namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
             base.OnPaint(e);
 
             // Draw a line
-            using (Graphics gr = e.Graphics)
+            Graphics gr = e.Graphics;
             {
                 Pen blackPen = new Pen(Color.Black, 2);
                 // These lines form a tree from the No Operation Mode box down to the four mode

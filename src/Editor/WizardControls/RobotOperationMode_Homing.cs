@@ -906,7 +906,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         private void gbxStatusOpMode_Paint(object sender, PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (Graphics g = e.Graphics)
+            Graphics g = e.Graphics;
             {
                 Pen myPen = new Pen(Color.Black, 2);
                 Point point_1;
