@@ -565,7 +565,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 		/// <summary>
 		/// Deserialization constructor for class RobotAdditionalConfigurations.
 		/// </summary>
-		public RobotAdditionalConfigurations(SerializationInfo info, StreamingContext context)
+		public RobotAdditionalConfigurations(SerializationInfo info, StreamingContext context) : this()
 		{
             // The four values are read back under the keys written by GetObjectData.
             _robotconfigcontrol = (RobotconfigControl)info.GetValue("parentcontrol1", typeof(RobotconfigControl));

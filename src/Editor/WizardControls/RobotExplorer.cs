@@ -149,10 +149,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         }
 
         /// <summary>
-        /// Only the fields are restored here. InitializeComponent is not called, so the designer
-        /// controls stay null in an instance built this way.
+        /// this() builds the designer controls first; then the fields are restored.
         /// </summary>
-        public RobotExplorer(SerializationInfo info, StreamingContext context)
+        public RobotExplorer(SerializationInfo info, StreamingContext context) : this()
         {
             this._explorerTreeView = (TreeView)info.GetValue("treeview1", typeof(TreeView));
             this._explorerListViews = (Dictionary<string, ListView>)info.GetValue("listviews1", typeof(Dictionary<string, ListView>));

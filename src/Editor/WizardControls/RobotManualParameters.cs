@@ -1205,7 +1205,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// </summary>
         /// <param name="info">The info.</param>
         /// <param name="context">The context.</param>
-        public RobotManualParameters(SerializationInfo info, StreamingContext context)
+        public RobotManualParameters(SerializationInfo info, StreamingContext context) : this()
         {
             // The keys here must stay in step with GetObjectData.
             _robotconfigcontrol = (RobotconfigControl)info.GetValue("parentcontrol1", typeof(RobotconfigControl));

@@ -147,10 +147,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// </summary>
         /// <param name="info"></param>
         /// <param name="context"></param>
-        public RobotOperationMode(SerializationInfo info, StreamingContext context)
+        public RobotOperationMode(SerializationInfo info, StreamingContext context) : this()
         {
-            // This path does not call InitializeComponent, so every designer control stays null on
-            // an instance built this way.
             this.MyRobotconfigControl = (RobotconfigControl)info.GetValue("robotconfigrontrol1", typeof(RobotconfigControl));
             this.MyModuleEditor = (ModuleEditorSSeries)info.GetValue("moduleeditor1", typeof(ModuleEditorSSeries));
             this.MyRobotdata = (RobotDataSSeries)info.GetValue("robotdata1", typeof(RobotDataSSeries));

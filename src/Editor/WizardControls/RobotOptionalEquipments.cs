@@ -265,9 +265,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// </summary>
         /// <param name="info">The info.</param>
         /// <param name="context">The context.</param>
-        public RobotOptionalEquipments(SerializationInfo info, StreamingContext context)
+        public RobotOptionalEquipments(SerializationInfo info, StreamingContext context) : this()
         {
-            // This constructor does not call InitializeComponent, so the child controls stay null.
             _robotconfigcontrol = (RobotconfigControl)info.GetValue("parentcontrol1",
                 typeof(RobotconfigControl));
             _currenttabpage = (TabPage)info.GetValue("currenttabpage1",

@@ -50,7 +50,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         }
 
         // method to deserialize the form member data stored when the method GetObjectData() has been called before
-        public RobotTest(SerializationInfo info, StreamingContext context)
+        public RobotTest(SerializationInfo info, StreamingContext context) : this()
         {
             // These keys must match the names written in GetObjectData, or GetValue throws.
             _robotconfigcontrol = (RobotconfigControl)info.GetValue("parentcontrol1", typeof(RobotconfigControl));

@@ -225,9 +225,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// </summary>
         /// <param name="info">The info.</param>
         /// <param name="context">The context.</param>
-        public UcTabTemplate(SerializationInfo info, StreamingContext context)
+        public UcTabTemplate(SerializationInfo info, StreamingContext context) : this()
         {
-            // InitializeComponent is not called here, so the group box stays null.
             _robotconfigcontrol = (RobotconfigControl)info.GetValue("parentcontrol1",
                 typeof(RobotconfigControl));
             _currenttabpage = (TabPage)info.GetValue("currenttabpage1",
