@@ -440,6 +440,7 @@ namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
         }
         internal void DisposeOnline_BrakeRelease_Variables()
         {
+            this.UnsubscribeChangeEvent_BrakeRelease_Variables();
             // Each wrapper is disposed once and its field is set to null, so the null checks in
             // Start, Stop and the click handlers skip it afterwards.
             // CreateAll_BrakeRelease_Variables has to run again before monitoring can resume.

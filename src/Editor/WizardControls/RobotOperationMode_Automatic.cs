@@ -927,6 +927,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
     /// </summary>
     internal void DisposeOnline_Automatic_Variables()
     {
+      this.UnsubscribeChangeEvent_Automatic_Variables();
       // Unlike start and stop, this runs without the online guard. Each field is nulled after
       // Dispose, so a repeated call does nothing and the handlers' null checks skip further
       // updates.

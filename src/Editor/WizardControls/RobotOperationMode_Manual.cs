@@ -713,6 +713,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// </summary>
         internal void DisposeAll_Manual_Variables()
         {
+            UnSubscribeAll_Manual_Variables();
             // Only groups in Created are released. Disposed groups are skipped, so calling this
             // before CreateAll does nothing for them.
             if (MonitorVariablesState_StatusVars == ConstantsScaraSeries.StateOfMonitorVariables.Created)
