@@ -602,6 +602,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
         {
             // The previous bitmap is disposed before a new one is created, so only one image is
             // held at a time.
+            pictureBoxRobot.Image = null;
             _robotImage?.Dispose();
 
             try

@@ -68,6 +68,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             Robotconfigcontrol?.Moduleeditor.Robottypes?.SSeriesTypes.TryGetValue(vrk, out robotType);
             var path = robotType?.PictureFilePath;
             pictureBoxRobot.Image?.Dispose();
+            pictureBoxRobot.Image = null;
             pictureBoxRobot.Image = File.Exists(path) ? new Bitmap(path) : null;
         }
     }
