@@ -1288,6 +1288,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // rows when not.
             this.pnlCartesianALL.Enabled = this.cbxCartesianAll.Checked;
             this.pnlCartesianXYZ.Enabled = !this.cbxCartesianAll.Checked;
+            if (this.Robotdata == null)
+                return;
             // Reads the model's current value so that UpdateBoolParm can tell a real change from
             // the model simply being reflected back.
             bool oldvalue = Robotdata.CartesianAllChecked;
@@ -1305,6 +1307,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // rows (A to D, all inside pnlAxesABC) when not.
             this.pnlAxesALL.Enabled = this.cbxAxesAll.Checked;
             this.pnlAxesABC.Enabled = !this.cbxAxesAll.Checked;
+            if (this.Robotdata == null)
+                return;
             bool oldvalue = Robotdata.AxesAllChecked;
             Robotdata.AxesAllChecked = this.UpdateBoolParm(oldvalue, AxesAllChecked);
         }
