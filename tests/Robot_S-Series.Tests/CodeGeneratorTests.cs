@@ -48,6 +48,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             Assert.Contains("ROB.ET_RobotComponent.AxisD,", Method(model, "_Init_Robot_ManualMode").Body.Text);
             Assert.Contains("stSaveAxisPositionExceptionSmtS.sMsg :=", Method(model, "_Cyclic_Calibration").Body.Text);
             Assert.DoesNotContain("stInitRobotExceptionSmtS", Method(model, "_Cyclic_Calibration").Body.Text);
+            Assert.Matches(@"q_xException\t+:= FALSE;\s+q_xWarning\t+:= FALSE;\s+FOR udiException", Method(model, "_CopyOutputs").Body.Text);
         }
 
         [Fact]

@@ -52,6 +52,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             Assert.Equal(new[] { "i_ifCalibration", "q_xRequest" }, new[] { rows[0].Text, rows[1].Text });
             Assert.Equal("SER.IF_RobotSSeriesCalibration", rows[0].SubItems[1].Text);
             Assert.Equal(3, calibration.ImageIndex);
+            explorer.Robotconfigcontrol.Moduleeditor.SrProgramVariables = new SrRobotProgramVariables("Robot1", false, new ProgramCallTests.Decl { Variables = new[] {
+                new RobotVariable { Name = "q_xUserDone", DataType = "BOOL", Scope = Api.Modules.Declaration.VariableScope.Output } } });
+            Call(explorer, "RobotExplorer_Enter", null, null);
+            var userOutput = explorer.ExplorerListViews["SR_Robot1"].Items[24];
+            Assert.Equal("q_xUserDone", userOutput.Text);
+            Assert.Equal(6, userOutput.ImageIndex);
         }
 
         [Fact]
@@ -102,7 +108,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         [Fact]
         public void J8_ManualParameterTypedIsStoredAndMarksTheConfigurationToModify()
         {
-            var data = new RobotDataSSeries { ManualParms = new RobotDataSSeries.ManualParameterSet() };
+            var other = new RobotDataSSeries();
+            var otherVelocity = other.ManualParms.Path.MaxVelocity.ActualValue;
+            var data = new RobotDataSSeries();
             data.ManualParms.Path.MaxVelocity.ActualValue = 0.25;
             var rcc = ConfigControl(data);
             var page = new RobotManualParameters { Robotconfigcontrol = rcc };
@@ -111,6 +119,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             Field<TextBox>(page, "tbxPathMaxVelocity").Text = "250.5";
             Assert.Equal(250.5, data.ManualParms.Path.MaxVelocity.ActualValue);
             Assert.True(rcc.Moduleeditor.ConfigurationData.IsToModify);
+            Assert.Equal(otherVelocity, other.ManualParms.Path.MaxVelocity.ActualValue);
         }
 
         [Fact]
@@ -132,6 +141,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             var box = new NumericTextBox { InputValueMin = "0", InputValueMax = "10", Text = "15" };
             Call(box, "OnValidating", new CancelEventArgs());
             Assert.Equal("10.0", box.Text);
+            box.Text = "-";
+            Call(box, "OnValidating", new CancelEventArgs());
+            Assert.Equal("0.0", box.Text);
+            var fraction = new NumericTextBox { InputValueMin = "0.1", InputValueMax = "0.9", Text = "5" };
+            Call(fraction, "OnValidating", new CancelEventArgs());
+            Assert.Equal("0.9", fraction.Text);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
 {
     public class ProgramCallTests
     {
-        class Decl : IDeclaration { public IVariable[] Variables { get; set; } }
+        internal class Decl : IDeclaration { public IVariable[] Variables { get; set; } }
 
         static RobotVariable Var(string name, string type, VariableScope scope) =>
             new RobotVariable { Name = name, DataType = type, Scope = scope, Initialization = "", Comment = "" };
@@ -48,6 +48,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             Assert.Contains("nPos_R1", declared);
             foreach (var line in call.Skip(1))
                 Assert.Contains(line.Split(' ').Last().TrimEnd(',', ')', ';'), declared);
+            var arrays = new SrRobotProgramVariables("R1", false, new Decl { Variables = new[] { Var("i_aPos", "ARRAY[1..3] OF INT", VariableScope.Input) } });
+            Assert.Contains(arrays.GetAllDeclVariablesAsStringsArray(), l => l.Contains(": ARRAY[1..3] OF INT;"));
         }
 
         [Fact]
