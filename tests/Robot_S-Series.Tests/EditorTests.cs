@@ -37,7 +37,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J9_ExplorerTreeShowsTheProgramsPousAndListsTheirVariables()
+        public void ExplorerTreeShowsTheProgramsPousAndListsTheirVariables()
         {
             var explorer = new RobotExplorer { Robotconfigcontrol = ConfigControl(new RobotDataSSeries { RobotName = "Robot1" }) };
             Call(explorer, "RobotExplorer_Enter", null, null);
@@ -61,7 +61,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J8_BasicConfigurationsPageShowsRobotdataAndTheTypesPicture()
+        public void BasicConfigurationsPageShowsRobotdataAndTheTypesPicture()
         {
             var types = (RobotTypesSSeries)FormatterServices.GetUninitializedObject(typeof(RobotTypesSSeries));
             var png = Path.GetTempFileName();
@@ -81,7 +81,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J5_J6_ValuesTypedAfterASecondReloadAreSaved()
+        public void ValuesTypedAfterASecondReloadAreSaved()
         {
             var module = new Api.Host.Module("Robot1");
             var rcc = ConfigControl(new RobotDataSSeries { RobotName = "Robot1" });
@@ -106,7 +106,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J8_ManualParameterTypedIsStoredAndMarksTheConfigurationToModify()
+        public void ManualParameterTypedIsStoredAndMarksTheConfigurationToModify()
         {
             var other = new RobotDataSSeries();
             var otherVelocity = other.ManualParms.Path.MaxVelocity.ActualValue;
@@ -123,7 +123,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J8_AdditionalConfigurationsSkipHalfTypedNumbers()
+        public void AdditionalConfigurationsSkipHalfTypedNumbers()
         {
             var data = new RobotDataSSeries { EmergencyParms = new RobotDataSSeries.EmergencyParameters() };
             var page = new RobotAdditionalConfigurations { Robotconfigcontrol = ConfigControl(data) };
@@ -136,7 +136,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J8_NumericBoxClampsToItsLimitsAndFormatsOnValidating()
+        public void NumericBoxClampsToItsLimitsAndFormatsOnValidating()
         {
             var box = new NumericTextBox { InputValueMin = "0", InputValueMax = "10", Text = "15" };
             Call(box, "OnValidating", new CancelEventArgs());
@@ -150,7 +150,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J8_IntegerBoxRefusesAPointAndALeadingZero()
+        public void IntegerBoxRefusesAPointAndALeadingZero()
         {
             var box = new NumericTextBox { InputValueType = NumericTextBox.InputType.IntegerPlus, Text = "0" };
             box.SelectionStart = 1;

@@ -27,7 +27,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         static XNamespace Tc6 = "http://www.plcopen.org/xml/tc6_0200";
 
         [Fact]
-        public void J6_SavedXmlReadBackGivesTheSameRobotData()
+        public void SavedXmlReadBackGivesTheSameRobotData()
         {
             var data = new RobotDataSSeries(true) { RobotName = "R1", NodeType = "NonTemplate", GenerateCall = true, CounterCallGenerated = 2 };
             var doc = RobotDataSSeries.CreateXmlDocument(data);
@@ -37,7 +37,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J7_CallPassesInputsInOutsAndOutputsToDeclaredVariables()
+        public void CallPassesInputsInOutsAndOutputsToDeclaredVariables()
         {
             var vars = ProgramVariables("R1");
             string[] decl = vars.GetAllDeclVariablesAsStringsArray(), call = CallOf(vars, "R1");
@@ -53,7 +53,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J7_ImportFileIsMergedFromTheDummyTemplate()
+        public void ImportFileIsMergedFromTheDummyTemplate()
         {
             var vars = ProgramVariables("R2");
             PythonCodeGeneration.CreateImportXmlFile(vars.GetAllDeclVariablesAsStringsArray(), CallOf(vars, "R2"), "R2");
@@ -65,7 +65,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void J7_UserCodeAroundTheGeneratedBlockOfTheExportIsKept()
+        public void UserCodeAroundTheGeneratedBlockOfTheExportIsKept()
         {
             var vars = ProgramVariables("R3");
             string[] decl = vars.GetAllDeclVariablesAsStringsArray(), call = CallOf(vars, "R3");
