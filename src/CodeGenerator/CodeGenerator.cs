@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using JaldeMex.SmartTemplate.Api.Modules;
 using JaldeMex.SmartTemplate.Api.CodeGenerator.OutputModel;
 using JaldeMex.SmartTemplate.Api.CodeGenerator;
@@ -683,7 +682,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
 
                 // This namespace forms the prefix for every reflective class lookup below.
                 // Generator classes placed in another namespace are not found.
-                string    nameSpaceRom    = typeof( Logic ).Namespace;
+                string    pouNamespace    = typeof( Logic ).Namespace;
 
                 #region Template methods
 
@@ -712,7 +711,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
                             // assembly and mscorlib, so each dictionary key must match a class in
                             // this assembly under that namespace. A key with no matching class is
                             // skipped without any output.
-                            var    poutype               = Type.GetType( nameSpaceRom + "." + className, false, true );
+                            var    poutype               = Type.GetType( pouNamespace + "." + className, false, true );
 
                             if( poutype == null )
                             {
@@ -780,7 +779,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
                             // Same lookup rule as the template branch: the class name is resolved
                             // case-insensitively in the namespace of Logic, and a missing class
                             // skips the entry.
-                            var    poutype               = Type.GetType( nameSpaceRom + "." + className, false, true );
+                            var    poutype               = Type.GetType( pouNamespace + "." + className, false, true );
 
                             if( poutype == null )
                             {
@@ -865,7 +864,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
 
                         // The same path is used both for the type lookup and for reading the
                         // ReturnType and AccessSpecifier fields.
-                        var strAssemblyClassPath = nameSpaceRom + "." + className;
+                        var strAssemblyClassPath = pouNamespace + "." + className;
                         var poutype = Type.GetType( strAssemblyClassPath, false, true );
                         if( poutype == null )
                         {
@@ -933,10 +932,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
 
                             var propertyAccessSpecifier = AccessSpecifier.Public;
                             // The access specifier is read from a static field named
-                            // AccessSpecifier on the class, and it replaces the Public default on
-                            // the next line.
-                            var ac = ClassHelpers.GetFieldValueByName<AccessSpecifier>( strAssemblyClassPath, "AccessSpecifier" );
-                            propertyAccessSpecifier = ac;
+                            // AccessSpecifier on the class, and it replaces the Public default.
+                            propertyAccessSpecifier = ClassHelpers.GetFieldValueByName<AccessSpecifier>( strAssemblyClassPath, "AccessSpecifier" );
                             var prop_i = codeBuilder.CreateProperty( className, rt_type, pgs, propertyAccessSpecifier );
                             // The Get and Set parts are filled only for generators that were
                             // found. This matches the accessor kind chosen above, so only parts
@@ -1049,11 +1046,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator
             //  - SSeries_3EDD     (DrivesNotUsed)
             bool type_3EDD = nodeType == ConstantsScaraSeries.NodeType.Pacdrive3Template;
 
-            var builder = new StringBuilder();
             // The declaration depends only on the node type flag, not on any robot data.
-            builder.Append( SSeriesPOUs.SR_RobotModule.Decl_InputOut_Variables( type_3EDD ) );
-
-            return builder.ToString();
+            return SSeriesPOUs.SR_RobotModule.Decl_InputOut_Variables( type_3EDD );
         }
 
 

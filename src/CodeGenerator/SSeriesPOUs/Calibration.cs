@@ -43,7 +43,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
     public static string[] Decl_CodeSnippets_Explorer(Api.Modules.IModule module, M.IModuleDataSSeries robotData)
     {
 
-      var declCodeSinippets = new string[]
+      return new string[]
       {
         "METHOD PRIVATE " + IecPouClassName,
         "VAR_INPUT",
@@ -54,18 +54,16 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
         out1,
         "END_VAR"
       };
-      return declCodeSinippets;
     }
 
     public static string[] Impl_CodeSnippets_Explorer(Api.Modules.IModule module, M.IModuleDataSSeries robotData)
     {
 
-      var implCodeSinippets = new string[]
+      return new string[]
       {
         "// BODY",
         "// Add user specific code here."
       };
-      return implCodeSinippets;
     }
 
     /// <summary>

@@ -43,7 +43,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
 
       // This list writes the section as VAR_IN, which differs from VAR_INPUT in the generated
       // interface.
-      var declCodeSinippets = new string[]
+      return new string[]
       {
         "METHOD PRIVATE " + IecPouClassName,
         "VAR_IN",
@@ -53,7 +53,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
         inout1,
         "END_VAR"
       };
-      return declCodeSinippets;
     }
 
     internal static string[] InputsOutputs_Explorer()
@@ -64,12 +63,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
     public static string[] Impl_CodeSnippets_Explorer(Api.Modules.IModule module, M.IModuleDataSSeries robotData)
     {
 
-      var implCodeSinippets = new string[]
+      return new string[]
       {
         "// BODY",
         "// Add user specific code here."
       };
-      return implCodeSinippets;
     }
 
     /// <summary>

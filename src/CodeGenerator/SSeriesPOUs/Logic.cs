@@ -49,7 +49,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs {
         public static string[] Decl_CodeSnippets_Explorer(IModule module, IModuleDataSSeries robotData) {
             // The explorer list writes "VAR_IN", while the generated declaration writes
             // "VAR_INPUT".
-            var inOut = new[] {
+            return new[] {
                 "METHOD PRIVATE Logic",
                 "VAR_IN",
                 "END_VAR",
@@ -58,9 +58,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs {
                 "END_VAR"
 
             };
-
-            // input / output variables
-            return inOut;
         }
 
         internal static string[] InputsOutputs_Explorer() {

@@ -46,7 +46,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
 
             var sb = new StringBuilder();
             //User Variaable
-            string j = "    ";
+            string indent = "    ";
            
                 sb.AppendLine("// Module Interface Variables (Additional Interface)");
 
@@ -60,11 +60,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                         // comment text is always appended after "//", even when it is empty.
                         if (!string.IsNullOrWhiteSpace(varData.Initialization)) 
                         {
-                            sb.AppendLine(j + varData.Name + " : " + varData.DataType + " := " + varData.Initialization + "; //" + varData.Comment);
+                            sb.AppendLine(indent + varData.Name + " : " + varData.DataType + " := " + varData.Initialization + "; //" + varData.Comment);
                         }
                         else
                         {
-                            sb.AppendLine(j + varData.Name + " : " + varData.DataType + "; //" + varData.Comment);
+                            sb.AppendLine(indent + varData.Name + " : " + varData.DataType + "; //" + varData.Comment);
                         }                        
                     }//Variable =input var
                 }
@@ -78,11 +78,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                     {
                         if (!string.IsNullOrWhiteSpace(varData.Initialization))
                         {
-                            sb.AppendLine(j + varData.Name + " : " + varData.DataType + " := " + varData.Initialization + "; //" + varData.Comment);
+                            sb.AppendLine(indent + varData.Name + " : " + varData.DataType + " := " + varData.Initialization + "; //" + varData.Comment);
                         }
                         else
                         {
-                            sb.AppendLine(j + varData.Name + " : " + varData.DataType + "; //" + varData.Comment);
+                            sb.AppendLine(indent + varData.Name + " : " + varData.DataType + "; //" + varData.Comment);
                         }
                     }//variable =in_out var
                 }
@@ -95,11 +95,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                     {
                         if (!string.IsNullOrWhiteSpace(varData.Initialization))
                         {
-                            sb.AppendLine(j + varData.Name + " : " + varData.DataType + " := " + varData.Initialization + "; //" + varData.Comment);
+                            sb.AppendLine(indent + varData.Name + " : " + varData.DataType + " := " + varData.Initialization + "; //" + varData.Comment);
                         }
                         else
                         {
-                            sb.AppendLine(j + varData.Name + " : " + varData.DataType + "; //" + varData.Comment);
+                            sb.AppendLine(indent + varData.Name + " : " + varData.DataType + "; //" + varData.Comment);
                         }
                     }//variable output var
                 }
@@ -112,11 +112,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                     {
                         if (!string.IsNullOrWhiteSpace(varData.Initialization))
                         {
-                            sb.AppendLine(j + varData.Name + " : " + varData.DataType + " := " + varData.Initialization + "; //" + varData.Comment);
+                            sb.AppendLine(indent + varData.Name + " : " + varData.DataType + " := " + varData.Initialization + "; //" + varData.Comment);
                         }
                         else
                         {
-                            sb.AppendLine(j + varData.Name + " : " + varData.DataType + "; //" + varData.Comment);
+                            sb.AppendLine(indent + varData.Name + " : " + varData.DataType + "; //" + varData.Comment);
                         }
                     }//variable local var
                 }

@@ -69,15 +69,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
         /// an "SR_" prefix, so a module called Robot1 gives "PROGRAM SR_Robot1" followed by a
         /// newline. Callers append it with AppendLine, which adds a second line break after it.
         /// </summary>
-        public static string Decl_ProgramHead(string currentDto)
+        public static string Decl_ProgramHead(string moduleName)
         {
-            string result = string.Empty;
-
-            string outstr = "SR_" + currentDto;
-
-            result += "PROGRAM " + outstr + "\n";
-
-            return result;
+            return "PROGRAM SR_" + moduleName + "\n";
         }
 
         /// <summary>

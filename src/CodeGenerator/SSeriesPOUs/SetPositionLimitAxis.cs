@@ -51,7 +51,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
     public static string[] Decl_CodeSnippets_Explorer(Api.Modules.IModule module, M.IModuleDataSSeries robotData)
     {
 
-      var declCodeSinippets = new string[]
+      return new string[]
       {
         "   etComponent : SER.ET_RobotSSeriesComponent;",
         "   lrMinValue  : LREAL;",
@@ -60,8 +60,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
         "   etDiagExt   : SER.ET_DiagExt := SER.ET_DiagExt.Ok;",
         "   sMsg        : STRING[80];"
       };
-
-      return declCodeSinippets;
     }
 
     internal static string[] InputsOutputs_Explorer()
@@ -74,7 +72,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
 
       // The call targets SR_ plus the robot name; a null RobotName gives just "SR_" and an invalid
       // reference.
-      var implCodeSinippets = new string[]
+      return new string[]
       {
         "SR_" + robotData.RobotName + "." + IecPouClassName+"(",
         "    i_etComponent := etComponent,",
@@ -84,8 +82,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
         "    q_etDiagExt   => etDiagExt,",
         "    q_sMsg        => sMsg);"
       };
-
-      return implCodeSinippets;
     }
 
     internal static string Interface(Api.Modules.IModule module, M.IModuleDataSSeries robotData)

@@ -187,15 +187,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                 string optionalEquipmentArray = $"\taetOptionalEquipment : ARRAY [1..SERP.Gc_udiMaxNumberOfOptionalEquipment] OF SERP.ET_OptionalEquipment := [";
                 foreach(var optionalEquipment in selectedOptionalEquipmenList)
                 {
-                    optionalEquipmentArray = $"{optionalEquipmentArray}" + "SERP.ET_OptionalEquipment." + optionalEquipment + ", ";
+                    optionalEquipmentArray = optionalEquipmentArray + "SERP.ET_OptionalEquipment." + optionalEquipment + ", ";
                 }
-                var iArrayLength  = optionalEquipmentArray.Length;
                 // The loop appends ", " after every entry, so the last two characters are always a
                 // trailing separator and are dropped here. With entries X and Y,
                 // "[SERP.ET_OptionalEquipment.X, SERP.ET_OptionalEquipment.Y, " becomes "...Y];".
                 // This branch only runs with at least one entry, so the string always ends with
                 // that separator.
-                optionalEquipmentArray = optionalEquipmentArray.Remove(iArrayLength-2, 2) + "];";
+                optionalEquipmentArray = optionalEquipmentArray.Remove(optionalEquipmentArray.Length - 2, 2) + "];";
 
                 code.AppendLine(optionalEquipmentArray);
             }

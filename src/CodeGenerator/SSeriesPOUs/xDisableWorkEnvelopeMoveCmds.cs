@@ -46,7 +46,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.CodeGenerator.SSeriesPOUs
                 throw new ArgumentNullException(String.Format("{0}.{1}(..): {2} is null.", "xDisableWorkEnvelopeMoveCmds", "Interface", "module"));
 
             if (robotData == null)
-                throw new ArgumentNullException(String.Format("{0}.{1}(..): {2} is null.", "xTrxDisableWorkEnvelopeMoveCmdsigger", "Interface", "robotData"));
+                throw new ArgumentNullException(String.Format("{0}.{1}(..): {2} is null.", "xDisableWorkEnvelopeMoveCmds", "Interface", "robotData"));
 
             StringBuilder sb = new StringBuilder();
 
