@@ -9,7 +9,7 @@ using JaldeMex.SmartTemplate.Api.Online;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
-using Vec3DLocal = System.Windows.Media.Media3D.Vector3D;
+using Vector3D = System.Windows.Media.Media3D.Vector3D;
 
 using static JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 #endregion
@@ -495,7 +495,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 {
                     // The Z orientation is sent as the vector's Z with X and Y zero. It shares the
                     // vector field with the TCP and motor handlers, which overwrite it.
-                    vector = new Vec3DLocal(0, 0, this.RefOrientationZ.Value);
+                    vector = new Vector3D(0, 0, this.RefOrientationZ.Value);
                     var e = new SSeries3DEventArgs(vector);
                     this._OrientationChanged(this, e);
                 }

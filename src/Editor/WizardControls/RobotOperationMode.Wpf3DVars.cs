@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using JaldeMex.SmartTemplate.Api.Online;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D;
-using Vec3DLocal = System.Windows.Media.Media3D.Vector3D;
+using Vector3D = System.Windows.Media.Media3D.Vector3D;
 
 using static JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 
@@ -261,7 +261,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// This is shared by all handlers here and by RefOrientationZValueChanged, and each one
         /// overwrites it.
         /// </summary>
-        Vec3DLocal vector;
+        Vector3D vector;
         /// <summary>
         /// rstTCP.lrX/lrY/lrZ, rastMotorA/B/C/D.lrX/lrY, vector3d.X/Y/Z
         /// </summary>
@@ -274,7 +274,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             if (rstTCP != null && rstTCP.State == OnlineDataState.Good)
             {
                 object[] temp = this.rstTCP.Value.ToArray();
-                vector = new Vec3DLocal(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), Convert.ToDouble(temp[2]));
+                vector = new Vector3D(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), Convert.ToDouble(temp[2]));
                 this.vectorTCP = vector;
                 var e = new SSeries3DEventArgs(vector);
                 _TCP_ValueChanged?.Invoke(this, e);
@@ -290,7 +290,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 object[] temp = rastMotorA.Value.ToArray();
                 // Only the first two elements are used and Z is forced to 0, so each motor vector
                 // is planar.
-                vector = new Vec3DLocal(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), 0);
+                vector = new Vector3D(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), 0);
                 this.vectorMotorA = vector;
                 var e = new SSeries3DEventArgs(vector);
                 _ValueChanged_A?.Invoke(this, e);
@@ -304,7 +304,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             if (rastMotorB != null && rastMotorB.State == OnlineDataState.Good)
             {
                 object[] temp = rastMotorB.Value.ToArray();
-                vector = new Vec3DLocal(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), 0);
+                vector = new Vector3D(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), 0);
                 this.vectorMotorB = vector;
                 var e = new SSeries3DEventArgs(vector);
                 _ValueChanged_B?.Invoke(this, e);
@@ -318,7 +318,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             if (rastMotorC != null && rastMotorC.State == OnlineDataState.Good)
             {
                 object[] temp = rastMotorC.Value.ToArray();
-                vector = new Vec3DLocal(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), 0);
+                vector = new Vector3D(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), 0);
                 this.vectorMotorC = vector;
                 var e = new SSeries3DEventArgs(vector);
                 _ValueChanged_C?.Invoke(this, e);
@@ -332,7 +332,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             if (rastMotorD != null && rastMotorD.State == OnlineDataState.Good)
             {
                 object[] temp = rastMotorD.Value.ToArray();
-                vector = new Vec3DLocal(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), 0);
+                vector = new Vector3D(Convert.ToDouble(temp[0]), Convert.ToDouble(temp[1]), 0);
                 this.vectorMotorD = vector;
                 var e = new SSeries3DEventArgs(vector);
                 _ValueChanged_D?.Invoke(this, e);

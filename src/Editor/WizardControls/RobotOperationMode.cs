@@ -10,7 +10,7 @@ using JaldeMex.SmartTemplate.Api.Online;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model;
-using Vec3DLocal = System.Windows.Media.Media3D.Vector3D;
+using Vector3D = System.Windows.Media.Media3D.Vector3D;
 using static JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 #endregion
 
@@ -62,11 +62,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         }
         public class SSeriesArmConfigEventsArgs : EventArgs
         {
-            private object _uint;
+            private object _armConfiguration;
 
-            public SSeriesArmConfigEventsArgs(object uintvalue)
+            public SSeriesArmConfigEventsArgs(object armConfiguration)
             {
-                _uint = uintvalue;
+                _armConfiguration = armConfiguration;
             }
         }
         public delegate void SSeriesArmConfigurationEventHandler(object sender, SSeriesArmConfigEventsArgs args);
@@ -86,7 +86,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// These hold the last Good values received. A non-Good update leaves them unchanged, so
         /// until the first Good value they stay zero vectors.
         /// </summary>
-        public Vec3DLocal vectorMotorA, vectorMotorB, vectorMotorC, vectorMotorD, vectorTCP;
+        public Vector3D vectorMotorA, vectorMotorB, vectorMotorC, vectorMotorD, vectorTCP;
 
         public double dOrientationZ;
         internal bool xEnableDisableManualMode;
@@ -576,7 +576,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
         /// <summary>
         /// Jog buttons, both velocity override boxes and the advance button. Keep this list
-        /// identical to DisableJogBottons.
+        /// identical to DisableJogButtons.
         /// </summary>
         internal void EnableJogButtons()
         {
@@ -605,7 +605,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// Mirror of EnableJogButtons. Both must name the same controls or some stay enabled after
         /// disabling.
         /// </summary>
-        private void DisableJogBottons()
+        private void DisableJogButtons()
         {
             if (UcOmManual == null) return;
 

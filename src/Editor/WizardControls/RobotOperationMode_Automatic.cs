@@ -641,7 +641,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           this.xEnableModule.Start();
           if (this.xEnableModule.State == OnlineDataState.Ok)
           {
-            this.tbxModuleEnabled.BackColor = (bool)this.xEnableModule.Value ? Color.LightGreen : Color.LightGray;
+            this.tbxModuleEnabled.BackColor = this.xEnableModule.Value ? Color.LightGreen : Color.LightGray;
           }
         }
         if (this.xRobotReady != null)
@@ -649,7 +649,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           this.xRobotReady.Start();
           if (this.xRobotReady.State == OnlineDataState.Ok)
           {
-            this.tbxRobotReady.BackColor = (bool)this.xRobotReady.Value ? Color.LightGreen : Color.LightGray;
+            this.tbxRobotReady.BackColor = this.xRobotReady.Value ? Color.LightGreen : Color.LightGray;
           }
         }
         if (this.xRobotActive != null)
@@ -657,7 +657,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           this.xRobotActive.Start();
           if (this.xRobotActive.State == OnlineDataState.Ok)
           {
-            this.tbxRobotActive.BackColor = (bool)this.xRobotActive.Value ? Color.LightGreen : Color.LightGray;
+            this.tbxRobotActive.BackColor = this.xRobotActive.Value ? Color.LightGreen : Color.LightGray;
           }
         }
         if (this.xInTarget != null)
@@ -665,7 +665,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           this.xInTarget.Start();
           if (this.xInTarget.State == OnlineDataState.Ok)
           {
-            this.tbxInTarget.BackColor = (bool)this.xInTarget.Value ? Color.LightGreen : Color.LightGray;
+            this.tbxInTarget.BackColor = this.xInTarget.Value ? Color.LightGreen : Color.LightGray;
           }
         }
         if (this.xInMotion != null)
@@ -673,7 +673,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           this.xInMotion.Start();
           if (this.xInMotion.State == OnlineDataState.Ok)
           {
-            this.tbxInMotion.BackColor = (bool)this.xInMotion.Value ? Color.LightGreen : Color.LightGray;
+            this.tbxInMotion.BackColor = this.xInMotion.Value ? Color.LightGreen : Color.LightGray;
           }
         }
         if (this.xHomeOk != null)
@@ -681,7 +681,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           this.xHomeOk.Start();
           if (this.xHomeOk.State == OnlineDataState.Ok)
           {
-            this.tbxHomeOk.BackColor = (bool)this.xHomeOk.Value ? Color.LightGreen : Color.LightGray;
+            this.tbxHomeOk.BackColor = this.xHomeOk.Value ? Color.LightGreen : Color.LightGray;
           }
         }
 
@@ -729,7 +729,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           if (this.etActiveOpModeRm.State == OnlineDataState.Ok)
           {
             //Remove programm instance and show only the etState instance
-            string tmpRmActiveOpMode = (string)this.etActiveOpModeRm.Value;
+            string tmpRmActiveOpMode = this.etActiveOpModeRm.Value;
             // The last dotted segment is kept. For example, "PRG.ET_State.Ready" shows "Ready",
             // and a value with no dot is shown whole. A null Value makes LastIndexOf throw, and
             // the catch at the end of this method then skips every later Start and leaves
@@ -749,7 +749,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           if (this.etStateRm.State == OnlineDataState.Ok)
           {
             //Remove programm instance and show only the etState instance
-            string tmpRmEtState = (string)this.etStateRm.Value;
+            string tmpRmEtState = this.etStateRm.Value;
             int indexDot = tmpRmEtState.LastIndexOf(
               ".",
               StringComparison.InvariantCulture);
@@ -765,7 +765,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           if (this.etDiagRm.State == OnlineDataState.Ok)
           {
             //Remove programm instance and show only the etState instance
-            string tmpRmEtDiag = (string)this.etDiagRm.Value;
+            string tmpRmEtDiag = this.etDiagRm.Value;
             int indexDot = tmpRmEtDiag.LastIndexOf(
               ".",
               StringComparison.InvariantCulture);
@@ -781,7 +781,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           if (this.etDiagExtRm.State == OnlineDataState.Ok)
           {
             //Remove programm instance and show only the etState instance
-            string tmpRmEtDiagExt = (string)this.etDiagExtRm.Value;
+            string tmpRmEtDiagExt = this.etDiagExtRm.Value;
             int indexDot = tmpRmEtDiagExt.LastIndexOf(
               ".",
               StringComparison.InvariantCulture);
@@ -797,7 +797,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
           if (this.sMsgRm.State == OnlineDataState.Ok)
           {
             //Remove programm instance and show only the etState instance
-            string tmpRmMsg = (string)this.sMsgRm.Value;
+            string tmpRmMsg = this.sMsgRm.Value;
             int indexDot = tmpRmMsg.LastIndexOf(
               ".",
               StringComparison.InvariantCulture);
@@ -1052,7 +1052,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       if (xEnableModule != null &&
         xEnableModule.State == OnlineDataState.Ok)
       {
-        this.tbxModuleEnabled.BackColor = (bool)xEnableModule.Value ? Color.LightGreen : Color.LightGray;
+        this.tbxModuleEnabled.BackColor = xEnableModule.Value ? Color.LightGreen : Color.LightGray;
       }
     }
 
@@ -1071,7 +1071,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       if (xRobotReady != null &&
         xRobotReady.State == OnlineDataState.Ok)
       {
-        this.tbxRobotReady.BackColor = (bool)xRobotReady.Value ? Color.LightGreen : Color.LightGray;
+        this.tbxRobotReady.BackColor = xRobotReady.Value ? Color.LightGreen : Color.LightGray;
       }
     }
 
@@ -1090,7 +1090,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       if (xRobotActive != null &&
         xRobotActive.State == OnlineDataState.Ok)
       {
-        this.tbxRobotActive.BackColor = (bool)xRobotActive.Value ? Color.LightGreen : Color.LightGray;
+        this.tbxRobotActive.BackColor = xRobotActive.Value ? Color.LightGreen : Color.LightGray;
       }
     }
 
@@ -1109,7 +1109,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       if (xInTarget != null &&
         xInTarget.State == OnlineDataState.Ok)
       {
-        this.tbxInTarget.BackColor = (bool)xInTarget.Value ? Color.LightGreen : Color.LightGray;
+        this.tbxInTarget.BackColor = xInTarget.Value ? Color.LightGreen : Color.LightGray;
       }
     }
 
@@ -1128,7 +1128,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       if (xInMotion != null &&
         xInMotion.State == OnlineDataState.Ok)
       {
-        this.tbxInMotion.BackColor = (bool)xInMotion.Value ? Color.LightGreen : Color.LightGray;
+        this.tbxInMotion.BackColor = xInMotion.Value ? Color.LightGreen : Color.LightGray;
       }
     }
 
@@ -1147,7 +1147,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       if (xHomeOk != null &&
         xHomeOk.State == OnlineDataState.Ok)
       {
-        this.tbxHomeOk.BackColor = (bool)xHomeOk.Value ? Color.LightGreen : Color.LightGray;
+        this.tbxHomeOk.BackColor = xHomeOk.Value ? Color.LightGreen : Color.LightGray;
       }
     }
 
@@ -1169,7 +1169,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         this.etStateRm.State == OnlineDataState.Ok)
       {
         //Remove programm instance and show only the etState instance
-        string tmpRmEtState = (string)this.etStateRm.Value;
+        string tmpRmEtState = this.etStateRm.Value;
         int indexDot = tmpRmEtState.LastIndexOf(
           ".",
           StringComparison.InvariantCulture);
@@ -1182,7 +1182,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
       // match inside it either way.
       if (this.etStateRm != null && this.etStateRm.Value != null)
       {
-        this.DisplayStatusOfOpMode((string)this.etStateRm.Value);
+        this.DisplayStatusOfOpMode(this.etStateRm.Value);
       }
     }
     
@@ -1204,7 +1204,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         this.etActiveOpModeRm.State == OnlineDataState.Ok)
       {
         //Remove programm instance and show only the etState instance
-        string tmpRmEtActiveOpModeRm = (string)this.etActiveOpModeRm.Value;
+        string tmpRmEtActiveOpModeRm = this.etActiveOpModeRm.Value;
         int indexDot = tmpRmEtActiveOpModeRm.LastIndexOf(
           ".",
           StringComparison.InvariantCulture);
@@ -1230,7 +1230,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         this.etDiagRm.State == OnlineDataState.Ok)
       {
         //Remove programm instance and show only the etState instance
-        string tmpRmEtDiag = (string)this.etDiagRm.Value;
+        string tmpRmEtDiag = this.etDiagRm.Value;
         int indexDot = tmpRmEtDiag.LastIndexOf(
           ".",
           StringComparison.InvariantCulture);
@@ -1257,7 +1257,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         this.etDiagExtRm.State == OnlineDataState.Ok)
       {
         //Remove programm instance and show only the etState instance
-        string tmpRmEtDiagExt = (string)this.etDiagExtRm.Value;
+        string tmpRmEtDiagExt = this.etDiagExtRm.Value;
         int indexDot = tmpRmEtDiagExt.LastIndexOf(
           ".",
           StringComparison.InvariantCulture);
@@ -1284,7 +1284,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         this.sMsgRm.State == OnlineDataState.Ok)
       {
         //Remove programm instance and show only the etState instance
-        string tmpRmMsg = (string)this.sMsgRm.Value;
+        string tmpRmMsg = this.sMsgRm.Value;
         int indexDot = tmpRmMsg.LastIndexOf(
           ".",
           StringComparison.InvariantCulture);

@@ -108,7 +108,7 @@ namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
         /// Only the C and D buttons are enabled here. The A and B buttons are turned off by the
         /// disable methods and are never turned back on in this class.
         /// </summary>
-        internal void EnableJogButtons()
+        internal void EnableBrakeButtonsCD()
         {
 
             btnReleaseC.Enabled = true;
@@ -121,7 +121,7 @@ namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
         /// <summary>
         /// All eight buttons are disabled, including A and B.
         /// </summary>
-        private void DisableJogBottons()
+        private void DisableAllBrakeButtons()
         {
             btnReleaseA.Enabled = false;
             btnEngageA.Enabled = false;
@@ -162,30 +162,30 @@ namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
 
                 // The online service comes from MyRobotconfigControl.Moduleeditor, not from
                 // MyModuleEditor. The same path is used by every click handler.
-                var istove = MyRobotconfigControl.Moduleeditor.OnlineMonitor;
-                if (istove == null) return;
+                var onlineService = MyRobotconfigControl.Moduleeditor.OnlineMonitor;
+                if (onlineService == null) return;
 
                 //online variables which are read    
-                etActiveOpModeRm = istove.CreateOnlineDataWrapper<string>("SR_" + robotName + ".stRoboticModuleItfSmtS.q_etActiveOpMode");
-                etStateRm = istove.CreateOnlineDataWrapper<string>("SR_" + robotName + ".stRoboticModuleItfSmtS.q_etState");
+                etActiveOpModeRm = onlineService.CreateOnlineDataWrapper<string>("SR_" + robotName + ".stRoboticModuleItfSmtS.q_etActiveOpMode");
+                etStateRm = onlineService.CreateOnlineDataWrapper<string>("SR_" + robotName + ".stRoboticModuleItfSmtS.q_etState");
 
                 // Command and brake flags are created as online variables so that PreparedValue
                 // can be written. The mode and state values are read-only data wrappers.
-                xSendCmdStartSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdStartSmtS");
-                xSendCmdHomingSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdHomingSmtS");
-                xSendCmdManualSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdManualSmtS");
-                xSendCmdAutoSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdAutoSmtS");
-                xSendCmdBrakeReleaseSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdBrakeReleaseSmtS");
+                xSendCmdStartSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdStartSmtS");
+                xSendCmdHomingSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdHomingSmtS");
+                xSendCmdManualSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdManualSmtS");
+                xSendCmdAutoSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdAutoSmtS");
+                xSendCmdBrakeReleaseSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xSendCmdBrakeReleaseSmtS");
 
-                etBrakeStateCSmtS = istove.CreateOnlineDataWrapper<string>("SR_" + robotName + ".etBrakeStateCSmtS");
-                etBrakeStateDSmtS = istove.CreateOnlineDataWrapper<string>("SR_" + robotName + ".etBrakeStateDSmtS");
+                etBrakeStateCSmtS = onlineService.CreateOnlineDataWrapper<string>("SR_" + robotName + ".etBrakeStateCSmtS");
+                etBrakeStateDSmtS = onlineService.CreateOnlineDataWrapper<string>("SR_" + robotName + ".etBrakeStateDSmtS");
 
 
                 //online variables which is read and write
-                xReleaseBrakeCSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xReleaseBrakeCSmtS");
-                xReleaseBrakeDSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xReleaseBrakeDSmtS");
-                xEngageBrakeCSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xEngageBrakeCSmtS");
-                xEngageBrakeDSmtS = istove.CreateOnlineVariable<bool>("SR_" + robotName + ".xEngageBrakeDSmtS");
+                xReleaseBrakeCSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xReleaseBrakeCSmtS");
+                xReleaseBrakeDSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xReleaseBrakeDSmtS");
+                xEngageBrakeCSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xEngageBrakeCSmtS");
+                xEngageBrakeDSmtS = onlineService.CreateOnlineVariable<bool>("SR_" + robotName + ".xEngageBrakeDSmtS");
 
                 MonitorVariablesState_BrakeReleaseVars = ConstantsScaraSeries.StateOfMonitorVariables.Created;
             }
@@ -989,39 +989,39 @@ namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
                 // 2 = 33), Automatic (66 + 61 / 2 = 96), BrakeRelease (133 + 82 / 2 = 174) and
                 // Homing (221 + 48 / 2 = 245). Moving a box in the designer needs these numbers
                 // changed too.
-                Point topLeft = new Point(35, 48);
-                Point topTop = new Point(240, 48);
-                gr.DrawLine(blackPen, topLeft, topTop);
+                Point startPoint = new Point(35, 48);
+                Point endPoint = new Point(240, 48);
+                gr.DrawLine(blackPen, startPoint, endPoint);
 
-                topLeft.X = 130;
-                topLeft.Y = 40;
-                topTop.X = 130;
-                topTop.Y = 48;
-                gr.DrawLine(blackPen, topLeft, topTop);
+                startPoint.X = 130;
+                startPoint.Y = 40;
+                endPoint.X = 130;
+                endPoint.Y = 48;
+                gr.DrawLine(blackPen, startPoint, endPoint);
 
-                topLeft.X = 36;
-                topLeft.Y = 48;
-                topTop.X = 36;
-                topTop.Y = 55;
-                gr.DrawLine(blackPen, topLeft, topTop);
+                startPoint.X = 36;
+                startPoint.Y = 48;
+                endPoint.X = 36;
+                endPoint.Y = 55;
+                gr.DrawLine(blackPen, startPoint, endPoint);
 
-                topLeft.X = 95;
-                topLeft.Y = 48;
-                topTop.X = 95;
-                topTop.Y = 55;
-                gr.DrawLine(blackPen, topLeft, topTop);
+                startPoint.X = 95;
+                startPoint.Y = 48;
+                endPoint.X = 95;
+                endPoint.Y = 55;
+                gr.DrawLine(blackPen, startPoint, endPoint);
 
-                topLeft.X = 180;
-                topLeft.Y = 48;
-                topTop.X = 180;
-                topTop.Y = 55;
-                gr.DrawLine(blackPen, topLeft, topTop);
+                startPoint.X = 180;
+                startPoint.Y = 48;
+                endPoint.X = 180;
+                endPoint.Y = 55;
+                gr.DrawLine(blackPen, startPoint, endPoint);
 
-                topLeft.X = 240;
-                topLeft.Y = 48;
-                topTop.X = 240;
-                topTop.Y = 55;
-                gr.DrawLine(blackPen, topLeft, topTop);
+                startPoint.X = 240;
+                startPoint.Y = 48;
+                endPoint.X = 240;
+                endPoint.Y = 55;
+                gr.DrawLine(blackPen, startPoint, endPoint);
 
             }
 

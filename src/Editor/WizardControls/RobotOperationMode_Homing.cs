@@ -77,7 +77,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         private Label lblVirtualC;
         private Label lblVirtualB;
         private Label lblRealB;
-        private Label blRealC;
+        private Label lblRealC;
         internal Label lblRealD;
         private GroupBox gBxCmd;
         private Button btnCmdStart;
@@ -995,7 +995,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             this.lblAxisA = new System.Windows.Forms.Label();
             this.gbxReal = new System.Windows.Forms.GroupBox();
             this.lblRealD = new System.Windows.Forms.Label();
-            this.blRealC = new System.Windows.Forms.Label();
+            this.lblRealC = new System.Windows.Forms.Label();
             this.lblRealB = new System.Windows.Forms.Label();
             this.lblRealA = new System.Windows.Forms.Label();
             this.gbxVirtual = new System.Windows.Forms.GroupBox();
@@ -1329,7 +1329,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // gbxReal
             // 
             this.gbxReal.Controls.Add(this.lblRealD);
-            this.gbxReal.Controls.Add(this.blRealC);
+            this.gbxReal.Controls.Add(this.lblRealC);
             this.gbxReal.Controls.Add(this.lblRealB);
             this.gbxReal.Controls.Add(this.lblRealA);
             this.gbxReal.Location = new System.Drawing.Point(297, 157);
@@ -1349,15 +1349,15 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             this.lblRealD.TabIndex = 7;
             this.lblRealD.Text = "RestorePosFromAxisEncoder";
             // 
-            // blRealC
+            // lblRealC
             // 
-            this.blRealC.AutoSize = true;
-            this.blRealC.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.blRealC.Location = new System.Drawing.Point(6, 94);
-            this.blRealC.Name = "blRealC";
-            this.blRealC.Size = new System.Drawing.Size(168, 15);
-            this.blRealC.TabIndex = 6;
-            this.blRealC.Text = "RestorePosFromAxisEncoder";
+            this.lblRealC.AutoSize = true;
+            this.lblRealC.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRealC.Location = new System.Drawing.Point(6, 94);
+            this.lblRealC.Name = "lblRealC";
+            this.lblRealC.Size = new System.Drawing.Size(168, 15);
+            this.lblRealC.TabIndex = 6;
+            this.lblRealC.Text = "RestorePosFromAxisEncoder";
             // 
             // lblRealB
             // 

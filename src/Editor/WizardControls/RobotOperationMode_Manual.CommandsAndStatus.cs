@@ -66,7 +66,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // Only a reading with State 0 and a true Value counts as reached. A null or unread
             // variable leaves the button as set above.
             if (xSwLimitXPos != null)
-                if (xSwLimitXPos.State == 0)
+                if (xSwLimitXPos.State == OnlineDataState.Ok)
                     if (xSwLimitXPos.Value)
                     {
                         listBoxLimits.Items.Add(SwLimitMessage + "X-Positive;");
@@ -75,7 +75,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsX();
                     }
             if (xSwLimitXNeg != null)
-                if (xSwLimitXNeg.State == 0)
+                if (xSwLimitXNeg.State == OnlineDataState.Ok)
                     if (xSwLimitXNeg.Value)
                     {
                         listBoxLimits.Items.Add(SwLimitMessage + "X-Negative;");
@@ -84,7 +84,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsX();
                     }
             if (xSwLimitYPos != null)
-                if (xSwLimitYPos.State == 0)
+                if (xSwLimitYPos.State == OnlineDataState.Ok)
                     if (xSwLimitYPos.Value)
                     {
                         listBoxLimits.Items.Add(SwLimitMessage + "Y-Positive;");
@@ -93,7 +93,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsY();
                     }
             if (xSwLimitYNeg != null)
-                if (xSwLimitYNeg.State == 0)
+                if (xSwLimitYNeg.State == OnlineDataState.Ok)
                     if (xSwLimitYNeg.Value)
                     {
                         listBoxLimits.Items.Add(SwLimitMessage + "Y-Negative;");
@@ -102,7 +102,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsY();
                     }
             if (xSwLimitZPos != null)
-                if (xSwLimitZPos.State == 0)
+                if (xSwLimitZPos.State == OnlineDataState.Ok)
                     if (xSwLimitZPos.Value)
                     {
                         listBoxLimits.Items.Add(SwLimitMessage + "Z-Positive;");
@@ -111,7 +111,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsZ();
                     }
             if (xSwLimitZNeg != null)
-                if (xSwLimitZNeg.State == 0)
+                if (xSwLimitZNeg.State == OnlineDataState.Ok)
                     if (xSwLimitZNeg.Value)
                     {
                         listBoxLimits.Items.Add(SwLimitMessage + "Z-Negative;");
@@ -124,7 +124,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // direction.
             if (xSwLimitAPos != null)
             {
-                if (xSwLimitAPos.State == 0)
+                if (xSwLimitAPos.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitAPos.Value)
                     {
@@ -139,7 +139,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xSwLimitANeg != null)
             {
-                if (xSwLimitANeg.State == 0)
+                if (xSwLimitANeg.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitANeg.Value)
                     {
@@ -154,7 +154,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xSwLimitBPos != null)
             {
-                if (xSwLimitBPos.State == 0)
+                if (xSwLimitBPos.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitBPos.Value)
                     {
@@ -169,7 +169,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xSwLimitBNeg != null)
             {
-                if (xSwLimitBNeg.State == 0)
+                if (xSwLimitBNeg.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitBNeg.Value)
                     {
@@ -184,7 +184,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xSwLimitCPos != null)
             {
-                if (xSwLimitCPos.State == 0)
+                if (xSwLimitCPos.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitCPos.Value)
                     {
@@ -199,7 +199,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xSwLimitCNeg != null)
             {
-                if (xSwLimitCNeg.State == 0)
+                if (xSwLimitCNeg.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitCNeg.Value)
                     {
@@ -214,7 +214,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xSwLimitDPos != null)
             {
-                if (xSwLimitDPos.State == 0)
+                if (xSwLimitDPos.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitDPos.Value)
                     {
@@ -229,7 +229,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xSwLimitDNeg != null)
             {
-                if (xSwLimitDNeg.State == 0)
+                if (xSwLimitDNeg.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitDNeg.Value)
                     {
@@ -245,7 +245,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // An OrientZ limit blocks only its own direction, in the same way as X, Y and Z.
             if (xSwLimitOrientZPos != null)
             {
-                if (xSwLimitOrientZPos.State == 0)
+                if (xSwLimitOrientZPos.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitOrientZPos.Value)
                     {
@@ -258,7 +258,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xSwLimitOrientZNeg != null)
             {
-                if (xSwLimitOrientZNeg.State == 0)
+                if (xSwLimitOrientZNeg.State == OnlineDataState.Ok)
                 {
                     if (xSwLimitOrientZNeg.Value)
                     {
@@ -274,7 +274,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // disabled twice, which has no further effect.
             HwLimitMessage = " HardwareLimit:";
             if (xHwLimitXPos != null)
-                if (xHwLimitXPos.State == 0)
+                if (xHwLimitXPos.State == OnlineDataState.Ok)
                     if (xHwLimitXPos.Value)
                     {
                         listBoxLimits.Items.Add(HwLimitMessage + "X-Positive;");
@@ -283,7 +283,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsX();
                     }
             if (xHwLimitXNeg != null)
-                if (xHwLimitXNeg.State == 0)
+                if (xHwLimitXNeg.State == OnlineDataState.Ok)
                     if (xHwLimitXNeg.Value)
                     {
                         listBoxLimits.Items.Add(HwLimitMessage + "X-Negative;");
@@ -292,7 +292,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsX();
                     }
             if (xHwLimitYPos != null)
-                if (xHwLimitYPos.State == 0)
+                if (xHwLimitYPos.State == OnlineDataState.Ok)
                     if (xHwLimitYPos.Value)
                     {
                         listBoxLimits.Items.Add(HwLimitMessage + "Y-Positive;");
@@ -301,7 +301,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsY();
                     }
             if (xHwLimitYNeg != null)
-                if (xHwLimitYNeg.State == 0)
+                if (xHwLimitYNeg.State == OnlineDataState.Ok)
                     if (xHwLimitYNeg.Value)
                     {
                         listBoxLimits.Items.Add(HwLimitMessage + "Y-Negative;");
@@ -310,7 +310,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsY();
                     }
             if (xHwLimitZPos != null)
-                if (xHwLimitZPos.State == 0)
+                if (xHwLimitZPos.State == OnlineDataState.Ok)
                     if (xHwLimitZPos.Value)
                     {
                         listBoxLimits.Items.Add(HwLimitMessage + "Z-Positive;");
@@ -319,7 +319,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         ResetJoggingBitsZ();
                     }
             if (xHwLimitZNeg != null)
-                if (xHwLimitZNeg.State == 0)
+                if (xHwLimitZNeg.State == OnlineDataState.Ok)
                     if (xHwLimitZNeg.Value)
                     {
                         listBoxLimits.Items.Add(HwLimitMessage + "Z-Negative;");
@@ -329,7 +329,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     }
             if (xHwLimitAPos != null)
             {
-                if (xHwLimitAPos.State == 0)
+                if (xHwLimitAPos.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitAPos.Value)
                     {
@@ -344,7 +344,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitANeg != null)
             {
-                if (xHwLimitANeg.State == 0)
+                if (xHwLimitANeg.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitANeg.Value)
                     {
@@ -359,7 +359,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitBPos != null)
             {
-                if (xHwLimitBPos.State == 0)
+                if (xHwLimitBPos.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitBPos.Value)
                     {
@@ -374,7 +374,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitBNeg != null)
             {
-                if (xHwLimitBNeg.State == 0)
+                if (xHwLimitBNeg.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitBNeg.Value)
                     {
@@ -389,7 +389,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitCPos != null)
             {
-                if (xHwLimitCPos.State == 0)
+                if (xHwLimitCPos.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitCPos.Value)
                     {
@@ -404,7 +404,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitCNeg != null)
             {
-                if (xHwLimitCNeg.State == 0)
+                if (xHwLimitCNeg.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitCNeg.Value)
                     {
@@ -419,7 +419,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitDPos != null)
             {
-                if (xHwLimitDPos.State == 0)
+                if (xHwLimitDPos.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitDPos.Value)
                     {
@@ -434,7 +434,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitDNeg != null)
             {
-                if (xHwLimitDNeg.State == 0)
+                if (xHwLimitDNeg.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitDNeg.Value)
                     {
@@ -449,7 +449,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitOrientZPos != null)
             {
-                if (xHwLimitOrientZPos.State == 0)
+                if (xHwLimitOrientZPos.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitOrientZPos.Value)
                     {
@@ -462,7 +462,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
             if (xHwLimitOrientZNeg != null)
             {
-                if (xHwLimitOrientZNeg.State == 0)
+                if (xHwLimitOrientZNeg.State == OnlineDataState.Ok)
                 {
                     if (xHwLimitOrientZNeg.Value)
                     {
@@ -534,24 +534,24 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // The value is rounded to three places and padded to three decimals. For example,
             // 12.34567 becomes "12.346", 1234.5 becomes "1234.500" with no group separator, and
             // -0.4 becomes "-0.400". The decimal separator follows the current culture.
-            if (c.RefPosA != null) if (c.RefPosA.State == 0) lblPosA_Jog.Text = Math.Round(c.RefPosA.Value, 3).ToString("###0.000");
+            if (c.RefPosA != null) if (c.RefPosA.State == OnlineDataState.Ok) lblPosA_Jog.Text = Math.Round(c.RefPosA.Value, 3).ToString("###0.000");
             lblPosB_Jog.Text = "0.000";
-            if (c.RefPosB != null) if (c.RefPosB.State == 0) lblPosB_Jog.Text = Math.Round(c.RefPosB.Value, 3).ToString("###0.000");
+            if (c.RefPosB != null) if (c.RefPosB.State == OnlineDataState.Ok) lblPosB_Jog.Text = Math.Round(c.RefPosB.Value, 3).ToString("###0.000");
             lblPosC_Jog.Text = "0.000";
-            if (c.RefPosC != null) if (c.RefPosC.State == 0) lblPosC_Jog.Text = Math.Round(c.RefPosC.Value, 3).ToString("###0.000");
+            if (c.RefPosC != null) if (c.RefPosC.State == OnlineDataState.Ok) lblPosC_Jog.Text = Math.Round(c.RefPosC.Value, 3).ToString("###0.000");
             lblPosD_Jog.Text = "0.000";
-            if (c.RefPosD != null) if (c.RefPosD.State == 0) lblPosD_Jog.Text = Math.Round(c.RefPosD.Value, 3).ToString("###0.000");
+            if (c.RefPosD != null) if (c.RefPosD.State == OnlineDataState.Ok) lblPosD_Jog.Text = Math.Round(c.RefPosD.Value, 3).ToString("###0.000");
             lblOrientZ_Jog.Text = "0.000";
-            if (c.RefOrientationZ != null) if (c.RefOrientationZ.State == 0) lblOrientZ_Jog.Text = Math.Round(c.RefOrientationZ.Value, 3).ToString("###0.000");
+            if (c.RefOrientationZ != null) if (c.RefOrientationZ.State == OnlineDataState.Ok) lblOrientZ_Jog.Text = Math.Round(c.RefOrientationZ.Value, 3).ToString("###0.000");
 
             lblPosX_Jog.Text = "0.000";
-            if (c.RefPosX != null) if (c.RefPosX.State == 0) lblPosX_Jog.Text = Math.Round(c.RefPosX.Value, 3).ToString("###0.000");
+            if (c.RefPosX != null) if (c.RefPosX.State == OnlineDataState.Ok) lblPosX_Jog.Text = Math.Round(c.RefPosX.Value, 3).ToString("###0.000");
             lblPosY_Jog.Text = "0.000";
-            if (c.RefPosY != null) if (c.RefPosY.State == 0) lblPosY_Jog.Text = Math.Round(c.RefPosY.Value, 3).ToString("###0.000");
+            if (c.RefPosY != null) if (c.RefPosY.State == OnlineDataState.Ok) lblPosY_Jog.Text = Math.Round(c.RefPosY.Value, 3).ToString("###0.000");
             lblPosZ_Jog.Text = "0.000";
-            if (c.RefPosZ != null) if (c.RefPosZ.State == 0) lblPosZ_Jog.Text = Math.Round(c.RefPosZ.Value, 3).ToString("###0.000");
+            if (c.RefPosZ != null) if (c.RefPosZ.State == OnlineDataState.Ok) lblPosZ_Jog.Text = Math.Round(c.RefPosZ.Value, 3).ToString("###0.000");
             lblPosPath_Jog.Text = "0.000";
-            if (c.RefPosPath != null) if (c.RefPosPath.State == 0) lblPosPath_Jog.Text = Math.Round(c.RefPosPath.Value, 3).ToString("###0.000");
+            if (c.RefPosPath != null) if (c.RefPosPath.State == OnlineDataState.Ok) lblPosPath_Jog.Text = Math.Round(c.RefPosPath.Value, 3).ToString("###0.000");
         }
 
         /// <summary>
@@ -561,8 +561,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         private void btnCmdManual_Click(object sender, EventArgs e)
         {
             if (xSendCmdManualSmtS == null) return;
-            var aem = MyRobotconfigControl.Moduleeditor.OnlineMonitor;
-            if (aem == null) return; // Guard: Device maybe not connected
+            var onlineService = MyRobotconfigControl.Moduleeditor.OnlineMonitor;
+            if (onlineService == null) return; // Guard: Device maybe not connected
 
             var v = xSendCmdManualSmtS;
             // The write only goes out while the variable is in the Read state.
@@ -571,7 +571,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             // WriteOnlineVariables call below.
             v.PreparedValue = true;
             IOnlineVariable<bool>[] vs = new IOnlineVariable<bool>[] { v };
-            aem.WriteOnlineVariables(vs);
+            onlineService.WriteOnlineVariables(vs);
         }
 
         /// <summary>
@@ -581,13 +581,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         private void btnCmdStart_Click(object sender, EventArgs e)
         {
             if (xSendCmdStartSmtS == null) return;
-            var aem = MyRobotconfigControl.Moduleeditor.OnlineMonitor;
-            if (aem == null) return; // Guard: Device maybe not connected
+            var onlineService = MyRobotconfigControl.Moduleeditor.OnlineMonitor;
+            if (onlineService == null) return; // Guard: Device maybe not connected
 
             var v = xSendCmdStartSmtS;
             v.PreparedValue = true;
             IOnlineVariable<bool>[] vs = new IOnlineVariable<bool>[] { v };
-            aem.WriteOnlineVariables(vs);
+            onlineService.WriteOnlineVariables(vs);
         }
 
         /// <summary>

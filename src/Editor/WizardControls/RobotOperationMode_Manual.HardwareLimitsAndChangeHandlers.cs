@@ -8,7 +8,6 @@ using JaldeMex.SmartTemplate.Api.Online;
 using System.Linq;
 using System.Globalization;
 using ModuleEditorSSeries = JaldeMex.SmartTemplate.Robot_SSeries.Editor.ModuleEditorSSeries;
-using StateOfMonitoring2 = JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries.StateOfMonitoring;
 using JaldeMex.SmartTemplate.Robot_SSeries.Editor;
 using static JaldeMex.SmartTemplate.Robot_SSeries.ConstantsScaraSeries;
 
@@ -236,7 +235,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 }
                 
                 // Set to Started even when every limit variable is null.
-                MonitoringState_HwLimits = StateOfMonitoring2.Started;
+                MonitoringState_HwLimits = StateOfMonitoring.Started;
             }
 
             /// <summary>
@@ -276,7 +275,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 xHwLimitZPos?.Stop();
                 xHwLimitZNeg?.Stop();
                 // Set to Stopped only when the guards above pass.
-                MonitoringState_HwLimits = StateOfMonitoring2.Stopped;
+                MonitoringState_HwLimits = StateOfMonitoring.Stopped;
             }
 
             /// <summary>
@@ -560,7 +559,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 var onlineObjects = new IOnlineVariable<double>[] { smtvariable };
                 // Set to true only when the first write fails with the not-logged-in message; it
                 // then blocks the write that switches on the manual cartesian velocity.
-                bool sessionValid = false;
+                bool notLoggedIn = false;
                 try
                 {
                     online.WriteOnlineVariables(onlineObjects);
@@ -573,7 +572,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     if (ex.Message == "Not logged in to the application.")
                     {
                         numtbxVelOverrideCart.Text = preNumtbxVelOverrideCart;
-                        sessionValid = true;
+                        notLoggedIn = true;
                     }
                 }
 
@@ -589,7 +588,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 var onlineObjectsBool = new IOnlineVariable<bool>[] { smtvariableBool };
                 try
                 {
-                    if (!sessionValid)
+                    if (!notLoggedIn)
                     {
                         online.WriteOnlineVariables(onlineObjectsBool);
                     }
@@ -636,7 +635,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
 
                 smtvariable.PreparedValue = input;
                 var onlineObjects = new IOnlineVariable<double>[] { smtvariable };
-                bool sessionValid = false;
+                bool notLoggedIn = false;
                 try
                 {
                     online.WriteOnlineVariables(onlineObjects);
@@ -648,7 +647,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     if (ex.Message == "Not logged in to the application.")
                     {
                         numtbxVelOverridePath.Text = preNumtbxVelOverridePath;
-                        sessionValid = true;
+                        notLoggedIn = true;
                     }
                 }
 
@@ -663,7 +662,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 var onlineObjectsBool = new IOnlineVariable<bool>[] { smtvariableBool };
                 try
                 {
-                    if (!sessionValid)
+                    if (!notLoggedIn)
                     {
                         online.WriteOnlineVariables(onlineObjectsBool);
                     }

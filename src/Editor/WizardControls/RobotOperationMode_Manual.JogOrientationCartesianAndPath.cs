@@ -658,35 +658,35 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
             if (xAxisAForwardFromJogTabStartSmtS!=null && xAxisAForwardFromJogTabStopSmtS!=null)
             {
-                // rspVar is the start bit and cmdVar is the stop bit. The same roles apply in the
-                // backward block below.
-                var rspVar = xAxisAForwardFromJogTabStartSmtS    ;
-                var cmdVar = xAxisAForwardFromJogTabStopSmtS;
+                // jogForward is the start bit and jogForwardStop is the stop bit. jogBackward and
+                // jogBackwardStop have the same roles in the backward block below.
+                var jogForward = xAxisAForwardFromJogTabStartSmtS    ;
+                var jogForwardStop = xAxisAForwardFromJogTabStopSmtS;
 
                 // Writes only when both variables of this direction report
                 // OnlineVariableState.None. In any other state this direction is left as it is,
                 // and this method does not try again.
-                if (rspVar.State == OnlineVariableState.None && cmdVar.State == OnlineVariableState.None)
+                if (jogForward.State == OnlineVariableState.None && jogForwardStop.State == OnlineVariableState.None)
                 {
-                    rspVar.PreparedValue = false;
-                    cmdVar.PreparedValue = true;
+                    jogForward.PreparedValue = false;
+                    jogForwardStop.PreparedValue = true;
                     // Start and stop go out in one call, so this direction's pair is never written
                     // half.
-                    onlMonitor.WriteOnlineVariables(new[] { rspVar, cmdVar });
+                    onlMonitor.WriteOnlineVariables(new[] { jogForward, jogForwardStop });
                 }
             }
             // The backward pair is checked independently of what happened to the forward pair
             // above.
             if (xAxisABackwardFromJogTabStartSmtS!=null && xAxisABackwardFromJogTabStopSmtS != null)
             {
-                var rspVar = xAxisABackwardFromJogTabStartSmtS ;
-                var cmdVar = xAxisABackwardFromJogTabStopSmtS;
+                var jogBackward = xAxisABackwardFromJogTabStartSmtS ;
+                var jogBackwardStop = xAxisABackwardFromJogTabStopSmtS;
 
-                if (rspVar.State == OnlineVariableState.None && cmdVar.State == OnlineVariableState.None)
+                if (jogBackward.State == OnlineVariableState.None && jogBackwardStop.State == OnlineVariableState.None)
                 {
-                    rspVar.PreparedValue = false;
-                    cmdVar.PreparedValue = true;
-                    onlMonitor.WriteOnlineVariables(new[] { rspVar, cmdVar });
+                    jogBackward.PreparedValue = false;
+                    jogBackwardStop.PreparedValue = true;
+                    onlMonitor.WriteOnlineVariables(new[] { jogBackward, jogBackwardStop });
                 }
             }
         }

@@ -503,9 +503,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 {
                     return;
                 }
-                // The cast to IOnlineData<bool> reads the live Value. PreparedValue holds only
+                // Value is the live value read back. PreparedValue holds only
                 // what is to be written next, so the decision rests on the read-back value.
-                if (((IOnlineData<bool>)xEnableManualModeSmtS).Value)
+                if (xEnableManualModeSmtS.Value)
                 {
                     enableManualModeSmtS.PreparedValue = false;
                 }
@@ -537,7 +537,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 onlineService.WriteOnlineVariables(vars);
                 // The wizard's manual-mode flag is copied from Value after the write call, so it
                 // follows whatever the variable reports at that moment.
-                MyRobotconfigControl.UcRobotOperationMode.xEnableDisableManualMode = ((IOnlineData<bool>)enableManualModeSmtS).Value;
+                MyRobotconfigControl.UcRobotOperationMode.xEnableDisableManualMode = enableManualModeSmtS.Value;
             }
         }
         #endregion

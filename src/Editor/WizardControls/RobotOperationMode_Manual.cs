@@ -528,10 +528,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             
             // The online state is read again here, after the variables have been fetched, and then
             // passed on.
-            Api.Online.OnlineState o = MyModuleEditor.OnlineState;
             // This runs in both branches above, so it can override the enable state just set from
             // the button mask or from DisableJogButtons.
-            Online_EnableAndDisableControls(o);
+            Online_EnableAndDisableControls(MyModuleEditor.OnlineState);
             #endregion
         }        
         #endregion
