@@ -127,11 +127,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         /// Stores each argument as given. A null string stays null, unlike the empty strings set by
         /// the parameterless constructor.
         /// </summary>
-        public IecVarData(string varname, int imageindex, IoType iecvartype, string iecType, string inheritedfrom, string address, string initial, string comment)
+        public IecVarData(string varname, int imageindex, IoType ioType, string iecType, string inheritedfrom, string address, string initial, string comment)
         {
             _varname = varname;
             _imageindex = imageindex;
-            _ioType = iecvartype;
+            _ioType = ioType;
             _iecType = iecType;
             _inheritedfrom = inheritedfrom;
             _address = address;
@@ -329,13 +329,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             NodeType = string.Empty;
         }
 
-        public DataNodeAttributesTag(string text, IoType texttype, int imageindex, string iectype, string anitial, string comment, string nodetype)
+        public DataNodeAttributesTag(string text, IoType texttype, int imageindex, string iectype, string initial, string comment, string nodetype)
         {
             Text = text;
             TextType = texttype;
             ImageIndex = imageindex;
             IecType = iectype;
-            Initial = anitial;
+            Initial = initial;
             Comment = comment;
             NodeType = nodetype;
         }

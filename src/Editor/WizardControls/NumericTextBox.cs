@@ -65,7 +65,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                             double result;
                             bool success = double.TryParse(value, out result);
                             _inputValueDefault = success
-                                ? Convert.ToString(value, CultureInfo.InvariantCulture)
+                                ? value
                                 : "0.0";
                             break;
                         }
@@ -74,7 +74,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                             double result;
                             bool success = double.TryParse(value, out result);
                             _inputValueDefault = success
-                                ? Convert.ToString(value, CultureInfo.InvariantCulture)
+                                ? value
                                 : "0.0";
                             break;
                         }
@@ -120,14 +120,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         {
                             double result;
                             bool success = double.TryParse(value, out result);
-                            _inputValueMax = success ? Convert.ToString(value, CultureInfo.InvariantCulture) : "0.0";
+                            _inputValueMax = success ? value : "0.0";
                             break;
                         }
                     case InputType.RealPlusMinus:
                         {
                             double result;
                             bool success = double.TryParse(value, out result);
-                            _inputValueMax = success ? Convert.ToString(value, CultureInfo.InvariantCulture) : "0.0";
+                            _inputValueMax = success ? value : "0.0";
                             break;
                         }
                     case InputType.IntegerPlus:
@@ -166,14 +166,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         {
                             double result;
                             bool success = double.TryParse(value, out result);
-                            _inputValueMin = success ? Convert.ToString(value, CultureInfo.InvariantCulture) : "0.0";
+                            _inputValueMin = success ? value : "0.0";
                             break;
                         }
                     case InputType.RealPlusMinus:
                         {
                             double result;
                             bool success = double.TryParse(value, out result);
-                            _inputValueMin = success ? Convert.ToString(value, CultureInfo.InvariantCulture) : "0.0";
+                            _inputValueMin = success ? value : "0.0";
                             break;
                         }
                     case InputType.IntegerPlus:
@@ -279,7 +279,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 SendKeys.Send("{TAB}");
                 return;
             }
-            string nonNumberEntered = e.KeyChar.ToString(CultureInfo.InvariantCulture);
+            string enteredText = e.KeyChar.ToString(CultureInfo.InvariantCulture);
 
             // Of the punctuation characters, only '.' (real types) and '-' (signed types) get
             // through. All others are rejected here. '+' is not punctuation and is left to the
@@ -338,7 +338,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 int length = selectedText.Length;
                 textToModify = textToModify.Remove(selectionStart, length);
             }
-            string modifiedText = textToModify.Insert(selectionStart, nonNumberEntered);
+            string modifiedText = textToModify.Insert(selectionStart, enteredText);
             // A lone minus is allowed so a negative value can be typed one character at a time.
             if (modifiedText == "-")
             {
@@ -385,7 +385,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
             // Text is measured before the typed character is inserted, so a 15-character value
             // still accepts one more, giving at most 16.
-            if (Text.Length > 15 && key != (char)(int)System.Windows.Forms.Keys.Back)
+            if (Text.Length > UcConstants.INPUT_TEXT_LENGTH && key != (char)(int)System.Windows.Forms.Keys.Back)
             {
                 e.Handled = true;
             }
@@ -488,8 +488,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     ShowAlways = true
                 };
 
-                string wmaxMinString = $"Max value: {InputValueMax}, Min value: {InputValueMin}";
-                _toolTip1.SetToolTip(this, wmaxMinString);
+                _toolTip1.SetToolTip(this, $"Max value: {InputValueMax}, Min value: {InputValueMin}");
 
 
             }

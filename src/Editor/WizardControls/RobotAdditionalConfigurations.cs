@@ -853,8 +853,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         {
             // The cast truncates toward zero, so 12.9 shows as "12" and -12.9 as "-12". The getter
             // parses the text back as a double.
-            var number = (int)value;
-            return number.ToString(CultureInfo.InvariantCulture);
+            return ((int)value).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -876,7 +875,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
             // Any remainder above 1e-15 in magnitude counts as a fraction. -3.0 leaves a remainder
             // of -0 and prints "-3.0".
-            if (Math.Abs(fractionalPart) > 0.000000000000001)
+            if (Math.Abs(fractionalPart) > ConstantsScaraSeries.DOUBLE_DELTA)
                 return value.ToString(CultureInfo.InvariantCulture);
             return value.ToString("0.0", CultureInfo.InvariantCulture);
         }

@@ -596,8 +596,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
             // source => ";" at the end of the string
             // dest => lines - substrings
-            var ldecls = snippetsDecl.ToList();
-            foreach (var varDeclStr in ldecls)
+            foreach (var varDeclStr in snippetsDecl)
             {
                 var varName = string.Empty;
                 var varType = string.Empty;
@@ -914,8 +913,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     xvar.Add(xpp);
                 }
 
-                List<XElement> xvarInsVar = xvar;
-
                 // Exactly one node must exist whose text contains the robot name and whose
                 // nodetype is "PouNode"; that is the SR_ program node. Method and property nodes
                 // are "SubPouNode" and do not count. With zero or several matches nothing is
@@ -931,10 +928,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     return;
                 }
 
-                XElement xLevelProgmBox = xLevelProg[0];
+                XElement programNode = xLevelProg[0];
 
                 // SrMbox
-                List<XElement> xvarTypeInput = xLevelProgmBox.Elements().Where(
+                List<XElement> xvarTypeInput = programNode.Elements().Where(
                     s => s.Attribute("texttype").Value == "input" && s.Attribute("nodetype").Value == "PouDataNode")
                     .ToList();
 
@@ -943,11 +940,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 // very top.
                 if (xvarTypeInput.Count == 0)
                 {
-                    xLevelProgmBox.AddFirst(xvarInsVar);
+                    programNode.AddFirst(xvar);
                 }
                 else
                 {
-                    xvarTypeInput.Last().AddAfterSelf(xvarInsVar);
+                    xvarTypeInput.Last().AddAfterSelf(xvar);
                 }
             }
             catch (Exception ex)
@@ -1014,8 +1011,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     xvar.Add(xpp);
                 }
 
-                List<XElement> xvarInsVar = xvar;
-
                 List<XElement> xLevelProg = xmltree.Descendants().Where(
                     s => s.Attribute("text").Value.Contains(this.Robotdata.RobotName)
                          && s.Attribute("nodetype").Value == "PouNode").ToList();
@@ -1025,22 +1020,22 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     return;
                 }
 
-                XElement xLevelProgmBox = xLevelProg[0];
+                XElement programNode = xLevelProg[0];
 
                 // SrMbox
-                List<XElement> xvarTypeInput = xLevelProgmBox.Elements().Where(
+                List<XElement> xvarTypeInOut = programNode.Elements().Where(
                     s => s.Attribute("texttype").Value == "inoutput" && s.Attribute("nodetype").Value == "PouDataNode")
                     .ToList();
 
                 // If no "inoutput" node exists yet, the block goes to the very top, ahead of any
                 // inputs inserted just before.
-                if (xvarTypeInput.Count == 0)
+                if (xvarTypeInOut.Count == 0)
                 {
-                    xLevelProgmBox.AddFirst(xvarInsVar);
+                    programNode.AddFirst(xvar);
                 }
                 else
                 {
-                    xvarTypeInput.Last().AddAfterSelf(xvarInsVar);
+                    xvarTypeInOut.Last().AddAfterSelf(xvar);
                 }
             }
             catch (Exception ex)
@@ -1107,8 +1102,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     xvar.Add(xpp);
                 }
 
-                List<XElement> xvarInsVar = xvar;
-
                 List<XElement> xLevelProg = xmltree.Descendants().Where(
                     s => s.Attribute("text").Value.Contains(this.Robotdata.RobotName)
                          && s.Attribute("nodetype").Value == "PouNode").ToList();
@@ -1118,10 +1111,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     return;
                 }
 
-                XElement xLevelProgmBox = xLevelProg[0];
+                XElement programNode = xLevelProg[0];
 
                 // PouDataNode
-                List<XElement> xvarTypeOutput = xLevelProgmBox.Elements().Where(
+                List<XElement> xvarTypeOutput = programNode.Elements().Where(
                     s => s.Attribute("texttype").Value == "output" && s.Attribute("nodetype").Value == "PouDataNode")
                     .ToList();
 
@@ -1131,13 +1124,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 if (xvarTypeOutput.Count == 0)
                 {
                     // Wenn keine output available ist,dann die lastattribut mit type(POU DataNode)
-                    var xLast = xLevelProgmBox.Elements().Where(
+                    var dataNodes = programNode.Elements().Where(
                         s => s.Attribute("nodetype").Value == "PouDataNode").ToList();
-                    xLast.Last().AddAfterSelf(xvarInsVar);
+                    dataNodes.Last().AddAfterSelf(xvar);
                 }
                 else
                 {
-                    xvarTypeOutput.Last().AddAfterSelf(xvarInsVar);
+                    xvarTypeOutput.Last().AddAfterSelf(xvar);
                 }
             }
             catch (Exception ex)
@@ -1204,8 +1197,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     xvar.Add(xpp);
                 }
 
-                List<XElement> xvarInsVar = xvar;
-
                 List<XElement> xLevelProg = xmltree.Descendants().Where(
                     s => s.Attribute("text").Value.Contains(this.Robotdata.RobotName)
                          && s.Attribute("nodetype").Value == "PouNode").ToList();
@@ -1215,10 +1206,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     return;
                 }
 
-                XElement xLevelProgmBox = xLevelProg[0];
+                XElement programNode = xLevelProg[0];
 
                 // SrMbox
-                List<XElement> xvarTypeLocal = xLevelProgmBox.Elements().Where(
+                List<XElement> xvarTypeLocal = programNode.Elements().Where(
                     s => s.Attribute("texttype").Value == "local" && s.Attribute("nodetype").Value == "PouDataNode")
                     .ToList();
 
@@ -1228,13 +1219,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 if (xvarTypeLocal.Count == 0)
                 {
                     // Wenn keine output available ist,dann die lastattribut mit type(POU DataNode)
-                    var xLastDataNode = xLevelProgmBox.Elements().Where(
+                    var dataNodes = programNode.Elements().Where(
                         s => s.Attribute("nodetype").Value == "PouDataNode").ToList();
-                    xLastDataNode.Last().AddAfterSelf(xvarInsVar);
+                    dataNodes.Last().AddAfterSelf(xvar);
                 }
                 else
                 {
-                    xvarTypeLocal.Last().AddAfterSelf(xvarInsVar);
+                    xvarTypeLocal.Last().AddAfterSelf(xvar);
                 }
             }
             catch (Exception ex)
@@ -1276,7 +1267,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             this.lblInfo.Text = string.Empty;
             this.lblInfo.Visible = false;
 
-            var strRobotNode = e.Node.Text;
+            var nodeText = e.Node.Text;
             if (nAttTag.NodeType == "VersionNode")
             {
                 this.lblTextTags.Text = nAttTag.TextType + "  " + nAttTag.Text;
@@ -1296,13 +1287,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 this.listView1.MultiSelect = true;
 
                 // List views are looked up by the node's display text, not by its Name.
-                if (!this.ExplorerListViews.ContainsKey(strRobotNode))
+                if (!this.ExplorerListViews.ContainsKey(nodeText))
                 {
                     return;
                 }
 
                 ListView loListView;
-                if (!this.ExplorerListViews.TryGetValue(strRobotNode, out loListView) || loListView == null)
+                if (!this.ExplorerListViews.TryGetValue(nodeText, out loListView) || loListView == null)
                 {
                     return;
                 }
@@ -1322,13 +1313,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 this.listView1.GridLines = true;
                 this.listView1.MultiSelect = true;
 
-                if (!this.ExplorerListViews.ContainsKey(strRobotNode))
+                if (!this.ExplorerListViews.ContainsKey(nodeText))
                 {
                     return;
                 }
 
                 ListView loListView;
-                if (!this.ExplorerListViews.TryGetValue(strRobotNode, out loListView) || loListView == null)
+                if (!this.ExplorerListViews.TryGetValue(nodeText, out loListView) || loListView == null)
                 {
                     return;
                 }
@@ -1400,13 +1391,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 return;
             }
 
-            var tagname = e.Node.Tag as NodeAttributesTag;
-            if (tagname == null)
+            var nodeTag = e.Node.Tag as NodeAttributesTag;
+            if (nodeTag == null)
             {
                 return;
             }
 
-            this.lblTextTags.Text = tagname.TextType + "  " + tagname.Text;
+            this.lblTextTags.Text = nodeTag.TextType + "  " + nodeTag.Text;
             this.treeView1.SelectedNode = e.Node;
             this.listView1.Clear();
             this.listView1.GridLines = false;
@@ -1724,18 +1715,18 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         // FALSE;". With an empty Initial it gives "i_xEnable : BOOL;". Fewer than
                         // two subitems make the index negative; that exception is swallowed, and
                         // the clipboard keeps its old content.
-                        var lenum = lstr.Count - 2;
-                        string slost = string.Empty;
-                        if (lstr[lenum] != string.Empty)
+                        var initialIndex = lstr.Count - 2;
+                        string declLine = string.Empty;
+                        if (lstr[initialIndex] != string.Empty)
                         {
-                            slost = lstr[0] + " : " + lstr[1] + " := " + lstr[lenum] + ";";
+                            declLine = lstr[0] + " : " + lstr[1] + " := " + lstr[initialIndex] + ";";
                         }
                         else
                         {
-                            slost = lstr[0] + " : " + lstr[1] + ";";
+                            declLine = lstr[0] + " : " + lstr[1] + ";";
                         }
 
-                        sb.AppendLine(slost);
+                        sb.AppendLine(declLine);
                     }
                 }
 
@@ -1781,7 +1772,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
             if (e.Control && e.KeyCode == Keys.C)
             {
-                this.CopySelectedValuesToClipboard2(selrtb);
+                this.CopySelectedLinesToClipboard(selrtb);
             }
         }
 
@@ -1818,13 +1809,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
             if (e.Control && e.KeyCode == Keys.C)
             {
-                this.CopySelectedValuesToClipboard2(selrtb);
+                this.CopySelectedLinesToClipboard(selrtb);
             }
         }
 
         /// <summary>Copies the lines containing the selected text to the clipboard.</summary>
         /// <param name="rtb">to copy selected text to clipboard.</param>
-        private void CopySelectedValuesToClipboard2(RichTextBox rtb)
+        private void CopySelectedLinesToClipboard(RichTextBox rtb)
         {
             if (rtb == null)
             {
@@ -2270,9 +2261,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         +
                         " - Cancel, do not Overwrite 'your added code'\t: No \n";
 
-            var rr = MessageBoxButtons.YesNo;
-            var dd = MessageBoxDefaultButton.Button1;
-            var res = MessageBox.Show(sShow, ss, rr, MessageBoxIcon.Exclamation, dd);
+            var res = MessageBox.Show(sShow, ss, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             DialogResult? res2;
             if (res == DialogResult.Yes)
             {
@@ -2281,9 +2270,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 var sShow2 = "Do you want to make a Backup before Overwriting:\n\n";
                 sShow2 += " - Overwrite existing code after Backup of the 'changed code'\t: Yes\n";
                 sShow2 += " - Just Overwrite existing code without Backup\t\t: No\n";
-                var rr2 = MessageBoxButtons.YesNo;
-                var dd2 = MessageBoxDefaultButton.Button1;
-                res2 = MessageBox.Show(sShow2, ss2, rr2, MessageBoxIcon.Exclamation, dd2);
+                res2 = MessageBox.Show(sShow2, ss2, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 if (res2 == DialogResult.Yes)
                 {
                     result = resultUserModifiesCode.BackupAndOverwrite;
@@ -2393,8 +2380,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     var contents = reader.ReadToEnd();
                     // The export counts as empty when it has exactly one line feed and contains
                     // "Empty". Then no comparison runs, and the result is an empty list.
-                    var newcount = contents.Count(c => c == '\n');
-                    if (newcount == 1)
+                    var newlineCount = contents.Count(c => c == '\n');
+                    if (newlineCount == 1)
                     {
                         if (contents.Contains("Empty"))
                         {
@@ -2528,13 +2515,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 var importExternVarsList = extVarEl.ToList();
 
                 // get impSTblockes = impl-code
-                var stLockEl = impPou
+                var stBlockEl = impPou
                     .Descendants(nsImportXml + "ST")
                     .Select(stEl => stEl);
-                var importstblock = stLockEl.ToList();
+                var importstblock = stBlockEl.ToList();
 
                 XElement expPou = null;
-                var textExporePou = string.Empty;
+                var textExportPou = string.Empty;
                 using (XmlReader reader = XmlReader.Create(exportFile))
                 {
                     do
@@ -2542,7 +2529,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == pouText && reader.GetAttribute(pouName) == robotPou && reader.GetAttribute(pouType) == userPouType)
                         {
                             var pe = XElement.Parse(XNode.ReadFrom(reader).ToString());
-                            textExporePou = pe.ToString();
+                            textExportPou = pe.ToString();
                             if (expPou == null)
                             {
                                 expPou = new XElement(pe);
@@ -2602,10 +2589,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 var exportExternVarsList = extVarExEl.ToList();
 
                 // get impSTblockes = impl-code
-                var stLockExEl = expPou
+                var stBlockExEl = expPou
                     .Descendants(nsExportXml + "ST")
                     .Select(stEl => stEl);
-                var exportstblock = stLockExEl.ToList();
+                var exportstblock = stBlockExEl.ToList();
 
                 // now we can compare
                 // get all element "variable" from the import local_vars
@@ -2626,26 +2613,24 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
                 // find the ST body containing the robot instance in import and export
                 var strSrInstance = "SR_" + this.Robotdata.RobotName;
-                var lSrImport = importstblock;
-                var lSrExport = exportstblock;
 
                 var sImportSrBody = string.Empty;
-                foreach (XElement vstrCode in lSrImport)
+                foreach (XElement vstrCode in importstblock)
                 {
-                    var stryop = vstrCode.Value;
-                    if (stryop.Contains(strSrInstance))
+                    var stCode = vstrCode.Value;
+                    if (stCode.Contains(strSrInstance))
                     {
-                        sImportSrBody = stryop;
+                        sImportSrBody = stCode;
                     }
                 }
 
-                var sExporteSrBody = string.Empty;
-                foreach (XElement vstrCodeEx in lSrExport)
+                var sExportSrBody = string.Empty;
+                foreach (XElement vstrCodeEx in exportstblock)
                 {
-                    var stryopEx = vstrCodeEx.Value;
-                    if (stryopEx.Contains(strSrInstance))
+                    var stCodeEx = vstrCodeEx.Value;
+                    if (stCodeEx.Contains(strSrInstance))
                     {
-                        sExporteSrBody = stryopEx;
+                        sExportSrBody = stCodeEx;
                     }
                 }
 
@@ -2661,7 +2646,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 }
 
                 var sExportSrCode = string.Empty;
-                foreach (var slineEx in sExporteSrBody.Split(lineSeparators, StringSplitOptions.RemoveEmptyEntries))
+                foreach (var slineEx in sExportSrBody.Split(lineSeparators, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (!string.IsNullOrWhiteSpace(slineEx))
                     {

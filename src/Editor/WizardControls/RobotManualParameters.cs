@@ -1442,7 +1442,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
             // The dispatch below relies on every box keeping the unique Name given in the
             // designer. Renaming a box without updating this chain silently drops its edits.
-            string strvalue = control.Name;
+            string controlName = control.Name;
             double newdoubleparm = 0;
             // Update value status if text is correct
             if (type == typeof(NumericTextBox))
@@ -1459,7 +1459,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Path fields
-            if (strvalue == tbxPathMaxDistance.Name)
+            if (controlName == tbxPathMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.Path.MaxDistance.ActualValue;
                 Robotdata.ManualParms.Path.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1467,25 +1467,25 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 // event.
                 return;
             }
-            if (strvalue == tbxPathMaxVelocity.Name)
+            if (controlName == tbxPathMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.Path.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.Path.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxPathMaxAcceleration.Name)
+            if (controlName == tbxPathMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.Path.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.Path.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxPathMaxDeceleration.Name)
+            if (controlName == tbxPathMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.Path.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.Path.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxPathRamp.Name)
+            if (controlName == tbxPathRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.Path.Ramp.ActualValue;
                 Robotdata.ManualParms.Path.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1493,31 +1493,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Cartesian all fields
-            if (strvalue == tbxCartesianAllMaxDistance.Name)
+            if (controlName == tbxCartesianAllMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianAll.MaxDistance.ActualValue;
                 Robotdata.ManualParms.CartesianAll.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianAllMaxVelocity.Name)
+            if (controlName == tbxCartesianAllMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianAll.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.CartesianAll.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianAllMaxAcceleration.Name)
+            if (controlName == tbxCartesianAllMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianAll.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.CartesianAll.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianAllMaxDeceleration.Name)
+            if (controlName == tbxCartesianAllMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianAll.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.CartesianAll.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianAllRamp.Name)
+            if (controlName == tbxCartesianAllRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianAll.Ramp.ActualValue;
                 Robotdata.ManualParms.CartesianAll.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1525,31 +1525,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Cartesian X fields
-            if (strvalue == tbxCartesianXMaxDistance.Name)
+            if (controlName == tbxCartesianXMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianX.MaxDistance.ActualValue;
                 Robotdata.ManualParms.CartesianX.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianXMaxVelocity.Name)
+            if (controlName == tbxCartesianXMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianX.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.CartesianX.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianXMaxAcceleration.Name)
+            if (controlName == tbxCartesianXMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianX.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.CartesianX.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianXMaxDeceleration.Name)
+            if (controlName == tbxCartesianXMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianX.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.CartesianX.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianXRamp.Name)
+            if (controlName == tbxCartesianXRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianX.Ramp.ActualValue;
                 Robotdata.ManualParms.CartesianX.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1557,31 +1557,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Cartesian Y fields
-            if (strvalue == tbxCartesianYMaxDistance.Name)
+            if (controlName == tbxCartesianYMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianY.MaxDistance.ActualValue;
                 Robotdata.ManualParms.CartesianY.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianYMaxVelocity.Name)
+            if (controlName == tbxCartesianYMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianY.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.CartesianY.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianYMaxAcceleration.Name)
+            if (controlName == tbxCartesianYMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianY.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.CartesianY.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianYMaxDeceleration.Name)
+            if (controlName == tbxCartesianYMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianY.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.CartesianY.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianYRamp.Name)
+            if (controlName == tbxCartesianYRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianY.Ramp.ActualValue;
                 Robotdata.ManualParms.CartesianY.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1589,31 +1589,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Cartesian Z fields
-            if (strvalue == tbxCartesianZMaxDistance.Name)
+            if (controlName == tbxCartesianZMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianZ.MaxDistance.ActualValue;
                 Robotdata.ManualParms.CartesianZ.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianZMaxVelocity.Name)
+            if (controlName == tbxCartesianZMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianZ.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.CartesianZ.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianZMaxAcceleration.Name)
+            if (controlName == tbxCartesianZMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianZ.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.CartesianZ.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianZMaxDeceleration.Name)
+            if (controlName == tbxCartesianZMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianZ.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.CartesianZ.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxCartesianZRamp.Name)
+            if (controlName == tbxCartesianZRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.CartesianZ.Ramp.ActualValue;
                 Robotdata.ManualParms.CartesianZ.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1621,31 +1621,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Orientation fields
-            if (strvalue == tbxOrientationZMaxDistance.Name)
+            if (controlName == tbxOrientationZMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.OrientationZ.MaxDistance.ActualValue;
                 Robotdata.ManualParms.OrientationZ.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxOrientationZMaxVelocity.Name)
+            if (controlName == tbxOrientationZMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.OrientationZ.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.OrientationZ.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxOrientationZMaxAcceleration.Name)
+            if (controlName == tbxOrientationZMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.OrientationZ.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.OrientationZ.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxOrientationZMaxDeceleration.Name)
+            if (controlName == tbxOrientationZMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.OrientationZ.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.OrientationZ.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxOrientationZRamp.Name)
+            if (controlName == tbxOrientationZRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.OrientationZ.Ramp.ActualValue;
                 Robotdata.ManualParms.OrientationZ.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1653,31 +1653,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Axes all fields
-            if (strvalue == tbxAxesAllMaxDistance.Name)
+            if (controlName == tbxAxesAllMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxesAll.MaxDistance.ActualValue;
                 Robotdata.ManualParms.AxesAll.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxesAllMaxVelocity.Name)
+            if (controlName == tbxAxesAllMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxesAll.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.AxesAll.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxesAllMaxAcceleration.Name)
+            if (controlName == tbxAxesAllMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxesAll.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.AxesAll.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxesAllMaxDeceleration.Name)
+            if (controlName == tbxAxesAllMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxesAll.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.AxesAll.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxesAllRamp.Name)
+            if (controlName == tbxAxesAllRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxesAll.Ramp.ActualValue;
                 Robotdata.ManualParms.AxesAll.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1685,31 +1685,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Axis A fields
-            if (strvalue == tbxAxisAMaxDistance.Name)
+            if (controlName == tbxAxisAMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisA.MaxDistance.ActualValue;
                 Robotdata.ManualParms.AxisA.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisAMaxVelocity.Name)
+            if (controlName == tbxAxisAMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisA.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.AxisA.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisAMaxAcceleration.Name)
+            if (controlName == tbxAxisAMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisA.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.AxisA.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisAMaxDeceleration.Name)
+            if (controlName == tbxAxisAMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisA.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.AxisA.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisARamp.Name)
+            if (controlName == tbxAxisARamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisA.Ramp.ActualValue;
                 Robotdata.ManualParms.AxisA.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1717,31 +1717,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Axis B fields
-            if (strvalue == tbxAxisBMaxDistance.Name)
+            if (controlName == tbxAxisBMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisB.MaxDistance.ActualValue;
                 Robotdata.ManualParms.AxisB.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisBMaxVelocity.Name)
+            if (controlName == tbxAxisBMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisB.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.AxisB.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisBMaxAcceleration.Name)
+            if (controlName == tbxAxisBMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisB.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.AxisB.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisBMaxDeceleration.Name)
+            if (controlName == tbxAxisBMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisB.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.AxisB.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisBRamp.Name)
+            if (controlName == tbxAxisBRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisB.Ramp.ActualValue;
                 Robotdata.ManualParms.AxisB.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1749,31 +1749,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Axis C fields
-            if (strvalue == tbxAxisCMaxDistance.Name)
+            if (controlName == tbxAxisCMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisC.MaxDistance.ActualValue;
                 Robotdata.ManualParms.AxisC.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisCMaxVelocity.Name)
+            if (controlName == tbxAxisCMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisC.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.AxisC.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisCMaxAcceleration.Name)
+            if (controlName == tbxAxisCMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisC.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.AxisC.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisCMaxDeceleration.Name)
+            if (controlName == tbxAxisCMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisC.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.AxisC.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisCRamp.Name)
+            if (controlName == tbxAxisCRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisC.Ramp.ActualValue;
                 Robotdata.ManualParms.AxisC.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1781,31 +1781,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             }
 
             // Axis D fields
-            if (strvalue == tbxAxisDMaxDistance.Name)
+            if (controlName == tbxAxisDMaxDistance.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisD.MaxDistance.ActualValue;
                 Robotdata.ManualParms.AxisD.MaxDistance.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisDMaxVelocity.Name)
+            if (controlName == tbxAxisDMaxVelocity.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisD.MaxVelocity.ActualValue;
                 Robotdata.ManualParms.AxisD.MaxVelocity.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisDMaxAcceleration.Name)
+            if (controlName == tbxAxisDMaxAcceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisD.MaxAcceleration.ActualValue;
                 Robotdata.ManualParms.AxisD.MaxAcceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisDMaxDeceleration.Name)
+            if (controlName == tbxAxisDMaxDeceleration.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisD.MaxDeceleration.ActualValue;
                 Robotdata.ManualParms.AxisD.MaxDeceleration.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
                 return;
             }
-            if (strvalue == tbxAxisDRamp.Name)
+            if (controlName == tbxAxisDRamp.Name)
             {
                 double oldvalue = Robotdata.ManualParms.AxisD.Ramp.ActualValue;
                 Robotdata.ManualParms.AxisD.Ramp.ActualValue = UpdateDoubleParm(oldvalue, newdoubleparm);
@@ -1839,7 +1839,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             double rest = value - valueint;
             // Remainders up to 1e-15 count as whole, so floating noise still gets the "N.0" form.
             // For example, 3.0000000000000004 - 3 is about 4.4e-16, so it is shown as "3.0".
-            if (!(Math.Abs(rest) <= 0.000000000000001))
+            if (!(Math.Abs(rest) <= ConstantsScaraSeries.DOUBLE_DELTA))
             {
                 return value.ToString(CultureInfo.InvariantCulture);
             }

@@ -122,18 +122,18 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             foreach (var optionalequipmentItem in lvwOptionalEquipments.Items)
             {
                 var o = (ListViewItem)optionalequipmentItem;
-                var isoptequips = false;
-                foreach (string optquipstr in Robotdata.UsedOptionalEquipments.VrkNumbers)
+                var isUsed = false;
+                foreach (string usedVrkNumber in Robotdata.UsedOptionalEquipments.VrkNumbers)
                 {
-                    if (optquipstr.Contains("LXM"))
+                    if (usedVrkNumber.Contains("LXM"))
                     {
-                        if (optquipstr == o.Text)
+                        if (usedVrkNumber == o.Text)
                         {
-                            isoptequips = true;
+                            isUsed = true;
                         }
                     }
                 }
-                o.Checked = isoptequips;
+                o.Checked = isUsed;
             }
         }
 
@@ -195,7 +195,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 // Clear removes the columns as well as the items, so each branch below adds its
                 // own columns again.
                 lvwOptionalEquipments.Clear();
-                var itemArray = OptionalEquipments.Cast<ListViewItem>().ToArray();
+                var itemArray = OptionalEquipments.ToArray();
 
                 if (itemArray.Length > 0)
                 {
@@ -329,9 +329,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
 
 
                 // True when the file exists. The message is set only when it does not.
-                var noImageAvailable = File.Exists(pictureFile);
+                var imageAvailable = File.Exists(pictureFile);
                 var msgToUser = "";
-                if (!noImageAvailable)
+                if (!imageAvailable)
                 {
                     msgToUser = "Image not available.";
                 }
@@ -406,11 +406,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 foreach (var s in Robotdata.UsedOptionalEquipments.VrkNumbers)
                 {
                     if (!tempDict.Keys.Contains(s)) continue;
-                    var key = s;
-                    var parameters = tempDict[key];
+                    var parameters = tempDict[s];
                     if (!tempUsedOptionalEquipment.ContainsKey(parameters.SortIndex))
                     {
-                        tempUsedOptionalEquipment.Add(parameters.SortIndex, key);
+                        tempUsedOptionalEquipment.Add(parameters.SortIndex, s);
                     }
                 }
 
@@ -451,8 +450,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 // The stored array keeps its length. Every slot is reset to "None" and then
                 // refilled in SortIndex order.
                 var arr = Robotdata.UsedOptionalEquipments.VrkNumbers;
-                var arrayBovi = arr.Count();
-                for (var i = 0; i < arrayBovi; i++)
+                var slotCount = arr.Count();
+                for (var i = 0; i < slotCount; i++)
                 {
                     Robotdata.UsedOptionalEquipments.VrkNumbers[i] = "None";
                 }
@@ -463,7 +462,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     // Entries without "LXM" still advance addcounter, so their slot stays "None".
                     // Entries beyond the array length are dropped. With 4 slots and 5 entries, the
                     // fifth is lost.
-                    if (addcounter < arrayBovi && outputItem.Value.Contains("LXM"))
+                    if (addcounter < slotCount && outputItem.Value.Contains("LXM"))
                     {
                         Robotdata.UsedOptionalEquipments.VrkNumbers[addcounter] = outputItem.Value;
                     }
@@ -476,8 +475,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                     lvwOptionalEquipments.Items[(int)index].Selected = false;
                 }
 
-                var checkedItemIndex = curItem.Index;
-                lvwOptionalEquipments.Items[checkedItemIndex].Selected = true;
+                lvwOptionalEquipments.Items[curItem.Index].Selected = true;
 
                 // GetConfiguration(true) is called only while IsToModify is false.
                 if (!_robotconfigcontrol.Moduleeditor.ConfigurationData.IsToModify)
@@ -519,7 +517,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 {
                     // Throws while Robotdata is null. The catch below then returns an empty list.
                     var vrkNumber = Robotdata.RobotVrkNo;
-                    var key = current.Key.ToString();
+                    var key = current.Key;
                     var value = current.Value;
                     var checkedItem = Robotdata.UsedOptionalEquipments.VrkNumbers.Contains(key);
                     var whitelist = current.Value.WhiteList.VrkNumberList;

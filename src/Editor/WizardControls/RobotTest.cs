@@ -91,7 +91,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
             this.BackColor = SystemColors.Control;  // Setting background color
         }
 
-        private void RobotSeDebug_Load(object sender, EventArgs e)
+        private void RobotTest_Load(object sender, EventArgs e)
         {
 
         }
@@ -118,11 +118,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
                 // If the public folder is missing, the method returns silently. The folder is not
                 // created.
                 if (!Directory.Exists(myFolderPath)) return;
-                DateTime now1 = DateTime.Now;
                 // The prefix has one-second resolution: "yyyy-MM-dd_HHmmss" is 17 characters. Two
                 // saves within the same second produce the same name, and the second save
                 // overwrites the first.
-                string filename = now1.ToString("yyyy-MM-dd_HHmmss") + "_Current_Robotdata.xml";
+                string filename = DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + "_Current_Robotdata.xml";
                 string spath = Path.Combine(myFolderPath, filename);
                 // Any exception from here on is swallowed below. If
                 // that happens, the saved file stays in the folder.
