@@ -304,13 +304,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 par.TryGetValue("RobotNodeType", out nodeType);
 
             // The variable and body objects are built from the raw node type before Robotdata is
-            // filled. This is why isAuxRobot is worked out here instead of read from
+            // filled. This is why nodeIsPacDrive3Template is worked out here instead of read from
             // Robotdata.NodeIsPacDrive3Template.
-            bool isAuxRobot = (nodeType == ConstantsScaraSeries.NodeType.Pacdrive3Template);
+            bool nodeIsPacDrive3Template = (nodeType == ConstantsScaraSeries.NodeType.Pacdrive3Template);
 
-            SrProgramVariables = new SrRobotProgramVariables(Name, isAuxRobot, ActualUserModuleInterface);
+            SrProgramVariables = new SrRobotProgramVariables(Name, nodeIsPacDrive3Template, ActualUserModuleInterface);
 
-            SrProgramSTbody = new SrRobotProgramSTbody(Name, isAuxRobot, SrProgramVariables);
+            SrProgramSTbody = new SrRobotProgramSTbody(Name, nodeIsPacDrive3Template, SrProgramVariables);
 
             // This object ist the definition of all scaras with its properties-characteristics
             Robottypes = new RobotTypesSSeries();
@@ -428,25 +428,19 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
             // Convert.ToBoolean(null) returns false, but it throws for text other than "True" or
             // "False" in any case. Such an exception ends Initialize here, before EditorCallback
             // is assigned.
-            bool blChecked = Convert.ToBoolean(modifyCoordinateSystemChecked);
-
-            Robotdata.ModifyCoordinateSystemChecked = blChecked;
+            Robotdata.ModifyCoordinateSystemChecked = Convert.ToBoolean(modifyCoordinateSystemChecked);
 
             //Checkstate von CartesianAll
             string cartesianAll = string.Empty;
             if (par != null)
                 par.TryGetValue("CartesianAllChecked", out cartesianAll);
-            bool blCartesianAll = Convert.ToBoolean(cartesianAll);
-
-            Robotdata.CartesianAllChecked = blCartesianAll;
+            Robotdata.CartesianAllChecked = Convert.ToBoolean(cartesianAll);
 
             //Checkstate von AxesAll
             string axesAll = string.Empty;
             if (par != null)
                 par.TryGetValue("AxesAllChecked", out axesAll);
-            bool blAxesAll = Convert.ToBoolean(axesAll);
-
-            Robotdata.AxesAllChecked = blAxesAll;
+            Robotdata.AxesAllChecked = Convert.ToBoolean(axesAll);
 
 
 
@@ -471,33 +465,33 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 // The null check on rNodeType only clears nodeType.
                 RobotconfigControl1.CreationParametersNodeType = nodeType;
 
-                string robotVrkNoAsString = string.Empty;
+                string parameterValue = string.Empty;
                 // Like the calls around it, this one checks par for null first.
                 if (par != null)
-                    par.TryGetValue("VrkNo", out robotVrkNoAsString);
-                RobotconfigControl1.CreationParametersRobotVrkNo = robotVrkNoAsString;
+                    par.TryGetValue("VrkNo", out parameterValue);
+                RobotconfigControl1.CreationParametersRobotVrkNo = parameterValue;
 
                 // One variable is reused for several keys. If a key is missing, TryGetValue sets
                 // it to null, so that property gets null, not the previous value.
                 if (par != null)
-                    par.TryGetValue("RobotSize", out robotVrkNoAsString);
+                    par.TryGetValue("RobotSize", out parameterValue);
 
-                RobotconfigControl1.CreationParametersRobotsize = robotVrkNoAsString;
-
-                if (par != null)
-                    par.TryGetValue("RobotDriveType", out robotVrkNoAsString);
-
-                RobotconfigControl1.CreationParametersDrivetype = robotVrkNoAsString;
+                RobotconfigControl1.CreationParametersRobotsize = parameterValue;
 
                 if (par != null)
-                    par.TryGetValue("GenerateCall", out robotVrkNoAsString);
+                    par.TryGetValue("RobotDriveType", out parameterValue);
 
-                RobotconfigControl1.CreationParametersGenerateCall = robotVrkNoAsString;
+                RobotconfigControl1.CreationParametersDrivetype = parameterValue;
 
                 if (par != null)
-                    par.TryGetValue("WithAuxAxis", out robotVrkNoAsString);
+                    par.TryGetValue("GenerateCall", out parameterValue);
 
-                RobotconfigControl1.CreationParametersWithAuxAxis = robotVrkNoAsString;
+                RobotconfigControl1.CreationParametersGenerateCall = parameterValue;
+
+                if (par != null)
+                    par.TryGetValue("WithAuxAxis", out parameterValue);
+
+                RobotconfigControl1.CreationParametersWithAuxAxis = parameterValue;
 
                 RobotconfigControl1.CreationParametersRobotName = ActualRobotNode.Name;
             }
@@ -636,7 +630,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     //If all variables are identical in number, then check on detail level
                     if (!diff_in_number_of_variables)
                     {
-                        foreach (IVariable varNameModuleDeclation in allVariables)
+                        foreach (IVariable declaredVariable in allVariables)
                         {
                             bool nameIdentity = false;
                             bool differentVariables = false;
@@ -645,26 +639,26 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                                 // With equal counts, each declared variable must have a same-named
                                 // local variable whose properties all match. Duplicate names on
                                 // either side can hide a mismatch.
-                                if (varNameModuleDeclation.Name == varObject.Name)
+                                if (declaredVariable.Name == varObject.Name)
                                 {
                                     nameIdentity = true;
 
                                     #region PROPERTIES
-                                    if (varNameModuleDeclation.Scope != varObject.Scope)
+                                    if (declaredVariable.Scope != varObject.Scope)
                                         differentVariables = true;
-                                    if (varNameModuleDeclation.Flags != varObject.Flags)
+                                    if (declaredVariable.Flags != varObject.Flags)
                                         differentVariables = true;
-                                    if (varNameModuleDeclation.Address != varObject.Address)
+                                    if (declaredVariable.Address != varObject.Address)
                                         differentVariables = true;
-                                    if (varNameModuleDeclation.Flags != varObject.Flags)
+                                    if (declaredVariable.Flags != varObject.Flags)
                                         differentVariables = true;
-                                    if (varNameModuleDeclation.DataType.ToUpperInvariant() != varObject.DataType.ToUpperInvariant())
+                                    if (declaredVariable.DataType.ToUpperInvariant() != varObject.DataType.ToUpperInvariant())
                                         differentVariables = true;
-                                    if (varNameModuleDeclation.Initialization != varObject.Initialization)
+                                    if (declaredVariable.Initialization != varObject.Initialization)
                                         differentVariables = true;
-                                    if (varNameModuleDeclation.Comment != varObject.Comment)
+                                    if (declaredVariable.Comment != varObject.Comment)
                                         differentVariables = true;
-                                    if (!varNameModuleDeclation.Pragmas.SequenceEqual(varObject.Pragmas))
+                                    if (!declaredVariable.Pragmas.SequenceEqual(varObject.Pragmas))
                                         differentVariables = true;
 
                                     if (differentVariables)
@@ -693,15 +687,15 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                         if (string.IsNullOrEmpty(Name))
                             return;
 
-                        bool isAuxRobot = Robotdata.NodeIsPacDrive3Template;
+                        bool nodeIsPacDrive3Template = Robotdata.NodeIsPacDrive3Template;
                         bool generateCall = Robotdata.GenerateCall;
 
-                        SrProgramVariables = new SrRobotProgramVariables(Name, isAuxRobot, declaration);
-                        SrProgramSTbody = new SrRobotProgramSTbody(Name, isAuxRobot, SrProgramVariables);
+                        SrProgramVariables = new SrRobotProgramVariables(Name, nodeIsPacDrive3Template, declaration);
+                        SrProgramSTbody = new SrRobotProgramSTbody(Name, nodeIsPacDrive3Template, SrProgramVariables);
 
                         // This uses a non-short-circuit &. Both operands are plain bools, so the
                         // result is the same as &&.
-                        if (!isAuxRobot & generateCall)
+                        if (!nodeIsPacDrive3Template & generateCall)
                         {
                             //4. Write new code for robot program call
                             string[] new_EquDecl = SrProgramVariables.GetAllDeclVariablesAsStringsArray();
@@ -810,7 +804,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
             else
             {
 
-                XmlDocument doc = moduleSpecificData;
                 // Convert back to object
                 try
                 {
@@ -818,7 +811,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                         return;
 
                     //****************** LoadConfiguration ************************************
-                    Robotdata = (RobotDataSSeries)RobotDataSSeries.CreateRobotObject(doc.InnerXml, Robotdata);
+                    Robotdata = (RobotDataSSeries)RobotDataSSeries.CreateRobotObject(moduleSpecificData.InnerXml, Robotdata);
 
                     Robotdata.RobotName = ActualRobotNode.Name;
                     // An unknown node type is treated as a non-template. This differs from
@@ -945,12 +938,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
             try
             {
                 string Name = moduleEditorSSeries.Robotdata.RobotName;
-                bool isAuxRobot = moduleEditorSSeries.Robotdata.NodeIsPacDrive3Template;
+                bool nodeIsPacDrive3Template = moduleEditorSSeries.Robotdata.NodeIsPacDrive3Template;
 
                 IDeclaration userModuleInterface = moduleEditorSSeries.ActualUserModuleInterface;
 
-                moduleEditorSSeries.SrProgramVariables = new SrRobotProgramVariables(Name, isAuxRobot, userModuleInterface);
-                moduleEditorSSeries.SrProgramSTbody = new SrRobotProgramSTbody(Name, isAuxRobot, moduleEditorSSeries.SrProgramVariables);
+                moduleEditorSSeries.SrProgramVariables = new SrRobotProgramVariables(Name, nodeIsPacDrive3Template, userModuleInterface);
+                moduleEditorSSeries.SrProgramSTbody = new SrRobotProgramSTbody(Name, nodeIsPacDrive3Template, moduleEditorSSeries.SrProgramVariables);
 
                 string[] st_DeclSnippet = moduleEditorSSeries.SrProgramVariables.GetAllDeclVariablesAsStringsArray();
                 string[] str_CallSnippet = moduleEditorSSeries.SrProgramSTbody.GetProgramCallAsStringArray();
@@ -1141,18 +1134,18 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     TabPage tabPageBrakeRelease = RobotconfigControl1.UcRobotOperationMode.tabPageBrakeRelease;
                     if (opModes == tabPageBrakeRelease)
                     {
-                        RobotOperationMode_BrakeRelease uRObOmAutomaticSetVarBrakeRelease = RobotconfigControl1.UcRobotOperationMode.UcOmBrakeRelease;
-                        if (uRObOmAutomaticSetVarBrakeRelease != null)
+                        RobotOperationMode_BrakeRelease ucOmBrakeRelease = RobotconfigControl1.UcRobotOperationMode.UcOmBrakeRelease;
+                        if (ucOmBrakeRelease != null)
                         {
-                            if (uRObOmAutomaticSetVarBrakeRelease.MonitorVariablesState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
+                            if (ucOmBrakeRelease.MonitorVariablesState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                             {
-                                uRObOmAutomaticSetVarBrakeRelease.CreateAll_BrakeRelease_Variables();
+                                ucOmBrakeRelease.CreateAll_BrakeRelease_Variables();
                             }
-                            uRObOmAutomaticSetVarBrakeRelease.SubscribeChangeEvent_BrakeRelease_Variables();
+                            ucOmBrakeRelease.SubscribeChangeEvent_BrakeRelease_Variables();
 
-                            if (uRObOmAutomaticSetVarBrakeRelease.MonitoringState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitoring.Stopped)
+                            if (ucOmBrakeRelease.MonitoringState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitoring.Stopped)
                             {
-                                uRObOmAutomaticSetVarBrakeRelease.StartMonitoring_BrakeRelease_Variables();
+                                ucOmBrakeRelease.StartMonitoring_BrakeRelease_Variables();
                             }
                         }
                     }
@@ -1162,18 +1155,18 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     TabPage tabHomingOnline = RobotconfigControl1.UcRobotOperationMode.tabPageHoming;
                     if (opModes == tabHomingOnline)
                     {
-                        RobotOperationMode_Homing uRobOmAutomaticSetVarHoming = RobotconfigControl1.UcRobotOperationMode.UcOmHoming;
-                        if (uRobOmAutomaticSetVarHoming != null)
+                        RobotOperationMode_Homing ucOmHoming = RobotconfigControl1.UcRobotOperationMode.UcOmHoming;
+                        if (ucOmHoming != null)
                         {
-                            if (uRobOmAutomaticSetVarHoming.MonitorVariablesState_HomingVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
+                            if (ucOmHoming.MonitorVariablesState_HomingVars == ConstantsScaraSeries.StateOfMonitorVariables.Disposed)
                             {
-                                uRobOmAutomaticSetVarHoming.CreateAll_Homing_Variables();
+                                ucOmHoming.CreateAll_Homing_Variables();
                             }
-                            uRobOmAutomaticSetVarHoming.SubscribeChangeEvent_Homing_Variables();
+                            ucOmHoming.SubscribeChangeEvent_Homing_Variables();
 
-                            if (uRobOmAutomaticSetVarHoming.MonitoringState_HomingVars == ConstantsScaraSeries.StateOfMonitoring.Stopped)
+                            if (ucOmHoming.MonitoringState_HomingVars == ConstantsScaraSeries.StateOfMonitoring.Stopped)
                             {
-                                uRobOmAutomaticSetVarHoming.StartMonitoring_Homing_Variables();
+                                ucOmHoming.StartMonitoring_Homing_Variables();
                             }
                         }
                     }
@@ -1217,7 +1210,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                         uRobOperMode.UnsubscribeChangeEvents_RefPositionVars();
                     }
                     {
-                        var aa = uRobOperMode.MonitorVariablesState_RefPositionVars;
+                        _ = uRobOperMode.MonitorVariablesState_RefPositionVars;
                     }
 
                     if (uRobOperMode.MonitoringState_3D_WpfVariables == ConstantsScaraSeries.StateOfMonitoring.Started)
@@ -1226,7 +1219,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                         uRobOperMode.UnsubscribeChangeEvents_JoggingWpfVars();
                     }
                     {
-                        var aa = uRobOperMode.MonitorVariablesState_3D_WpfVariables;
+                        _ = uRobOperMode.MonitorVariablesState_3D_WpfVariables;
                     }
 
                     TabPage tabPageManualDisableState = RobotconfigControl1.UcRobotOperationMode.tabPageManual;
@@ -1261,31 +1254,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     TabPage tabPageBrakeReleaseDisableState = RobotconfigControl1.UcRobotOperationMode.tabPageBrakeRelease;
                     if (opmod == tabPageBrakeReleaseDisableState)
                     {
-                        RobotOperationMode_BrakeRelease uRObOmAutomaticSetVarBrakeRelease = RobotconfigControl1.UcRobotOperationMode.UcOmBrakeRelease;
-                        if (uRObOmAutomaticSetVarBrakeRelease != null)
+                        RobotOperationMode_BrakeRelease ucOmBrakeRelease = RobotconfigControl1.UcRobotOperationMode.UcOmBrakeRelease;
+                        if (ucOmBrakeRelease != null)
                         {
-                            if (uRObOmAutomaticSetVarBrakeRelease.MonitoringState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitoring.Started)
+                            if (ucOmBrakeRelease.MonitoringState_BrakeReleaseVars == ConstantsScaraSeries.StateOfMonitoring.Started)
                             {
-                                uRObOmAutomaticSetVarBrakeRelease.StopMonitoring_BrakeRelease_Variables();
+                                ucOmBrakeRelease.StopMonitoring_BrakeRelease_Variables();
                             }
 
-                            uRObOmAutomaticSetVarBrakeRelease.UnsubscribeChangeEvent_BrakeRelease_Variables();
+                            ucOmBrakeRelease.UnsubscribeChangeEvent_BrakeRelease_Variables();
                         }
                     }
 
 
-                    TabPage tabHomingOnline = RobotconfigControl1.UcRobotOperationMode.tabPageHoming;
-                    if (opmod == tabHomingOnline)
+                    TabPage tabPageHoming = RobotconfigControl1.UcRobotOperationMode.tabPageHoming;
+                    if (opmod == tabPageHoming)
                     {
-                        RobotOperationMode_Homing uRObOmAutomaticSetVarHoming = RobotconfigControl1.UcRobotOperationMode.UcOmHoming;
-                        if (uRObOmAutomaticSetVarHoming != null)
+                        RobotOperationMode_Homing ucOmHoming = RobotconfigControl1.UcRobotOperationMode.UcOmHoming;
+                        if (ucOmHoming != null)
                         {
-                            if (uRObOmAutomaticSetVarHoming.MonitoringState_HomingVars == ConstantsScaraSeries.StateOfMonitoring.Started)
+                            if (ucOmHoming.MonitoringState_HomingVars == ConstantsScaraSeries.StateOfMonitoring.Started)
                             {
-                                uRObOmAutomaticSetVarHoming.StopMonitoring_Homing_Variables();
+                                ucOmHoming.StopMonitoring_Homing_Variables();
                             }
 
-                            uRObOmAutomaticSetVarHoming.UnsubscribeChangeEvent_Homing_Variables();
+                            ucOmHoming.UnsubscribeChangeEvent_Homing_Variables();
                         }
                     }
 
@@ -1318,8 +1311,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
 
                 //This varialbe has to be existing in this smart template
                 string variable = "SR_" + ActualRobotNode.Name + ".stRoboticModuleItfSmtS.q_xRobotReady";
-                bool online = onlineService.IsValidAndCompiledIdentifier(variable);
-                return online;
+                return onlineService.IsValidAndCompiledIdentifier(variable);
             }
             catch (Exception ex)
             {

@@ -40,7 +40,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
             }
 
             string returndata;
-            if (Math.Abs(residue) <= 1e-15)
+            if (Math.Abs(residue) <= ConstantsScaraSeries.DOUBLE_DELTA)
             {
                 returndata = value.ToString("0.0", CultureInfo.InvariantCulture);
             }

@@ -19,8 +19,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
         {
             // GetMember with value.ToString() finds no member for an undefined value or combined
             // flags, so indexing the first member throws.
-            var officeType = value.GetType();
-            var memberInfo = officeType.GetMember(value.ToString());
+            var enumType = value.GetType();
+            var memberInfo = enumType.GetMember(value.ToString());
             var attributes = memberInfo[0].GetCustomAttributes(typeof(T), false);
             // Null is returned unless exactly one attribute of type T exists on the member.
             if (attributes.Length == 1)

@@ -42,13 +42,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
                 //The parent directory is 4 steps upwards: 
                 string rootPath = Path.Combine(assemblyPath, @"..\..\..\..");
                 //Look for PublicDocuments folder:
-                string myDownloadFolderPath = Path.Combine(rootPath, @"Modules", moduleIdentification.Vendor, @"Robot_S-Series", moduleIdentification.Version.ToString(), @"PublicDocuments");
+                string publicDocumentsFolderPath = Path.Combine(rootPath, @"Modules", moduleIdentification.Vendor, @"Robot_S-Series", moduleIdentification.Version.ToString(), @"PublicDocuments");
 
                 // Only an existing folder is returned. Vendor or Version that do not match the
                 // installed layout give an empty string.
-                if (System.IO.Directory.Exists(myDownloadFolderPath))
+                if (System.IO.Directory.Exists(publicDocumentsFolderPath))
                 {
-                    folderPath = myDownloadFolderPath;
+                    folderPath = publicDocumentsFolderPath;
                 }
             }
             catch (Exception ex)
@@ -90,11 +90,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
                 // separator left in front of "Plugins".
                 string rootPath = Path.Combine(assemblyPathEdited);
                 //Look for PublicDocuments folder:
-                string myDownloadFolderPath = Path.Combine(rootPath, @"Modules", moduleIdentification.Vendor, @"Robot_S-Series", moduleIdentification.Version.ToString(), @"PublicDocuments");
+                string publicDocumentsFolderPath = Path.Combine(rootPath, @"Modules", moduleIdentification.Vendor, @"Robot_S-Series", moduleIdentification.Version.ToString(), @"PublicDocuments");
 
-                if (Directory.Exists(myDownloadFolderPath))
+                if (Directory.Exists(publicDocumentsFolderPath))
                 {
-                    folderPath = myDownloadFolderPath;
+                    folderPath = publicDocumentsFolderPath;
                 }
 
             }
@@ -111,7 +111,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
         /// <returns>the folder path of the public python folder</returns>
         internal static string GetMyPublicPythonFolderPath()
         {
-            string pythonScriptPath = string.Empty;
+            string pythonFolderResult = string.Empty;
 
             try
             {
@@ -131,14 +131,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
 
                 if (Directory.Exists(pythonFolderPath))
                 {
-                    pythonScriptPath = pythonFolderPath;
+                    pythonFolderResult = pythonFolderPath;
                 }
             }
             catch (Exception ex)
             {
             }
 
-            return pythonScriptPath;
+            return pythonFolderResult;
         }
 
         /// <summary>
@@ -225,20 +225,17 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
         /// </summary>
         internal static string GetFilenameOfVrkTypesFullPath()
         {
-            string filenname = @"RobotSSeriesTypes.xml";
-            return GetFilenameFullPath(filenname);
+            return GetFilenameFullPath(@"RobotSSeriesTypes.xml");
         }
 
         internal static string GetFilenameOfRobotOptionalEquipmentsFullPath()
         {
-            string filenname = @"RobotSSeriesOptionalEquipmentTypes.xml";
-            return GetFilenameFullPath(filenname);
+            return GetFilenameFullPath(@"RobotSSeriesOptionalEquipmentTypes.xml");
         }
 
         internal static string GetFilenameOfSSeriesDefaultDataFullPath()
         {
-            string filenname = @"RobotSSeriesDefaultData.xml";
-            return GetFilenameFullPath(filenname);
+            return GetFilenameFullPath(@"RobotSSeriesDefaultData.xml");
         }
 
         /// <summary>

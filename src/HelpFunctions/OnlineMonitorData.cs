@@ -131,7 +131,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
                             // Only a boxed ushort is taken. Any other numeric type silently
                             // becomes 0.
                             var targetType = (objectArray[j] is ushort) ? (ushort)objectArray[j] : (ushort)0;
-                            singleTarget.targetType = (ushort)targetType;
+                            singleTarget.targetType = targetType;
 
                         }
                         // Assigned on every inner pass, so the target always holds the pose object

@@ -344,11 +344,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.HelpFunctions
 
         private string SplitNameString(string namestring)
         {
-            string result = namestring;
             // "FUNCTION_BLOCK" is removed before "FUNCTION", and any ":TYPE" after the name is
             // dropped. PROTECTED and FINAL are not removed.
-            result = result.Replace("METHOD", "").Replace("FUNCTION_BLOCK", "").Replace("FUNCTION", "").Replace("PUBLIC", "").Replace("PRIVATE", "").Replace("INTERNAL", "").Replace("EXTERNAL", "").Replace(" ", "").Replace("\t", "").Replace("\n", "").Replace("\r", "").Split(':')[0];
-            return result;
+            return namestring.Replace("METHOD", "").Replace("FUNCTION_BLOCK", "").Replace("FUNCTION", "").Replace("PUBLIC", "").Replace("PRIVATE", "").Replace("INTERNAL", "").Replace("EXTERNAL", "").Replace(" ", "").Replace("\t", "").Replace("\n", "").Replace("\r", "").Split(':')[0];
         }
 
         private IecVar SplitIecVarString(string varstring)

@@ -1014,7 +1014,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
             double restValue = value - intvalue;
             // The tolerance treats tiny remainders as zero, so 4.0 computed as 4 - 4 = 0 takes the
             // one-decimal branch.
-            if (Math.Abs(restValue) <= 0.000000000000001)
+            if (Math.Abs(restValue) <= ConstantsScaraSeries.DOUBLE_DELTA)
             {
                 return value.ToString("0.0", CultureInfo.InvariantCulture);
             }

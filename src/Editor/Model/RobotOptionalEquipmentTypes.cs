@@ -256,8 +256,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                 System.IO.TextReader reader = new System.IO.StreamReader(xmlFile);
                 System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(SerializableDictionaryOptEquip<string, Parameters>));
 
-                object obj = serializer.Deserialize(reader);
-                OptionalEquipmentTypesTmp = (SerializableDictionaryOptEquip<string, Parameters>)obj;
+                OptionalEquipmentTypesTmp = (SerializableDictionaryOptEquip<string, Parameters>)serializer.Deserialize(reader);
 
                 xmlFile.Close();
 

@@ -80,22 +80,22 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
         /// </summary>
         private void InitRobotTypes() {
             try {
-                string fofive = System.Enum.GetName(typeof(ConstantsScaraSeries.WpfRepresentation), ConstantsScaraSeries.WpfRepresentation.Compact);
-                string fosix = System.Enum.GetName(typeof(ConstantsScaraSeries.WpfRepresentation), ConstantsScaraSeries.WpfRepresentation.Standard);
+                string compactRepresentation = System.Enum.GetName(typeof(ConstantsScaraSeries.WpfRepresentation), ConstantsScaraSeries.WpfRepresentation.Compact);
+                string standardRepresentation = System.Enum.GetName(typeof(ConstantsScaraSeries.WpfRepresentation), ConstantsScaraSeries.WpfRepresentation.Standard);
                 // Picture paths are built as full paths here, while paths loaded from the file get
                 // the folder added in the parameterless constructor.
-                SSeriesTypes.Add("VRKSTS40F200000", new RobotParameters(1001, (_absImageDirPath + "\\SE_Scara.png"), "STS40", fosix, "LXM62", "Foor", "200"));
-                SSeriesTypes.Add("VRKSTS40W200000", new RobotParameters(1002, (_absImageDirPath + "\\SE_Scara.png"), "STS40", fosix, "LXM62", "Wall", "200"));
-                SSeriesTypes.Add("VRKSTS40F400000", new RobotParameters(1003, (_absImageDirPath + "\\SE_Scara.png"), "STS40", fosix, "LXM62", "Foor", "400"));
-                SSeriesTypes.Add("VRKSTS40W400000", new RobotParameters(1004, (_absImageDirPath + "\\SE_Scara.png"), "STS40", fosix, "LXM62", "Wall", "400"));
-                SSeriesTypes.Add("VRKSTS60F200000", new RobotParameters(2001, (_absImageDirPath + "\\SE_Scara.png"), "STS60", fosix, "LXM62", "Foor", "200"));
-                SSeriesTypes.Add("VRKSTS60W200000", new RobotParameters(2002, (_absImageDirPath + "\\SE_Scara.png"), "STS60", fosix, "LXM62", "Wall", "200"));
-                SSeriesTypes.Add("VRKSTS60F400000", new RobotParameters(2003, (_absImageDirPath + "\\SE_Scara.png"), "STS60", fosix, "LXM62", "Foor", "400"));
-                SSeriesTypes.Add("VRKSTS60W400000", new RobotParameters(2004, (_absImageDirPath + "\\SE_Scara.png"), "STS60", fosix, "LXM62", "Wall", "400"));
-                SSeriesTypes.Add("VRKSTS80F200000", new RobotParameters(3001, (_absImageDirPath + "\\SE_Scara.png"), "STS80", fosix, "LXM62", "Foor", "200"));
-                SSeriesTypes.Add("VRKSTS80W200000", new RobotParameters(3002, (_absImageDirPath + "\\SE_Scara.png"), "STS80", fosix, "LXM62", "Wall", "200"));
-                SSeriesTypes.Add("VRKSTS80F400000", new RobotParameters(3003, (_absImageDirPath + "\\SE_Scara.png"), "STS80", fosix, "LXM62", "Foor", "400"));
-                SSeriesTypes.Add("VRKSTS80W400000", new RobotParameters(3004, (_absImageDirPath + "\\SE_Scara.png"), "STS80", fosix, "LXM62", "Wall", "400"));
+                SSeriesTypes.Add("VRKSTS40F200000", new RobotParameters(1001, (_absImageDirPath + "\\SE_Scara.png"), "STS40", standardRepresentation, "LXM62", "Foor", "200"));
+                SSeriesTypes.Add("VRKSTS40W200000", new RobotParameters(1002, (_absImageDirPath + "\\SE_Scara.png"), "STS40", standardRepresentation, "LXM62", "Wall", "200"));
+                SSeriesTypes.Add("VRKSTS40F400000", new RobotParameters(1003, (_absImageDirPath + "\\SE_Scara.png"), "STS40", standardRepresentation, "LXM62", "Foor", "400"));
+                SSeriesTypes.Add("VRKSTS40W400000", new RobotParameters(1004, (_absImageDirPath + "\\SE_Scara.png"), "STS40", standardRepresentation, "LXM62", "Wall", "400"));
+                SSeriesTypes.Add("VRKSTS60F200000", new RobotParameters(2001, (_absImageDirPath + "\\SE_Scara.png"), "STS60", standardRepresentation, "LXM62", "Foor", "200"));
+                SSeriesTypes.Add("VRKSTS60W200000", new RobotParameters(2002, (_absImageDirPath + "\\SE_Scara.png"), "STS60", standardRepresentation, "LXM62", "Wall", "200"));
+                SSeriesTypes.Add("VRKSTS60F400000", new RobotParameters(2003, (_absImageDirPath + "\\SE_Scara.png"), "STS60", standardRepresentation, "LXM62", "Foor", "400"));
+                SSeriesTypes.Add("VRKSTS60W400000", new RobotParameters(2004, (_absImageDirPath + "\\SE_Scara.png"), "STS60", standardRepresentation, "LXM62", "Wall", "400"));
+                SSeriesTypes.Add("VRKSTS80F200000", new RobotParameters(3001, (_absImageDirPath + "\\SE_Scara.png"), "STS80", standardRepresentation, "LXM62", "Foor", "200"));
+                SSeriesTypes.Add("VRKSTS80W200000", new RobotParameters(3002, (_absImageDirPath + "\\SE_Scara.png"), "STS80", standardRepresentation, "LXM62", "Wall", "200"));
+                SSeriesTypes.Add("VRKSTS80F400000", new RobotParameters(3003, (_absImageDirPath + "\\SE_Scara.png"), "STS80", standardRepresentation, "LXM62", "Foor", "400"));
+                SSeriesTypes.Add("VRKSTS80W400000", new RobotParameters(3004, (_absImageDirPath + "\\SE_Scara.png"), "STS80", standardRepresentation, "LXM62", "Wall", "400"));
             }
             catch (Exception) {
             }

@@ -44,7 +44,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
 
         internal Dictionary<string, string> UserDefinedCallLinesInOuts { get; private set; }
 
-        internal Dictionary<string, string> UserDefinedCalllinesOutputs { get; private set; }
+        internal Dictionary<string, string> UserDefinedCallLinesOutputs { get; private set; }
 
         internal string GeneratedSTbody { get; private set; }
         
@@ -72,12 +72,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
 
             UserDefinedCallLinesInputs = new Dictionary<string, string>();
             UserDefinedCallLinesInOuts = new Dictionary<string, string>();
-            UserDefinedCalllinesOutputs = new Dictionary<string, string>();
+            UserDefinedCallLinesOutputs = new Dictionary<string, string>();
 
             CallLineType callLinetype = CallLineType.UserDefindedVars;
             MakeProgramCallLinesOfVars(_srRobotProgramVariables.UserDefinedLsInputs, UserDefinedCallLinesInputs, callLinetype);
             MakeProgramCallLinesOfVars(_srRobotProgramVariables.UserDefinedLsInOuts, UserDefinedCallLinesInOuts, callLinetype);
-            MakeProgramCallLinesOfVars(_srRobotProgramVariables.UserDefinedLsOutputs, UserDefinedCalllinesOutputs, callLinetype);
+            MakeProgramCallLinesOfVars(_srRobotProgramVariables.UserDefinedLsOutputs, UserDefinedCallLinesOutputs, callLinetype);
 
             GeneratedSTbody = string.Empty;
             CreateCallStringsAsList();
@@ -145,7 +145,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                 CallLineType callLinetype = CallLineType.UserDefindedVars;
                 MakeProgramCallLinesOfVars(_srRobotProgramVariables.UserDefinedLsInputs, UserDefinedCallLinesInputs, callLinetype);
                 MakeProgramCallLinesOfVars(_srRobotProgramVariables.UserDefinedLsInOuts, UserDefinedCallLinesInOuts, callLinetype);
-                MakeProgramCallLinesOfVars(_srRobotProgramVariables.UserDefinedLsOutputs, UserDefinedCalllinesOutputs, callLinetype);
+                MakeProgramCallLinesOfVars(_srRobotProgramVariables.UserDefinedLsOutputs, UserDefinedCallLinesOutputs, callLinetype);
 
                 CreateCallStringsAsList();
             }
@@ -199,7 +199,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                     lsCallStrings.AddRange(from outVar in dictOutputs select outVar.Value);
                 }
                 // fourth step: collect all the user defined outputVars!
-                dictOutputs = UserDefinedCalllinesOutputs;
+                dictOutputs = UserDefinedCallLinesOutputs;
                 if (dictOutputs.Count > 0)
                 {
                     lsCallStrings.AddRange(from outVar in dictOutputs select outVar.Value);

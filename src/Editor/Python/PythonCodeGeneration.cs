@@ -71,8 +71,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
             }
             try
             {
-                string source = robotName;
-                executePython.ExecuteScriptFile(fileName, source);
+                executePython.ExecuteScriptFile(fileName, robotName);
             }
             catch (Exception ex1)
             {
@@ -99,8 +98,6 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
             }
             try
             {
-                string[] declSrCalls = declSnippets;
-                string[] callSrCallsInTask = callSnippets;
                 string folder = IdentifyMyPublicObjects.GetMyPublicPythonFolderPath();
                 // The dummy, import and export file names all live in the public Python folder,
                 // and the last two carry the robot name so several robots can coexist.
@@ -109,8 +106,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                 string importTargetFileName = Path.Combine(folder, file1);
                 string file2 = "Export_SR_Call_" + robotName + ".xml";
                 string exportTargetFileName = Path.Combine(folder, file2);
-                XmlMerge.XmlCreateMergedSommImportFile(declSrCalls,
-                                                        callSrCallsInTask,
+                XmlMerge.XmlCreateMergedSommImportFile(declSnippets,
+                                                        callSnippets,
                                                         dummyTargetFileName,
                                                         importTargetFileName,
                                                         exportTargetFileName,
@@ -149,8 +146,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
             }
             try
             {
-                string source = robotName;
-                executePython.ExecuteScriptFile(fileName, source);
+                executePython.ExecuteScriptFile(fileName, robotName);
             }
             catch (Exception ex1)
             {
@@ -180,8 +176,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
             // throws is swallowed below.
             try
             {
-                string source = robotName;
-                executePython.ExecuteScriptFile(fileName, source);
+                executePython.ExecuteScriptFile(fileName, robotName);
             }
             catch (Exception ex1)
             {
@@ -224,7 +219,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
             }
         }
 
-        internal static void SearchForLcmDrives(ModuleEditorSSeries moduleEditor, string robotName)
+        internal static void RunAddTaskCallScript(ModuleEditorSSeries moduleEditor, string robotName)
         {
             if (moduleEditor == null)
             {
@@ -245,8 +240,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
             string fileName = Path.Combine(folder, file);
             try
             {
-                string source = robotName;
-                executePython.ExecuteScriptFile(fileName, source);
+                executePython.ExecuteScriptFile(fileName, robotName);
             }
             catch (Exception ex1)
             {

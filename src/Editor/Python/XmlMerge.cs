@@ -89,9 +89,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
         /// </summary>
         internal static XElement CreateXeFromCreatedExportFile(string exportXmlFile, string robotName)
         {
-            XElement orginDummyXml = new XElement("Empty");
-            if (exportXmlFile == null || !File.Exists(exportXmlFile)) { return orginDummyXml; }
-            if (String.IsNullOrEmpty(robotName)) { return orginDummyXml; }
+            XElement exportXml = new XElement("Empty");
+            if (exportXmlFile == null || !File.Exists(exportXmlFile)) { return exportXml; }
+            if (String.IsNullOrEmpty(robotName)) { return exportXml; }
 
             try
             {
@@ -100,14 +100,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                 // at all.
                 if (docExportFile.Length > "Empty".Length + Environment.NewLine.Length)
                 {
-                    String documentOriginDummyXml = XDocument.Load(exportXmlFile).ToString();
-                    orginDummyXml = XElement.Parse(documentOriginDummyXml);
+                    String exportDocText = XDocument.Load(exportXmlFile).ToString();
+                    exportXml = XElement.Parse(exportDocText);
                 }
             }
             catch (Exception)
             {
             }
-            return orginDummyXml;
+            return exportXml;
         }
         /// <summary>
         /// CreateXeFromDeclLocalvars
@@ -410,7 +410,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                 // Keeps the exported variables whose name is not declared again by the generator;
                 // the generator's declaration wins for a shared name. The name is read from the
                 // first attribute, so it must be "name".
-                List<XElement> intersectNew = xeExportLocalvarsList
+                List<XElement> exportOnlyVars = xeExportLocalvarsList
                     .Select(exVarEl => new
                     {
                         exVarEl,
@@ -435,17 +435,17 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                     xeLocalVars.Add(vDecl);
                 }
                 // From "exported vars"
-                foreach (var vExp in intersectNew)
+                foreach (var vExp in exportOnlyVars)
                 {
-                    bool videettel = false;
+                    bool isGeneratedVariable = false;
                     XElement docGenVar = vExp.Element(ns + "documentation");
                     // Exported variables marked as generated are dropped, so a generated variable
                     // removed from the snippet also disappears from the program.
                     if (docGenVar != null && docGenVar.Value.Contains(" Generated variable"))
                     {
-                        videettel = true;
+                        isGeneratedVariable = true;
                     }
-                    if (!videettel) // Only (re)add vars that are not SR_Generated
+                    if (!isGeneratedVariable) // Only (re)add vars that are not SR_Generated
                     {
                         xeLocalVars.Add(vExp);
                     }
@@ -590,24 +590,24 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                 newestExp = newestExp.TrimEnd(Environment.NewLine.ToCharArray());
             }
 
-            XElement retViklaxx = new XElement("Empty");
+            XElement resultBody = new XElement("Empty");
             // "Empty" always serializes shorter than a real body, so the export body is kept by
             // default and user code survives when markers are not found.
-            if (xeExportSTbody.ToString().Length > retViklaxx.ToString().Length)
+            if (xeExportSTbody.ToString().Length > resultBody.ToString().Length)
             {
-                retViklaxx = xeExportSTbody;
+                resultBody = xeExportSTbody;
             }
             else
             {
-                retViklaxx = xeImplSnippetSTbody;
+                resultBody = xeImplSnippetSTbody;
             }
 
             if (newestImpl != String.Empty && newestExp != String.Empty)
             {
-                string triggerColumn0 = "// Start of system generated code. Do not change - otherwise you risk instability!";
-                string terminateColumn0 = "// End of system generated code. Do not change - otherwise you risk instability!";
-                int startIndex0 = snippetExport.IndexOf(triggerColumn0, StringComparison.InvariantCulture);
-                int endIndex0 = snippetExport.IndexOf(terminateColumn0, StringComparison.InvariantCulture);
+                string startMarker = "// Start of system generated code. Do not change - otherwise you risk instability!";
+                string endMarker = "// End of system generated code. Do not change - otherwise you risk instability!";
+                int startIndex0 = snippetExport.IndexOf(startMarker, StringComparison.InvariantCulture);
+                int endIndex0 = snippetExport.IndexOf(endMarker, StringComparison.InvariantCulture);
 
                 // The generated block is swapped only when the export holds both markers in order;
                 // otherwise the export body is returned unchanged and new generated code is not
@@ -625,7 +625,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                         preStrings = snippetExport.Substring(preStart, preEnd);
                     }
                     //Get post lines into string
-                    int postStart = endIndex0 + terminateColumn0.Length + 1;
+                    int postStart = endIndex0 + endMarker.Length + 1;
                     int postEnd = snippetExport.Length - postStart; // We don't include end because end+1 = offset value.
                     string postStrings = String.Empty;
                     if (postEnd > 0)
@@ -633,14 +633,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                         postStrings = snippetExport.Substring(postStart, postEnd);
                     }
 
-                    string triggerColumn = "SR_" + robotName + "(";
-                    string terminateColumn = "// End of system generated code. Do not change - otherwise you risk instability!";
+                    string callStart = "SR_" + robotName + "(";
+                    string callEndMarker = "// End of system generated code. Do not change - otherwise you risk instability!";
 
-                    int triggerIndex1 = newestImpl.IndexOf(triggerColumn, StringComparison.InvariantCulture);
-                    int terminateIndex1 = (newestImpl.IndexOf(terminateColumn, StringComparison.InvariantCulture) - Environment.NewLine.Length);// The start-index is 0-based.
+                    int triggerIndex1 = newestImpl.IndexOf(callStart, StringComparison.InvariantCulture);
+                    int terminateIndex1 = (newestImpl.IndexOf(callEndMarker, StringComparison.InvariantCulture) - Environment.NewLine.Length);// The start-index is 0-based.
 
-                    int triggerIndex2 = newestExp.IndexOf(triggerColumn, StringComparison.InvariantCulture);
-                    int terminateIndex2 = (newestExp.IndexOf(terminateColumn, StringComparison.InvariantCulture) - Environment.NewLine.Length);// The start-index is 0-based.
+                    int triggerIndex2 = newestExp.IndexOf(callStart, StringComparison.InvariantCulture);
+                    int terminateIndex2 = (newestExp.IndexOf(callEndMarker, StringComparison.InvariantCulture) - Environment.NewLine.Length);// The start-index is 0-based.
 
                     // Both snippets must call the robot block, written "SR_" plus robot name plus
                     // "(", between start and end markers; the index tests use > 0, so a call at
@@ -662,7 +662,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                         {
                             toSerialize += postStrings;
                         }
-                        retViklaxx = new XElement("body",
+                        resultBody = new XElement("body",
                                 new XElement("ST",
                                     new XElement(xhtmlNs + "xhtml", toSerialize)));
 
@@ -670,7 +670,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                 }
             }
 
-            return retViklaxx;
+            return resultBody;
         }
         /// <summary>
         /// CreateNewImportFile
@@ -749,9 +749,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                     }
                 }
 
-                string strpApplicationPath = IdentifyMyPublicObjects.GetMyPublicPythonFolderPath();
+                string pythonFolderPath = IdentifyMyPublicObjects.GetMyPublicPythonFolderPath();
                 string importSom = "Import_SR_Call_" + robotName + ".xml";
-                string pathConfigSom = Path.Combine(strpApplicationPath, importSom);
+                string pathConfigSom = Path.Combine(pythonFolderPath, importSom);
                 // The file name depends only on the robot name, so each run overwrites the
                 // previous import for that robot.
                 xDocument.Save(pathConfigSom);// Looses this: xmlns="http://www.w3.org/1999/xhtml"
@@ -819,9 +819,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                     }
                 }
 
-                string strpApplicationPath = IdentifyMyPublicObjects.GetMyPublicPythonFolderPath();
+                string pythonFolderPath = IdentifyMyPublicObjects.GetMyPublicPythonFolderPath();
                 string importSom = "Import_SR_Call_" + robotName + ".xml";
-                string pathConfigSom = Path.Combine(strpApplicationPath, importSom);
+                string pathConfigSom = Path.Combine(pythonFolderPath, importSom);
                 xDocument.Save(pathConfigSom);// Looses this: xmlns="http://www.w3.org/1999/xhtml"
             }
             catch (Exception)

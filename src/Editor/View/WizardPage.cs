@@ -329,7 +329,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
             // The typed text is limited to 15 characters, the same length ShowRobotType requires
             // for a full type code. A key that would make it 16 is swallowed.
             int pos = pressedKeyContent.Length;
-            if (pos > 15)
+            if (pos > ConstantsScaraSeries.VRK_NUMBER_LENGTH)
             {
                 e.Handled = true;
                 return;
@@ -501,11 +501,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
             ListControl lstContr;
             if (obj.GetType() == typeof(ComboBox))
             {
-                lstContr = (obj as ComboBox);
+                lstContr = obj;
             }
             else if(obj.GetType() == typeof(ListBox))
             {
-                lstContr = (obj as ListBox);
+                lstContr = obj;
             }
             else
             {
@@ -526,17 +526,17 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
 
 
             // Only texts of exactly 15 characters are treated as a full type code.
-            if (lstContr.Text.Length != 0xf)
+            if (lstContr.Text.Length != ConstantsScaraSeries.VRK_NUMBER_LENGTH)
             {
                 return;
             }
 
-            var items = lstContr.Text;
-            if (items == string.Empty) return;
+            var vrkNo = lstContr.Text;
+            if (vrkNo == string.Empty) return;
 
-            if (!_robotTypes.SSeriesTypes.ContainsKey(items)) return;
+            if (!_robotTypes.SSeriesTypes.ContainsKey(vrkNo)) return;
 
-            _robotTypes.SSeriesTypes.TryGetValue(items, out var robotParameter);
+            _robotTypes.SSeriesTypes.TryGetValue(vrkNo, out var robotParameter);
             if (robotParameter == null) return;
 
             string path = robotParameter.PictureFilePath;
@@ -545,7 +545,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
                 ShowMyImage(path, 250, 250);
             }
 
-            lblVrkNo.Text = items;
+            lblVrkNo.Text = vrkNo;
 
             string robotSize = robotParameter.RobotType;
             if (!string.IsNullOrEmpty(robotSize))
@@ -633,10 +633,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View
                                 {
                                     // The text is shifted up by 20, the font size, to sit roughly
                                     // centered vertically.
-                                    int yAxle = (pictureBoxRobot.Height - 0x14) / 2;
+                                    int textY = (pictureBoxRobot.Height - 0x14) / 2;
 
                                     g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-                                    g.DrawString("Image not found.", drawFont, drawBrush, 20, yAxle);
+                                    g.DrawString("Image not found.", drawFont, drawBrush, 20, textY);
                                 }
                             }
                         }

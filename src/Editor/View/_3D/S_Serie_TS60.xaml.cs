@@ -211,8 +211,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
             // Stores the start camera from the XAML. The slider handlers use these values for the
             // orbit radius and the look-vector length, and resetView uses them to restore the
             // camera.
-            var point = (Point3D)RobotPerspectiveCamera.Position;
-            _positionY = point.Y;
+            _positionY = RobotPerspectiveCamera.Position.Y;
             _resetViewX = RobotPerspectiveCamera.Position.X;
             _resetViewY = RobotPerspectiveCamera.Position.Y;
             _resetViewZ = RobotPerspectiveCamera.Position.Z;
@@ -347,7 +346,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
                     tcHeight = ToolConnector.Content.Bounds.SizeZ;
 
                     // fallback in case the ToolConnectorSize is ZERO it could mean nothing has been found
-                    if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(tcHeight) < 1E-15)
+                    if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(tcHeight) < ConstantsScaraSeries.DOUBLE_DELTA)
                         tcHeight = 8.495;
                 }
             }
@@ -544,13 +543,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
             if (strokeLength == 0)
                 return;
 
-            int stroke = strokeLength;
-            string toolConnectorConfigured = args.ToolconnectorConfigured;
-
             // The connector text from the event is passed on, not the stored
             // ToolConnectorConfigured value. The envelope height therefore follows the new
             // setting.
-            ConfigureWorkenvelope(stroke, toolConnectorConfigured);
+            ConfigureWorkenvelope(strokeLength, args.ToolconnectorConfigured);
 
         }
 
@@ -794,23 +790,23 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
                 }
 
                 // ########## Translation Vector tcp ##################################
-                TranslateTransform3D_BallScrew_2.OffsetX = Convert.ToDouble(_vectorTcp_Stored.X) / 10;
-                TranslateTransform3D_BallScrew_2.OffsetY = Convert.ToDouble(_vectorTcp_Stored.Y) / 10;
+                TranslateTransform3D_BallScrew_2.OffsetX = _vectorTcp_Stored.X / 10;
+                TranslateTransform3D_BallScrew_2.OffsetY = _vectorTcp_Stored.Y / 10;
                 // The 200 ball-screw model sits 20 units higher than the 400 model. This +20
                 // matches the static Z offsets that ConfigureStroke and ConfigureWorkenvelope use
                 // for stroke 200.
-                TranslateTransform3D_BallScrew_2.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10 + 20;
+                TranslateTransform3D_BallScrew_2.OffsetZ = _vectorTcp_Stored.Z / 10 + 20;
 
-                TranslateTransform3D_BallScrew_2_400.OffsetX = Convert.ToDouble(_vectorTcp_Stored.X) / 10;
-                TranslateTransform3D_BallScrew_2_400.OffsetY = Convert.ToDouble(_vectorTcp_Stored.Y) / 10;
-                TranslateTransform3D_BallScrew_2_400.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10;
+                TranslateTransform3D_BallScrew_2_400.OffsetX = _vectorTcp_Stored.X / 10;
+                TranslateTransform3D_BallScrew_2_400.OffsetY = _vectorTcp_Stored.Y / 10;
+                TranslateTransform3D_BallScrew_2_400.OffsetZ = _vectorTcp_Stored.Z / 10;
 
-                TranslateTransform3D_TCP.OffsetX = Convert.ToDouble(_vectorTcp_Stored.X) / 10;
-                TranslateTransform3D_TCP.OffsetY = Convert.ToDouble(_vectorTcp_Stored.Y) / 10;
+                TranslateTransform3D_TCP.OffsetX = _vectorTcp_Stored.X / 10;
+                TranslateTransform3D_TCP.OffsetY = _vectorTcp_Stored.Y / 10;
 
-                TranslateTransform3D_ToolConnector.OffsetX = Convert.ToDouble(_vectorTcp_Stored.X) / 10;
-                TranslateTransform3D_ToolConnector.OffsetY = Convert.ToDouble(_vectorTcp_Stored.Y) / 10;
-                TranslateTransform3D_ToolConnector.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10;
+                TranslateTransform3D_ToolConnector.OffsetX = _vectorTcp_Stored.X / 10;
+                TranslateTransform3D_ToolConnector.OffsetY = _vectorTcp_Stored.Y / 10;
+                TranslateTransform3D_ToolConnector.OffsetZ = _vectorTcp_Stored.Z / 10;
 
 
                 // The orientation marker and the tool connector turn by the same Z angle, so they
@@ -818,27 +814,27 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
                 double orientationZ = UcRobotOperationMode.dOrientationZ;
                 OrientationZ_Angle.Angle = orientationZ;
                 OrientationZ_ToolConnector.Angle = orientationZ;
-                TranslateTransform3D_Orientation.OffsetX = Convert.ToDouble(_vectorTcp_Stored.X) / 10;
-                TranslateTransform3D_Orientation.OffsetY = Convert.ToDouble(_vectorTcp_Stored.Y) / 10;
+                TranslateTransform3D_Orientation.OffsetX = _vectorTcp_Stored.X / 10;
+                TranslateTransform3D_Orientation.OffsetY = _vectorTcp_Stored.Y / 10;
 
                 // These X and Y values are the same ones assigned a few lines above. The Z offset
                 // for the tool connector is assigned below according to the stroke.
-                TranslateTransform3D_ToolConnector.OffsetX = Convert.ToDouble(_vectorTcp_Stored.X) / 10;
-                TranslateTransform3D_ToolConnector.OffsetY = Convert.ToDouble(_vectorTcp_Stored.Y) / 10;
+                TranslateTransform3D_ToolConnector.OffsetX = _vectorTcp_Stored.X / 10;
+                TranslateTransform3D_ToolConnector.OffsetY = _vectorTcp_Stored.Y / 10;
 
                 // Any stroke other than 200, including the default 0, takes the 400 branch with no
                 // extra Z offset.
                 if (_configuredStrokeSize == 200)
                 {
-                    TranslateTransform3D_TCP.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10 + 20;
-                    TranslateTransform3D_Orientation.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10 + 20;
-                    TranslateTransform3D_ToolConnector.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10 + 20;
+                    TranslateTransform3D_TCP.OffsetZ = _vectorTcp_Stored.Z / 10 + 20;
+                    TranslateTransform3D_Orientation.OffsetZ = _vectorTcp_Stored.Z / 10 + 20;
+                    TranslateTransform3D_ToolConnector.OffsetZ = _vectorTcp_Stored.Z / 10 + 20;
                 }
                 else
                 {
-                    TranslateTransform3D_TCP.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10;
-                    TranslateTransform3D_Orientation.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10;
-                    TranslateTransform3D_ToolConnector.OffsetZ = Convert.ToDouble(_vectorTcp_Stored.Z) / 10;
+                    TranslateTransform3D_TCP.OffsetZ = _vectorTcp_Stored.Z / 10;
+                    TranslateTransform3D_Orientation.OffsetZ = _vectorTcp_Stored.Z / 10;
+                    TranslateTransform3D_ToolConnector.OffsetZ = _vectorTcp_Stored.Z / 10;
                 }
             }
         }
@@ -884,13 +880,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
             // The view is orbited on a sphere whose radius is the distance of the XAML start
             // position from the origin. For that start position, sqrt(9.87² + 273.40² + 57.32²) ≈
             // 279.5.
-            double hypotence = Math.Sqrt((_resetViewX * _resetViewX) + (_resetViewY * _resetViewY) + (_resetViewZ * _resetViewZ));
+            double orbitRadius = Math.Sqrt((_resetViewX * _resetViewX) + (_resetViewY * _resetViewY) + (_resetViewZ * _resetViewZ));
 
             // This is a spherical-to-Cartesian conversion. RotY is the polar angle θ, measured
             // from +Z (the up direction), and RotZ is the azimuth φ around Z. With r ≈ 279.5, θ =
             // 1.38797 and φ = −0.7736 it gives roughly (196.7, −192.0, 50.8), and _offsetZ is then
             // added to Z.
-            Point3D newPosition = new Point3D(hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), hypotence * Math.Cos(sliderRotY_CV.Value) + _offsetZ);
+            Point3D newPosition = new Point3D(orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), orbitRadius * Math.Cos(sliderRotY_CV.Value) + _offsetZ);
 
             // Shifts the whole orbit 20 units along +X, so the camera circles a point beside the
             // world origin rather than the origin itself.
@@ -899,18 +895,18 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 
             // The coordinate-system inset uses the same orbit without the +20 X shift and without
             // _offsetZ. Its axes therefore stay centred in their small viewport.
-            newPosition = new Point3D(hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), hypotence * Math.Cos(sliderRotY_CV.Value));
+            newPosition = new Point3D(orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), orbitRadius * Math.Cos(sliderRotY_CV.Value));
             PerspectiveCamera_CoordinateSystem.Position = newPosition;
 
-            double hypotence2 = Math.Sqrt((_resetViewLookDirectionX * _resetViewLookDirectionX) + (_resetViewLookDirectionY * _resetViewLookDirectionY) + (_resetViewLookDirectionZ * _resetViewLookDirectionZ));
+            double lookDirectionLength = Math.Sqrt((_resetViewLookDirectionX * _resetViewLookDirectionX) + (_resetViewLookDirectionY * _resetViewLookDirectionY) + (_resetViewLookDirectionZ * _resetViewLookDirectionZ));
             // Adding π to the azimuth negates the horizontal components, and cos(θ+π) = −cos θ
             // negates Z. Together these make the look direction the exact opposite of the position
             // direction, so the camera faces back toward the orbit centre. The length stays that
             // of the original look vector, about 1.009.
-            Vector3D newDirection = new Vector3D(hypotence2 * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), hypotence2 * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), hypotence2 * Math.Cos(sliderRotY_CV.Value + Math.PI));
+            Vector3D newDirection = new Vector3D(lookDirectionLength * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), lookDirectionLength * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), lookDirectionLength * Math.Cos(sliderRotY_CV.Value + Math.PI));
             RobotPerspectiveCamera.LookDirection = newDirection;
 
-            newDirection = new Vector3D(hypotence2 * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), hypotence2 * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), hypotence2 * Math.Cos(sliderRotY_CV.Value + Math.PI));
+            newDirection = new Vector3D(lookDirectionLength * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), lookDirectionLength * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), lookDirectionLength * Math.Cos(sliderRotY_CV.Value + Math.PI));
             PerspectiveCamera_CoordinateSystem.LookDirection = newDirection;
 
             if (sliderRotY_CV == null || textBoxSlider1 == null)
@@ -935,22 +931,22 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
             if (_resetViewY == 0)
                 return;
 
-            double hypotence = Math.Sqrt((_resetViewX * _resetViewX) + (_resetViewY * _resetViewY) + (_resetViewZ * _resetViewZ));
+            double orbitRadius = Math.Sqrt((_resetViewX * _resetViewX) + (_resetViewY * _resetViewY) + (_resetViewZ * _resetViewZ));
 
-            Point3D newPosition = new Point3D(hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), hypotence * Math.Cos(sliderRotY_CV.Value) + _offsetZ);
+            Point3D newPosition = new Point3D(orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), orbitRadius * Math.Cos(sliderRotY_CV.Value) + _offsetZ);
             newPosition.X = newPosition.X + 20;
             RobotPerspectiveCamera.Position = newPosition;
 
-            newPosition = new Point3D(hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), hypotence * Math.Cos(sliderRotY_CV.Value));
+            newPosition = new Point3D(orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), orbitRadius * Math.Cos(sliderRotY_CV.Value));
             PerspectiveCamera_CoordinateSystem.Position = newPosition;
 
-            double hypotence2 = Math.Sqrt((_resetViewLookDirectionX * _resetViewLookDirectionX) + (_resetViewLookDirectionY * _resetViewLookDirectionY) + (_resetViewLookDirectionZ * _resetViewLookDirectionZ));
+            double lookDirectionLength = Math.Sqrt((_resetViewLookDirectionX * _resetViewLookDirectionX) + (_resetViewLookDirectionY * _resetViewLookDirectionY) + (_resetViewLookDirectionZ * _resetViewLookDirectionZ));
             // This uses sin(θ+π) = −sin θ instead of cos(φ+π). That flips the same horizontal
             // components, so the result equals the direction computed in sliderRotZ_ValueChanged.
-            Vector3D newDirection = new Vector3D(hypotence2 * Math.Sin(sliderRotY_CV.Value + Math.PI) * Math.Cos(sliderRotZ_CV.Value), hypotence2 * Math.Sin(sliderRotY_CV.Value + Math.PI) * Math.Sin(sliderRotZ_CV.Value), hypotence2 * Math.Cos(sliderRotY_CV.Value + Math.PI));
+            Vector3D newDirection = new Vector3D(lookDirectionLength * Math.Sin(sliderRotY_CV.Value + Math.PI) * Math.Cos(sliderRotZ_CV.Value), lookDirectionLength * Math.Sin(sliderRotY_CV.Value + Math.PI) * Math.Sin(sliderRotZ_CV.Value), lookDirectionLength * Math.Cos(sliderRotY_CV.Value + Math.PI));
             RobotPerspectiveCamera.LookDirection = newDirection;
 
-            newDirection = new Vector3D(hypotence2 * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), hypotence2 * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), hypotence2 * Math.Cos(sliderRotY_CV.Value + Math.PI));
+            newDirection = new Vector3D(lookDirectionLength * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), lookDirectionLength * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), lookDirectionLength * Math.Cos(sliderRotY_CV.Value + Math.PI));
             PerspectiveCamera_CoordinateSystem.LookDirection = newDirection;
 
             if (sliderRotY_CV == null || textBoxSlider1 == null)
@@ -979,13 +975,13 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
             // the camera translates the view rather than re-aiming it.
             _offsetZ = sliderPosZ_CV.Value;
 
-            double hypotence = Math.Sqrt((_resetViewX * _resetViewX) + (_resetViewY * _resetViewY) + (_resetViewZ * _resetViewZ));
+            double orbitRadius = Math.Sqrt((_resetViewX * _resetViewX) + (_resetViewY * _resetViewY) + (_resetViewZ * _resetViewZ));
 
-            Point3D newPosition = new Point3D(hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), hypotence * Math.Cos(sliderRotY_CV.Value) + _offsetZ);
+            Point3D newPosition = new Point3D(orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), orbitRadius * Math.Cos(sliderRotY_CV.Value) + _offsetZ);
             newPosition.X = newPosition.X + 20;
             RobotPerspectiveCamera.Position = newPosition;
 
-            newPosition = new Point3D(hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), hypotence * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), hypotence * Math.Cos(sliderRotY_CV.Value));
+            newPosition = new Point3D(orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), orbitRadius * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), orbitRadius * Math.Cos(sliderRotY_CV.Value));
             PerspectiveCamera_CoordinateSystem.Position = newPosition;
 
 
@@ -1266,21 +1262,21 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
         {
             if (sender is Button button)
             {
-                var cam = button.Name;
+                var name = button.Name;
 
-                if (cam == buttonView1_XZ.Name)
+                if (name == buttonView1_XZ.Name)
                 {
                     setView1();
                 }
-                else if (cam == buttonView2_ZY.Name)
+                else if (name == buttonView2_ZY.Name)
                 {
                     setView2();
                 }
-                else if (cam == buttonView3_XY.Name)
+                else if (name == buttonView3_XY.Name)
                 {
                     setView3();
                 }
-                else if (cam == buttonView4_XYZ.Name)
+                else if (name == buttonView4_XYZ.Name)
                 {
                     setView4();
                 }
@@ -1398,21 +1394,21 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
         {
             if (sender is Button button)
             {
-                var cam = button.Name;
+                var name = button.Name;
 
-                if (cam == saveButtonView1.Name)
+                if (name == saveButtonView1.Name)
                 {
                     saveView1();
                 }
-                else if (cam == saveButtonView2.Name)
+                else if (name == saveButtonView2.Name)
                 {
                     saveView2();
                 }
-                else if (cam == saveButtonView3.Name)
+                else if (name == saveButtonView3.Name)
                 {
                     saveView3();
                 }
-                else if (cam == saveButtonView4.Name)
+                else if (name == saveButtonView4.Name)
                 {
                     saveView4();
                 }

@@ -146,20 +146,20 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 			TranslateTransform3D_BallScrew_2_400.OffsetY = 0.0;
 			TranslateTransform3D_BallScrew_2_400.OffsetZ = 0.0;
 			string axis3StrokeType = robotOperationMode.MyRobotdata.Axis3StrokeType;
-			int num = 0;
+			int strokeLength = 0;
 			string[] strokeTypes = ConstantsScaraSeries.STROKETYPES.ToArray();
 			
-			foreach (string text in strokeTypes)
+			foreach (string strokeTypeText in strokeTypes)
 			{
-				if (axis3StrokeType.Contains(text))
+				if (axis3StrokeType.Contains(strokeTypeText))
 				{
-					int.TryParse(text, out num);
+					int.TryParse(strokeTypeText, out strokeLength);
 					break;
 				}
 			}
-			if (num != 0)
+			if (strokeLength != 0)
 			{
-				ConfigureWorkenvelope(num, UcRobotOperationMode.ToolConnectorConfigured);
+				ConfigureWorkenvelope(strokeLength, UcRobotOperationMode.ToolConnectorConfigured);
 			}
 			setView4();
 		}
@@ -211,7 +211,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 			if (ToolConnector != null && hasToolConnector)
 			{
 				toolConnectorSizeZ = ToolConnector.Content.Bounds.SizeZ;
-				if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(toolConnectorSizeZ) < 1E-15)
+				if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(toolConnectorSizeZ) < ConstantsScaraSeries.DOUBLE_DELTA)
 				{
 					toolConnectorSizeZ = 8.495;
 				}
@@ -362,22 +362,20 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 				return;
 			}
 			string axis3StrokeType = myRobotdata.Axis3StrokeType;
-			int num = 0;
+			int strokeLength = 0;
 			string[] strokeTypes = ConstantsScaraSeries.STROKETYPES.ToArray();
 			
-			foreach (string text in strokeTypes)
+			foreach (string strokeTypeText in strokeTypes)
 			{
-				if (axis3StrokeType.Contains(text))
+				if (axis3StrokeType.Contains(strokeTypeText))
 				{
-					int.TryParse(text, out num);
+					int.TryParse(strokeTypeText, out strokeLength);
 					break;
 				}
 			}
-			if (num != 0)
+			if (strokeLength != 0)
 			{
-				int length = num;
-				string toolconnectorConfigured = args.ToolconnectorConfigured;
-				ConfigureWorkenvelope(length, toolconnectorConfigured);
+				ConfigureWorkenvelope(strokeLength, args.ToolconnectorConfigured);
 			}
 		}
 
@@ -451,8 +449,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 				specularMaterial2.Brush.Opacity = 0.5;
 				materialGroup2.Children.Add(diffuseMaterial2);
 				materialGroup2.Children.Add(specularMaterial2);
-				string value = UcRobotOperationMode.sArmConfiguration.Value;
-				if (value.Contains("Left"))
+				string armConfig = UcRobotOperationMode.sArmConfiguration.Value;
+				if (armConfig.Contains("Left"))
 				{
 					TS_80_WorkEnvelope20Right.Material = materialGroup;
 					TS_80_WorkEnvelope20Left.Material = materialGroup2;
@@ -460,7 +458,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 					TS_80_WorkEnvelope40Left.Material = materialGroup2;
 					MakeWorkEnvelopeColors(ConfiguredStrokeSize);
 				}
-				else if (value.Contains("Right"))
+				else if (armConfig.Contains("Right"))
 				{
 					TS_80_WorkEnvelope20Right.Material = materialGroup2;
 					TS_80_WorkEnvelope20Left.Material = materialGroup;
@@ -473,10 +471,10 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 
 		private void MakeWorkEnvelopeColors(int configuredStrokeSize)
 		{
-			string value = UcRobotOperationMode.sArmConfiguration.Value;
+			string armConfig = UcRobotOperationMode.sArmConfiguration.Value;
 			if (configuredStrokeSize == 200)
 			{
-				if (value.Contains("Left"))
+				if (armConfig.Contains("Left"))
 				{
 					ScaleTransform3D_TS80_WorkEnvelope200Right.ScaleX = 0.0;
 					ScaleTransform3D_TS80_WorkEnvelope200Right.ScaleY = 0.0;
@@ -485,7 +483,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 					ScaleTransform3D_TS80_WorkEnvelope200Left.ScaleY = 1.0;
 					ScaleTransform3D_TS80_WorkEnvelope200Left.ScaleZ = 1.0;
 				}
-				else if (value.Contains("Right"))
+				else if (armConfig.Contains("Right"))
 				{
 					ScaleTransform3D_TS80_WorkEnvelope200Right.ScaleX = 1.0;
 					ScaleTransform3D_TS80_WorkEnvelope200Right.ScaleY = 1.0;
@@ -497,7 +495,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 			}
 			else if (configuredStrokeSize == 400)
 			{
-				if (value.Contains("Left"))
+				if (armConfig.Contains("Left"))
 				{
 					ScaleTransform3D_TS80_WorkEnvelope400Right.ScaleX = 0.0;
 					ScaleTransform3D_TS80_WorkEnvelope400Right.ScaleY = 0.0;
@@ -506,7 +504,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 					ScaleTransform3D_TS80_WorkEnvelope400Left.ScaleY = 1.0;
 					ScaleTransform3D_TS80_WorkEnvelope400Left.ScaleZ = 1.0;
 				}
-				else if (value.Contains("Right"))
+				else if (armConfig.Contains("Right"))
 				{
 					ScaleTransform3D_TS80_WorkEnvelope400Right.ScaleX = 1.0;
 					ScaleTransform3D_TS80_WorkEnvelope400Right.ScaleY = 1.0;
@@ -544,32 +542,32 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 				TranslateTransform3D_Arm2_2.OffsetZ = 48.0;
 				AxisAngleRotation_Arm2_1.Angle = UcRobotOperationMode.RefPosB.Value + UcRobotOperationMode.RefPosA.Value;
 				System.Windows.Media.Media3D.Vector3D vectorTCP = UcRobotOperationMode.vectorTCP;
-				TranslateTransform3D_BallScrew_2.OffsetX = Convert.ToDouble(vectorTCP.X) / 10.0;
-				TranslateTransform3D_BallScrew_2.OffsetY = Convert.ToDouble(vectorTCP.Y) / 10.0;
-				TranslateTransform3D_BallScrew_2.OffsetZ = Convert.ToDouble(vectorTCP.Z) / 10.0 + 20.0;
-				TranslateTransform3D_BallScrew_2_400.OffsetX = Convert.ToDouble(vectorTCP.X) / 10.0;
-				TranslateTransform3D_BallScrew_2_400.OffsetY = Convert.ToDouble(vectorTCP.Y) / 10.0;
-				TranslateTransform3D_BallScrew_2_400.OffsetZ = Convert.ToDouble(vectorTCP.Z) / 10.0;
-				TranslateTransform3D_TCP.OffsetX = Convert.ToDouble(vectorTCP.X) / 10.0;
-				TranslateTransform3D_TCP.OffsetY = Convert.ToDouble(vectorTCP.Y) / 10.0;
+				TranslateTransform3D_BallScrew_2.OffsetX = vectorTCP.X / 10.0;
+				TranslateTransform3D_BallScrew_2.OffsetY = vectorTCP.Y / 10.0;
+				TranslateTransform3D_BallScrew_2.OffsetZ = vectorTCP.Z / 10.0 + 20.0;
+				TranslateTransform3D_BallScrew_2_400.OffsetX = vectorTCP.X / 10.0;
+				TranslateTransform3D_BallScrew_2_400.OffsetY = vectorTCP.Y / 10.0;
+				TranslateTransform3D_BallScrew_2_400.OffsetZ = vectorTCP.Z / 10.0;
+				TranslateTransform3D_TCP.OffsetX = vectorTCP.X / 10.0;
+				TranslateTransform3D_TCP.OffsetY = vectorTCP.Y / 10.0;
 				double dOrientationZ = UcRobotOperationMode.dOrientationZ;
 				OrientationZ_Angle.Angle = dOrientationZ;
 				OrientationZ_ToolConnector.Angle = dOrientationZ;
-				TranslateTransform3D_Orientation.OffsetX = Convert.ToDouble(vectorTCP.X) / 10.0;
-				TranslateTransform3D_Orientation.OffsetY = Convert.ToDouble(vectorTCP.Y) / 10.0;
-				TranslateTransform3D_ToolConnector.OffsetX = Convert.ToDouble(vectorTCP.X) / 10.0;
-				TranslateTransform3D_ToolConnector.OffsetY = Convert.ToDouble(vectorTCP.Y) / 10.0;
+				TranslateTransform3D_Orientation.OffsetX = vectorTCP.X / 10.0;
+				TranslateTransform3D_Orientation.OffsetY = vectorTCP.Y / 10.0;
+				TranslateTransform3D_ToolConnector.OffsetX = vectorTCP.X / 10.0;
+				TranslateTransform3D_ToolConnector.OffsetY = vectorTCP.Y / 10.0;
 				if (ConfiguredStrokeSize == 200)
 				{
-					TranslateTransform3D_TCP.OffsetZ = Convert.ToDouble(vectorTCP.Z) / 10.0 + 20.0;
-					TranslateTransform3D_Orientation.OffsetZ = Convert.ToDouble(vectorTCP.Z) / 10.0 + 20.7;
-					TranslateTransform3D_ToolConnector.OffsetZ = Convert.ToDouble(vectorTCP.Z) / 10.0 + 20.0;
+					TranslateTransform3D_TCP.OffsetZ = vectorTCP.Z / 10.0 + 20.0;
+					TranslateTransform3D_Orientation.OffsetZ = vectorTCP.Z / 10.0 + 20.7;
+					TranslateTransform3D_ToolConnector.OffsetZ = vectorTCP.Z / 10.0 + 20.0;
 				}
 				else
 				{
-					TranslateTransform3D_TCP.OffsetZ = Convert.ToDouble(vectorTCP.Z) / 10.0;
-					TranslateTransform3D_Orientation.OffsetZ = Convert.ToDouble(vectorTCP.Z) / 10.0;
-					TranslateTransform3D_ToolConnector.OffsetZ = Convert.ToDouble(vectorTCP.Z) / 10.0;
+					TranslateTransform3D_TCP.OffsetZ = vectorTCP.Z / 10.0;
+					TranslateTransform3D_Orientation.OffsetZ = vectorTCP.Z / 10.0;
+					TranslateTransform3D_ToolConnector.OffsetZ = vectorTCP.Z / 10.0;
 				}
 			}
 		}
@@ -606,16 +604,16 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 		{
 			if (ResetViewY != 0.0)
 			{
-				double num = Math.Sqrt(ResetViewX * ResetViewX + ResetViewY * ResetViewY + ResetViewZ * ResetViewZ);
-				System.Windows.Media.Media3D.Point3D position = new System.Windows.Media.Media3D.Point3D(num * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), num * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), num * Math.Cos(sliderRotY_CV.Value) + OffsetZ);
+				double r = Math.Sqrt(ResetViewX * ResetViewX + ResetViewY * ResetViewY + ResetViewZ * ResetViewZ);
+				System.Windows.Media.Media3D.Point3D position = new System.Windows.Media.Media3D.Point3D(r * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), r * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), r * Math.Cos(sliderRotY_CV.Value) + OffsetZ);
 				position.X += 20.0;
 				RobotPerspectiveCamera.Position = position;
-				position = new System.Windows.Media.Media3D.Point3D(num * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), num * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), num * Math.Cos(sliderRotY_CV.Value));
+				position = new System.Windows.Media.Media3D.Point3D(r * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), r * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), r * Math.Cos(sliderRotY_CV.Value));
 				PerspectiveCamera_CoordinateSystem.Position = position;
-				double num2 = Math.Sqrt(ResetViewLookDirectionX * ResetViewLookDirectionX + ResetViewLookDirectionY * ResetViewLookDirectionY + ResetViewLookDirectionZ * ResetViewLookDirectionZ);
-				System.Windows.Media.Media3D.Vector3D lookDirection = new System.Windows.Media.Media3D.Vector3D(num2 * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), num2 * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), num2 * Math.Cos(sliderRotY_CV.Value + Math.PI));
+				double rLookDirection = Math.Sqrt(ResetViewLookDirectionX * ResetViewLookDirectionX + ResetViewLookDirectionY * ResetViewLookDirectionY + ResetViewLookDirectionZ * ResetViewLookDirectionZ);
+				System.Windows.Media.Media3D.Vector3D lookDirection = new System.Windows.Media.Media3D.Vector3D(rLookDirection * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), rLookDirection * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), rLookDirection * Math.Cos(sliderRotY_CV.Value + Math.PI));
 				RobotPerspectiveCamera.LookDirection = lookDirection;
-				lookDirection = new System.Windows.Media.Media3D.Vector3D(num2 * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), num2 * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), num2 * Math.Cos(sliderRotY_CV.Value + Math.PI));
+				lookDirection = new System.Windows.Media.Media3D.Vector3D(rLookDirection * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), rLookDirection * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), rLookDirection * Math.Cos(sliderRotY_CV.Value + Math.PI));
 				PerspectiveCamera_CoordinateSystem.LookDirection = lookDirection;
 				if (sliderRotY_CV == null || textBoxSlider1 == null)
 				{
@@ -644,16 +642,16 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 		{
 			if (ResetViewY != 0.0)
 			{
-				double num = Math.Sqrt(ResetViewX * ResetViewX + ResetViewY * ResetViewY + ResetViewZ * ResetViewZ);
-				System.Windows.Media.Media3D.Point3D position = new System.Windows.Media.Media3D.Point3D(num * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), num * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), num * Math.Cos(sliderRotY_CV.Value) + OffsetZ);
+				double r = Math.Sqrt(ResetViewX * ResetViewX + ResetViewY * ResetViewY + ResetViewZ * ResetViewZ);
+				System.Windows.Media.Media3D.Point3D position = new System.Windows.Media.Media3D.Point3D(r * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), r * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), r * Math.Cos(sliderRotY_CV.Value) + OffsetZ);
 				position.X += 20.0;
 				RobotPerspectiveCamera.Position = position;
-				position = new System.Windows.Media.Media3D.Point3D(num * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), num * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), num * Math.Cos(sliderRotY_CV.Value));
+				position = new System.Windows.Media.Media3D.Point3D(r * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), r * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), r * Math.Cos(sliderRotY_CV.Value));
 				PerspectiveCamera_CoordinateSystem.Position = position;
-				double num2 = Math.Sqrt(ResetViewLookDirectionX * ResetViewLookDirectionX + ResetViewLookDirectionY * ResetViewLookDirectionY + ResetViewLookDirectionZ * ResetViewLookDirectionZ);
-				System.Windows.Media.Media3D.Vector3D lookDirection = new System.Windows.Media.Media3D.Vector3D(num2 * Math.Sin(sliderRotY_CV.Value + Math.PI) * Math.Cos(sliderRotZ_CV.Value), num2 * Math.Sin(sliderRotY_CV.Value + Math.PI) * Math.Sin(sliderRotZ_CV.Value), num2 * Math.Cos(sliderRotY_CV.Value + Math.PI));
+				double rLookDirection = Math.Sqrt(ResetViewLookDirectionX * ResetViewLookDirectionX + ResetViewLookDirectionY * ResetViewLookDirectionY + ResetViewLookDirectionZ * ResetViewLookDirectionZ);
+				System.Windows.Media.Media3D.Vector3D lookDirection = new System.Windows.Media.Media3D.Vector3D(rLookDirection * Math.Sin(sliderRotY_CV.Value + Math.PI) * Math.Cos(sliderRotZ_CV.Value), rLookDirection * Math.Sin(sliderRotY_CV.Value + Math.PI) * Math.Sin(sliderRotZ_CV.Value), rLookDirection * Math.Cos(sliderRotY_CV.Value + Math.PI));
 				RobotPerspectiveCamera.LookDirection = lookDirection;
-				lookDirection = new System.Windows.Media.Media3D.Vector3D(num2 * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), num2 * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), num2 * Math.Cos(sliderRotY_CV.Value + Math.PI));
+				lookDirection = new System.Windows.Media.Media3D.Vector3D(rLookDirection * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value + Math.PI), rLookDirection * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value + Math.PI), rLookDirection * Math.Cos(sliderRotY_CV.Value + Math.PI));
 				PerspectiveCamera_CoordinateSystem.LookDirection = lookDirection;
 				if (sliderRotY_CV == null || textBoxSlider1 == null)
 				{
@@ -683,11 +681,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 			if (ResetViewY != 0.0)
 			{
 				OffsetZ = sliderPosZ_CV.Value;
-				double num = Math.Sqrt(ResetViewX * ResetViewX + ResetViewY * ResetViewY + ResetViewZ * ResetViewZ);
-				System.Windows.Media.Media3D.Point3D position = new System.Windows.Media.Media3D.Point3D(num * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), num * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), num * Math.Cos(sliderRotY_CV.Value) + OffsetZ);
+				double r = Math.Sqrt(ResetViewX * ResetViewX + ResetViewY * ResetViewY + ResetViewZ * ResetViewZ);
+				System.Windows.Media.Media3D.Point3D position = new System.Windows.Media.Media3D.Point3D(r * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), r * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), r * Math.Cos(sliderRotY_CV.Value) + OffsetZ);
 				position.X += 20.0;
 				RobotPerspectiveCamera.Position = position;
-				position = new System.Windows.Media.Media3D.Point3D(num * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), num * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), num * Math.Cos(sliderRotY_CV.Value));
+				position = new System.Windows.Media.Media3D.Point3D(r * Math.Sin(sliderRotY_CV.Value) * Math.Cos(sliderRotZ_CV.Value), r * Math.Sin(sliderRotY_CV.Value) * Math.Sin(sliderRotZ_CV.Value), r * Math.Cos(sliderRotY_CV.Value));
 				PerspectiveCamera_CoordinateSystem.Position = position;
 				if (sliderRotY_CV == null || textBoxSlider1 == null)
 				{

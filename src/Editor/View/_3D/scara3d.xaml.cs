@@ -317,7 +317,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
                 // The connector height is taken from its mesh bounds. Empty bounds or a size of
                 // 0 fall back to the fixed 8.495.
                 zOffset = ToolConnector.Content.Bounds.SizeZ;
-                if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(zOffset) < 1e-15)
+                if (ToolConnector.Content.Bounds.IsEmpty || Math.Abs(zOffset) < ConstantsScaraSeries.DOUBLE_DELTA)
                 {
                     zOffset = 8.495; //eigentlicher Wert
                 }
@@ -508,10 +508,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
             if (stroke == 0)
                 return;
 
-            int strokeInt = stroke;
-            string toolconnector = args.ToolconnectorConfigured;
-
-            ConfigureWorkenvelope(strokeInt, toolconnector);
+            ConfigureWorkenvelope(stroke, args.ToolconnectorConfigured);
         }
 
         /// <summary>
@@ -591,24 +588,24 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
                 // The inactive side gets brushes with opacity 0, so its mesh is invisible but
                 // still present. The active side gets green at 0.3 opacity with a white specular
                 // highlight at 0.5.
-                DiffuseMaterial Left_red_glosssy = new DiffuseMaterial(new SolidColorBrush(Color.FromArgb(255, 255, 0, 0)));
-                Left_red_glosssy.Brush.Opacity = 0.0;
-                SpecularMaterial Left_white_glossy = new SpecularMaterial(new SolidColorBrush(Color.FromArgb(255, 255, 255, 255)), 30);
-                MaterialGroup Matgroup_left1 = new MaterialGroup();
-                Left_white_glossy.SpecularPower = 5000;
-                Left_white_glossy.Brush.Opacity = 0.0;
-                Matgroup_left1.Children.Add(Left_red_glosssy);
-                Matgroup_left1.Children.Add(Left_white_glossy);
+                DiffuseMaterial inactiveDiffuse = new DiffuseMaterial(new SolidColorBrush(Color.FromArgb(255, 255, 0, 0)));
+                inactiveDiffuse.Brush.Opacity = 0.0;
+                SpecularMaterial inactiveSpecular = new SpecularMaterial(new SolidColorBrush(Color.FromArgb(255, 255, 255, 255)), 30);
+                MaterialGroup inactiveMaterial = new MaterialGroup();
+                inactiveSpecular.SpecularPower = 5000;
+                inactiveSpecular.Brush.Opacity = 0.0;
+                inactiveMaterial.Children.Add(inactiveDiffuse);
+                inactiveMaterial.Children.Add(inactiveSpecular);
 
-                //Werte von Left_red_glosssy veranlassen, dass transparent bei Active schwarz alles innere
-                DiffuseMaterial Left_red_glosssy2 = new DiffuseMaterial(new SolidColorBrush(Color.FromArgb(255, 3, 204, 0)));
-                Left_red_glosssy2.Brush.Opacity = 0.3;
-                SpecularMaterial Left_white_glossy2 = new SpecularMaterial(new SolidColorBrush(Color.FromArgb(255, 255, 255, 255)), 30);
-                MaterialGroup Matgroup_left2 = new MaterialGroup();
-                Left_white_glossy2.SpecularPower = 5000;
-                Left_white_glossy2.Brush.Opacity = 0.5;
-                Matgroup_left2.Children.Add(Left_red_glosssy2);
-                Matgroup_left2.Children.Add(Left_white_glossy2);
+                //Werte von inactiveDiffuse veranlassen, dass transparent bei Active schwarz alles innere
+                DiffuseMaterial activeDiffuse = new DiffuseMaterial(new SolidColorBrush(Color.FromArgb(255, 3, 204, 0)));
+                activeDiffuse.Brush.Opacity = 0.3;
+                SpecularMaterial activeSpecular = new SpecularMaterial(new SolidColorBrush(Color.FromArgb(255, 255, 255, 255)), 30);
+                MaterialGroup activeMaterial = new MaterialGroup();
+                activeSpecular.SpecularPower = 5000;
+                activeSpecular.Brush.Opacity = 0.5;
+                activeMaterial.Children.Add(activeDiffuse);
+                activeMaterial.Children.Add(activeSpecular);
 
                 MaterialGroup Matgroup_right = new MaterialGroup();
                 SpecularMaterial Specular_white_glossy = new SpecularMaterial();
@@ -616,11 +613,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
                 string sarmConfig = UcRobotOperationMode.sArmConfiguration.Value;
                 if (sarmConfig.Contains("Left"))
                 {
-                    TS_40_WorkEnvelope20Right.Material = Matgroup_left1;
-                    TS_40_WorkEnvelope20Left.Material = Matgroup_left2;
+                    TS_40_WorkEnvelope20Right.Material = inactiveMaterial;
+                    TS_40_WorkEnvelope20Left.Material = activeMaterial;
 
-                    TS_40_WorkEnvelope40Right.Material = Matgroup_left1;
-                    TS_40_WorkEnvelope40Left.Material = Matgroup_left2;
+                    TS_40_WorkEnvelope40Right.Material = inactiveMaterial;
+                    TS_40_WorkEnvelope40Left.Material = activeMaterial;
 
                     // After the materials are swapped, the inactive side is also scaled to 0 for
                     // the current stroke.
@@ -629,11 +626,11 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 
                 else if (sarmConfig.Contains("Right"))
                 {
-                    TS_40_WorkEnvelope20Right.Material = Matgroup_left2;
-                    TS_40_WorkEnvelope20Left.Material = Matgroup_left1;
+                    TS_40_WorkEnvelope20Right.Material = activeMaterial;
+                    TS_40_WorkEnvelope20Left.Material = inactiveMaterial;
 
-                    TS_40_WorkEnvelope40Right.Material = Matgroup_left2;
-                    TS_40_WorkEnvelope40Left.Material = Matgroup_left1;
+                    TS_40_WorkEnvelope40Right.Material = activeMaterial;
+                    TS_40_WorkEnvelope40Left.Material = inactiveMaterial;
 
                     MakeWorkEnvelopeColors(ConfiguredStrokeSize);
                 }
@@ -769,16 +766,16 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
                 // The 200 ball screw sits 20 scene units higher than the 400 one. Only its Z gets
                 // the +20, which keeps the two meshes aligned with the same TCP. For example, a
                 // TCP Z of -1000 gives -80 here and -100 for the 400 screw.
-                TranslateTransform3D_BallScrew_2.OffsetX = Convert.ToDouble(VectorTCP.X) / 10;
-                TranslateTransform3D_BallScrew_2.OffsetY = Convert.ToDouble(VectorTCP.Y) / 10;
-                TranslateTransform3D_BallScrew_2.OffsetZ = Convert.ToDouble(VectorTCP.Z) / 10 + 20;
+                TranslateTransform3D_BallScrew_2.OffsetX = VectorTCP.X / 10;
+                TranslateTransform3D_BallScrew_2.OffsetY = VectorTCP.Y / 10;
+                TranslateTransform3D_BallScrew_2.OffsetZ = VectorTCP.Z / 10 + 20;
 
-                TranslateTransform3D_BallScrew_2_400.OffsetX = Convert.ToDouble(VectorTCP.X) / 10;
-                TranslateTransform3D_BallScrew_2_400.OffsetY = Convert.ToDouble(VectorTCP.Y) / 10;
-                TranslateTransform3D_BallScrew_2_400.OffsetZ = Convert.ToDouble(VectorTCP.Z) / 10;
+                TranslateTransform3D_BallScrew_2_400.OffsetX = VectorTCP.X / 10;
+                TranslateTransform3D_BallScrew_2_400.OffsetY = VectorTCP.Y / 10;
+                TranslateTransform3D_BallScrew_2_400.OffsetZ = VectorTCP.Z / 10;
 
-                TranslateTransform3D_TCP.OffsetX = Convert.ToDouble(VectorTCP.X) / 10;
-                TranslateTransform3D_TCP.OffsetY = Convert.ToDouble(VectorTCP.Y) / 10;
+                TranslateTransform3D_TCP.OffsetX = VectorTCP.X / 10;
+                TranslateTransform3D_TCP.OffsetY = VectorTCP.Y / 10;
 
                 // The orientation bar and the tool connector share one angle, so they always point
                 // the same way.
@@ -788,31 +785,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.View._3D
 
                 OrientationZ_ToolConnector.Angle = angle;
 
-                TranslateTransform3D_Orientation.OffsetX = Convert.ToDouble(VectorTCP.X) / 10;
-                TranslateTransform3D_Orientation.OffsetY = Convert.ToDouble(VectorTCP.Y) / 10;
+                TranslateTransform3D_Orientation.OffsetX = VectorTCP.X / 10;
+                TranslateTransform3D_Orientation.OffsetY = VectorTCP.Y / 10;
 
-                TranslateTransform3D_ToolConnector.OffsetX = Convert.ToDouble(VectorTCP.X) / 10;
-                TranslateTransform3D_ToolConnector.OffsetY = Convert.ToDouble(VectorTCP.Y) / 10;
+                TranslateTransform3D_ToolConnector.OffsetX = VectorTCP.X / 10;
+                TranslateTransform3D_ToolConnector.OffsetY = VectorTCP.Y / 10;
 
                 // Any stroke other than 200, including an unset stroke of 0, uses the 400 Z
                 // offsets.
                 if (ConfiguredStrokeSize == 200)
                 {
-                    TranslateTransform3D_TCP.OffsetZ = Convert.ToDouble(VectorTCP.Z) / 10 + 20;
+                    TranslateTransform3D_TCP.OffsetZ = VectorTCP.Z / 10 + 20;
                     // The orientation bar sits 0.7 above the TCP marker for stroke 200. This
                     // matches the 20.7 set in ConfigureStroke.
-                    TranslateTransform3D_Orientation.OffsetZ = Convert.ToDouble(VectorTCP.Z) / 10 + 20.7;
+                    TranslateTransform3D_Orientation.OffsetZ = VectorTCP.Z / 10 + 20.7;
 
                     // toolconnector
-                    TranslateTransform3D_ToolConnector.OffsetZ = Convert.ToDouble(VectorTCP.Z) / 10 + 20;
+                    TranslateTransform3D_ToolConnector.OffsetZ = VectorTCP.Z / 10 + 20;
                 }
                 else
                 {
-                    TranslateTransform3D_TCP.OffsetZ = Convert.ToDouble(VectorTCP.Z) / 10;
-                    TranslateTransform3D_Orientation.OffsetZ = Convert.ToDouble(VectorTCP.Z) / 10;
+                    TranslateTransform3D_TCP.OffsetZ = VectorTCP.Z / 10;
+                    TranslateTransform3D_Orientation.OffsetZ = VectorTCP.Z / 10;
 
                     // toolconnector
-                    TranslateTransform3D_ToolConnector.OffsetZ = Convert.ToDouble(VectorTCP.Z) / 10;
+                    TranslateTransform3D_ToolConnector.OffsetZ = VectorTCP.Z / 10;
                 }
 
 
