@@ -692,14 +692,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                         // The indent is the count of leading whitespace in the first declared
                         // line, and the colon column is the count of characters before its first
                         // ':'. For "   speed_R1   : INT;" these give 3 and 14.
-                        varindex = inOutStrings[0].TakeWhile(char.IsWhiteSpace).Count();
+                        varindex = (inOutStrings.FirstOrDefault() ?? string.Empty).TakeWhile(char.IsWhiteSpace).Count();
                         // A line with no indent, or one that starts with ':', falls back to 3 and
                         // 20.
                         if (varindex <= 0)
                         {
                             varindex = 3;
                         }
-                        colindex = inOutStrings[0].TakeWhile(c => c != ':').Count();
+                        colindex = (inOutStrings.FirstOrDefault() ?? string.Empty).TakeWhile(c => c != ':').Count();
                         if (colindex <= 0)
                         {
                             colindex = 20;
@@ -707,14 +707,14 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Model
                     } 
                     else
                     {
-                        // This reads the first declared line of its list, so an empty list throws
-                        // and drops every user line from the result.
-                        varindex = inputStrings[0].TakeWhile(char.IsWhiteSpace).Count();
+                        // This reads the first declared line of its list; an empty list takes the
+                        // fallbacks, as a line without indent does.
+                        varindex = (inputStrings.FirstOrDefault() ?? string.Empty).TakeWhile(char.IsWhiteSpace).Count();
                         if (varindex <= 0)
                         {
                             varindex = 3;
                         }
-                        colindex = inputStrings[0].TakeWhile(c => c != ':').Count();
+                        colindex = (inputStrings.FirstOrDefault() ?? string.Empty).TakeWhile(c => c != ':').Count();
                         if (colindex <= 0)
                         {
                             colindex = 20;
