@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -62,6 +63,34 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             manual.numtbxVelOverrideCart.Text = "40";
             manual.lrFactorJoggingXYZChanged(manual, EventArgs.Empty);
             Assert.Equal(40.0, svc.GetValue<double>("SR_R1.lrFactorJoggingXYZSmtS"));
+        }
+
+        // The host's online service with a controller that refuses every factor (double) write.
+        private class FactorRefusingService : IOnlineService
+        {
+            private readonly OnlineService svc;
+            public FactorRefusingService(OnlineService svc) { this.svc = svc; }
+            public IOnlineData<T> CreateOnlineDataWrapper<T>(string expression) => svc.CreateOnlineDataWrapper<T>(expression);
+            public IOnlineVariable<T> CreateOnlineVariable<T>(string expression) => svc.CreateOnlineVariable<T>(expression);
+            public bool IsValidAndCompiledIdentifier(string identifier) => svc.IsValidAndCompiledIdentifier(identifier);
+            public void WriteOnlineVariables<T>(IEnumerable<IOnlineVariable<T>> variables)
+            {
+                if (typeof(T) == typeof(double)) throw new InvalidOperationException("Value refused.");
+                svc.WriteOnlineVariables(variables);
+            }
+        }
+
+        [Fact]
+        public void RefusedVelocityOverrideLeavesTheManualVelocityFlagsOff()
+        {
+            editor.EditorCallback = new ServiceProvider().Add<IOnlineService>(new FactorRefusingService(svc));
+            var manual = ManualOnline();
+            manual.numtbxVelOverrideCart.Text = "40";
+            manual.lrFactorJoggingXYZChanged(manual, EventArgs.Empty);
+            manual.numtbxVelOverridePath.Text = "40";
+            manual.lrFactorJoggingPathChanged(manual, EventArgs.Empty);
+            Assert.False(svc.HasValue("SR_R1.xUseManualVelFactorCartesianSmtS"));
+            Assert.False(svc.HasValue("SR_R1.xUseManualVelFactorPathSmtS"));
         }
 
         [Fact]

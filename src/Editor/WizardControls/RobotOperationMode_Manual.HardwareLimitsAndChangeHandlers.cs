@@ -557,23 +557,22 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 // through WriteOnlineVariables.
                 smtvariable.PreparedValue = input;
                 var onlineObjects = new IOnlineVariable<double>[] { smtvariable };
-                // Set to true only when the first write fails with the not-logged-in message; it
-                // then blocks the write that switches on the manual cartesian velocity.
-                bool notLoggedIn = false;
+                // Set to true when the first write fails; it then blocks the write that switches on
+                // the manual cartesian velocity.
+                bool factorNotWritten = false;
                 try
                 {
                     online.WriteOnlineVariables(onlineObjects);
                 }
                 catch (Exception ex)
                 {
-                    // The write error is recognised only by this exact message text; on a match
-                    // the box goes back to the text it held on entering, and the flag suppresses
-                    // the second write below.
+                    // On the not-logged-in message the box goes back to the text it held on
+                    // entering; any failure suppresses the second write below.
                     if (ex.Message == "Not logged in to the application.")
                     {
                         numtbxVelOverrideCart.Text = preNumtbxVelOverrideCart;
-                        notLoggedIn = true;
                     }
+                    factorNotWritten = true;
                 }
 
                 var smtvariableBool = xUseManualVelCartesian;
@@ -582,13 +581,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     return;
                 }
                 // The manual velocity flag is written only after the factor write. It is skipped
-                // when the first write reported not logged in, so the flag is not switched on
-                // without a factor.
+                // when the first write failed, so the flag is not switched on without a factor.
                 smtvariableBool.PreparedValue = true;
                 var onlineObjectsBool = new IOnlineVariable<bool>[] { smtvariableBool };
                 try
                 {
-                    if (!notLoggedIn)
+                    if (!factorNotWritten)
                     {
                         online.WriteOnlineVariables(onlineObjectsBool);
                     }
@@ -635,7 +633,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
 
                 smtvariable.PreparedValue = input;
                 var onlineObjects = new IOnlineVariable<double>[] { smtvariable };
-                bool notLoggedIn = false;
+                bool factorNotWritten = false;
                 try
                 {
                     online.WriteOnlineVariables(onlineObjects);
@@ -643,12 +641,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                 catch (Exception ex)
                 {
                     // Same rule as the cartesian handler: this message restores the text held on
-                    // entering and blocks the flag write below.
+                    // entering, and any failure blocks the flag write below.
                     if (ex.Message == "Not logged in to the application.")
                     {
                         numtbxVelOverridePath.Text = preNumtbxVelOverridePath;
-                        notLoggedIn = true;
                     }
+                    factorNotWritten = true;
                 }
 
                 var smtvariableBool = xUseManualVelPath;
@@ -657,12 +655,12 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
                     return;
                 }
                 // The path velocity flag is written after the factor and only when the factor
-                // write did not report not logged in.
+                // write succeeded.
                 smtvariableBool.PreparedValue = true;
                 var onlineObjectsBool = new IOnlineVariable<bool>[] { smtvariableBool };
                 try
                 {
-                    if (!notLoggedIn)
+                    if (!factorNotWritten)
                     {
                         online.WriteOnlineVariables(onlineObjectsBool);
                     }
