@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -91,6 +92,18 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             manual.lrFactorJoggingPathChanged(manual, EventArgs.Empty);
             Assert.False(svc.HasValue("SR_R1.xUseManualVelFactorCartesianSmtS"));
             Assert.False(svc.HasValue("SR_R1.xUseManualVelFactorPathSmtS"));
+        }
+
+        [Fact]
+        public void RecreatedManualVariablesShowTheOperationModeAgain()
+        {
+            var manual = ManualOnline();
+            manual.DisposeAll_Manual_Variables();
+            manual.CreateAll_Manual_Variables();
+            manual.SubscribeAll_Manual_Variables();
+            manual.etStateRm.Start();
+            svc.SetValue("SR_R1.stRoboticModuleItfSmtS.q_etState", "Manual");
+            Assert.Equal(Color.LightGreen, manual.Controls.Find("tbxManualOpMode", true)[0].BackColor);
         }
 
         [Fact]

@@ -139,6 +139,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         {
             // A handler is removed only while its counter is positive, so Unsubscribe can be
             // called more often than Subscribe without driving the counter below zero.
+            if ((etStateRm != null) && (etStateRm_ChangeSubscribed > 0)) { etStateRm.Changed -= etStateRmValueChanged; etStateRm_ChangeSubscribed--; }
+
             if ((xEnableModule != null) && (xEnableModule_ChangeSubscribed > 0)) { xEnableModule.Changed -= xRobotModuleEnableDisable; xEnableModule_ChangeSubscribed--; }
             if ((xInTarget != null) && (xInTarget_ChangeSubscribed > 0)) { xInTarget.Changed -= xInTargetValueChanged; xInTarget_ChangeSubscribed--; }
             if ((xOnPath != null) && (xOnPath_ChangeSubscribed > 0)) { xOnPath.Changed -= xOnPathValueChanged; xOnPath_ChangeSubscribed--; }
