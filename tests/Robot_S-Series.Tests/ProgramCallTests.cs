@@ -81,6 +81,31 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
+        public void UserAndConstantLocalsOfTheExportAreKept()
+        {
+            var vars = ProgramVariables("R4");
+            string[] decl = vars.GetAllDeclVariablesAsStringsArray(), call = CallOf(vars, "R4");
+            PythonCodeGeneration.CreateImportXmlFile(decl, call, "R4");
+            var export = XDocument.Load(Import("R4"));
+            var locals = export.Descendants(Tc6 + "localVars").Single();
+            locals.Add(new XElement(Tc6 + "variable", new XAttribute("name", "UserCount"), new XElement(Tc6 + "type", new XElement(Tc6 + "INT"))));
+            locals.AddAfterSelf(new XElement(Tc6 + "localVars", new XAttribute("constant", "true"),
+                new XElement(Tc6 + "variable", new XAttribute("name", "Limit"), new XElement(Tc6 + "type", new XElement(Tc6 + "INT")))));
+            export.Save(Path.Combine(IdentifyMyPublicObjects.GetMyPublicPythonFolderPath(), "Export_SR_Call_R4.xml"));
+            PythonCodeGeneration.CreateImportXmlFile(decl, call, "R4");
+            var sections = XDocument.Load(Import("R4")).Descendants().Where(e => e.Name.LocalName == "localVars")
+                .Select(e => e.Elements().Select(v => (string)v.Attribute("name")).ToList()).ToList();
+            PythonCodeGeneration.CreateImportXmlFile(new string[0], call, "R4");
+            var withoutDeclaration = XDocument.Load(Import("R4")).Descendants().Where(e => e.Name.LocalName == "variable").Select(v => (string)v.Attribute("name")).ToList();
+            PythonCodeGeneration.DeleteImportExportFiles("R4");
+            Assert.Equal(2, sections.Count);
+            Assert.Single(sections[0], "nPos_R4");
+            Assert.Single(sections[0], "UserCount");
+            Assert.Equal(new[] { "Limit" }, sections[1]);
+            Assert.Contains("UserCount", withoutDeclaration);
+        }
+
+        [Fact]
         public void TemplateTypeVariableOfATemplateNodeGetsThePlaceholder()
         {
             var vars = new SrRobotProgramVariables("R1", true, new Decl { Variables = new[] { Var("iq_stExc", "TPL.ST_ExceptionList", VariableScope.InOut) } });

@@ -405,7 +405,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
             List<XElement> xeExportLocalvarsList = xeExportLocalvarsQuery.ToList();
 
             // Find matching vars in the localVars list from exported file.
-            if (xeDeclLocalvarsList.Count > 0 && xeExportLocalvarsList.Count > 0)
+            if (xeExportLocalvarsList.Count > 0)
             {
                 // Keeps the exported variables whose name is not declared again by the generator;
                 // the generator's declaration wins for a shared name. The name is read from the
@@ -454,8 +454,8 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
             }
             else
             {
-                // If either list is empty the generated localVars element is used as is; exported
-                // local variables are then not carried over.
+                // Without exported local variables the generated localVars element is used as
+                // is.
                 xeInterface.Add(xeDeclVarsToAdd);
             }
 
@@ -777,7 +777,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.Python
                     .Where(pouEl => pouEl.Name.LocalName == "pou" && pouEl.Attribute("name").Value == "SR_Call_" + robotName && pouEl.Attribute("pouType").Value == "program")
                     .SelectMany(pouEl2 => pouEl2.Elements(ns + "interface"))
                     .SelectMany(pouEl3 => pouEl3.Descendants(ns + "localVars")).ToList();
-                foreach (var el in xeExportLocalVars)
+                // Only the first localVars was merged (GetXeFromExportLocalvars), so only it is
+                // replaced; a further section, e.g. a constant one, stays as exported.
+                foreach (var el in xeExportLocalVars.Take(1))
                 {
                     if (el.NodeType == XmlNodeType.Element)
                     {
