@@ -751,6 +751,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor
             }
             catch (Exception ex)
             {
+                // A failed conversion goes to the host, which would otherwise store an empty
+                // document in place of the configuration.
+                if (doc.DocumentElement == null) throw;
             }
 
             // Return function result
