@@ -76,7 +76,7 @@ namespace JaldeMex .SmartTemplate .Robot_SSeries.Editor.WizardControls
         /// <param name="info"></param>
         /// <param name="context"></param>
         public RobotOperationMode_BrakeRelease(SerializationInfo info,
-            StreamingContext context)
+            StreamingContext context) : this()
         {
                 // The values are restored in the same key-to-type pairs used by GetObjectData. A
                 // missing key makes GetValue throw.
