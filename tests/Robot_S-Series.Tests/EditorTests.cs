@@ -150,7 +150,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void IntegerBoxRefusesAPointAndALeadingZero()
+        public void IntegerBoxRefusesAPointAndALeadingZeroAndKeepsTheClipboard()
         {
             var box = new NumericTextBox { InputValueType = NumericTextBox.InputType.IntegerPlus, Text = "0" };
             box.SelectionStart = 1;
@@ -159,6 +159,9 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             Call(box, "OnKeyPress", point);
             Call(box, "OnKeyPress", five);
             Assert.True(point.Handled && five.Handled);
+            Clipboard.SetText("kept");
+            Call(box, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Control | Keys.C));
+            Assert.Equal("kept", Clipboard.GetText());
         }
     }
 }

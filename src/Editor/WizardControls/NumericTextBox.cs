@@ -499,18 +499,16 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Editor.WizardControls
         {
             base.OnPreviewKeyDown(e);
             var curText = Text;
+        }
 
-            // Only Control with no other modifier matches. The clipboard is emptied before the
-            // TextBox handles the key, so Ctrl+V pastes nothing into the box and cannot bring in
-            // text that skipped the keystroke filter. The clipboard is emptied for other
-            // applications as well.
-            if (e.Modifiers == Keys.Control)
-            {
-                Clipboard.GetText();
-                Clipboard.Clear();
-                Clipboard.GetText();
-
-            }
+        protected override void WndProc(ref Message m)
+        {
+            // A paste while only Control is held (Ctrl+V) is refused, so it cannot bring in text
+            // that skipped the keystroke filter. The clipboard itself is left as it is for other
+            // applications.
+            const int WM_PASTE = 0x0302;
+            if (m.Msg == WM_PASTE && ModifierKeys == Keys.Control) return;
+            base.WndProc(ref m);
         }
 
         private void FormatTextProperty()
