@@ -65,7 +65,7 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
         }
 
         [Fact]
-        public void UserCodeAroundTheGeneratedBlockOfTheExportIsKept()
+        public void UserCodeAndLocalsOfTheExportAreKept()
         {
             var vars = ProgramVariables("R3");
             string[] decl = vars.GetAllDeclVariablesAsStringsArray(), call = CallOf(vars, "R3");
@@ -73,33 +73,21 @@ namespace JaldeMex.SmartTemplate.Robot_SSeries.Tests
             var export = XDocument.Load(Import("R3"));
             var st = export.Descendants(Tc6 + "ST").Single().Elements().Single();
             st.Value = "UserBefore := 1;\n" + st.Value + "UserAfter := 2;\n";
-            export.Save(Path.Combine(IdentifyMyPublicObjects.GetMyPublicPythonFolderPath(), "Export_SR_Call_R3.xml"));
-            PythonCodeGeneration.CreateImportXmlFile(decl, call, "R3");
-            string body = XDocument.Load(Import("R3")).Descendants(Tc6 + "ST").Single().Value;
-            PythonCodeGeneration.DeleteImportExportFiles("R3");
-            Assert.Matches(@"^UserBefore := 1;\n// Start of system generated code[^$]*SR_R3\([^$]*// End of system generated code.*\nUserAfter := 2;", body);
-        }
-
-        [Fact]
-        public void UserAndConstantLocalsOfTheExportAreKept()
-        {
-            var vars = ProgramVariables("R4");
-            string[] decl = vars.GetAllDeclVariablesAsStringsArray(), call = CallOf(vars, "R4");
-            PythonCodeGeneration.CreateImportXmlFile(decl, call, "R4");
-            var export = XDocument.Load(Import("R4"));
             var locals = export.Descendants(Tc6 + "localVars").Single();
             locals.Add(new XElement(Tc6 + "variable", new XAttribute("name", "UserCount"), new XElement(Tc6 + "type", new XElement(Tc6 + "INT"))));
             locals.AddAfterSelf(new XElement(Tc6 + "localVars", new XAttribute("constant", "true"),
                 new XElement(Tc6 + "variable", new XAttribute("name", "Limit"), new XElement(Tc6 + "type", new XElement(Tc6 + "INT")))));
-            export.Save(Path.Combine(IdentifyMyPublicObjects.GetMyPublicPythonFolderPath(), "Export_SR_Call_R4.xml"));
-            PythonCodeGeneration.CreateImportXmlFile(decl, call, "R4");
-            var sections = XDocument.Load(Import("R4")).Descendants().Where(e => e.Name.LocalName == "localVars")
-                .Select(e => e.Elements().Select(v => (string)v.Attribute("name")).ToList()).ToList();
-            PythonCodeGeneration.CreateImportXmlFile(new string[0], call, "R4");
-            var withoutDeclaration = XDocument.Load(Import("R4")).Descendants().Where(e => e.Name.LocalName == "variable").Select(v => (string)v.Attribute("name")).ToList();
-            PythonCodeGeneration.DeleteImportExportFiles("R4");
+            export.Save(Path.Combine(IdentifyMyPublicObjects.GetMyPublicPythonFolderPath(), "Export_SR_Call_R3.xml"));
+            PythonCodeGeneration.CreateImportXmlFile(decl, call, "R3");
+            var import = XDocument.Load(Import("R3"));
+            string body = import.Descendants(Tc6 + "ST").Single().Value;
+            var sections = import.Descendants().Where(e => e.Name.LocalName == "localVars").Select(e => e.Elements().Select(v => (string)v.Attribute("name")).ToList()).ToList();
+            PythonCodeGeneration.CreateImportXmlFile(new string[0], call, "R3");
+            var withoutDeclaration = XDocument.Load(Import("R3")).Descendants().Where(e => e.Name.LocalName == "variable").Select(v => (string)v.Attribute("name")).ToList();
+            PythonCodeGeneration.DeleteImportExportFiles("R3");
+            Assert.Matches(@"^UserBefore := 1;\n// Start of system generated code[^$]*SR_R3\([^$]*// End of system generated code.*\nUserAfter := 2;", body);
             Assert.Equal(2, sections.Count);
-            Assert.Single(sections[0], "nPos_R4");
+            Assert.Single(sections[0], "nPos_R3");
             Assert.Single(sections[0], "UserCount");
             Assert.Equal(new[] { "Limit" }, sections[1]);
             Assert.Contains("UserCount", withoutDeclaration);
